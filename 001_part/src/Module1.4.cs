@@ -1,4 +1,4 @@
-internal class Module1
+internal partial class Module1
 {
     /// <summary>
     /// Returns a byte buffer of _Count bytes, or null when _Count is 0; on allocation failure it
