@@ -43,7 +43,7 @@ class ExcelObject
         // 1つのWorksheet と関連付けられたオブジェクトを閉じる
         // 順番も大事。
         int i = xlWorksheet.Count;
-        for (i = 1; i < xlWorksheet.Count;  i++)
+        for (i = 0; i < xlWorksheet.Count;  i++)
         {
             if (xlWorksheet[i] != null)
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorksheet[i]);
