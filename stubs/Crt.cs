@@ -1,7 +1,7 @@
-// Stand-in for the C runtime heap (MSVC operator new/new[]/delete/delete[], calloc, memmove and the
-// std::_Xbad_alloc hook). The decompiled code keeps pointers in 4-byte fields, so every block comes
-// from one region reserved below 2 GiB. Blocks are zeroed and followed by 8 zero bytes that nothing
-// hands out; freeing an address that is not a live block throws.
+// Stand-in for the C runtime heap (MSVC operator new/new[]/delete/delete[], calloc, memmove, the
+// std::_Xbad_alloc hook and the istream sentry's destructor). The decompiled code keeps pointers in
+// 4-byte fields, so every block comes from one region reserved below 2 GiB. Blocks are zeroed and
+// followed by 8 zero bytes that nothing hands out; freeing an address that is not a live block throws.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -151,5 +151,10 @@ internal unsafe partial class Module1
 	internal static void kju()
 	{
 		throw new OutOfMemoryException("bad allocation");
+	}
+
+	/// <summary>basic_istream::_Sentry_base::~_Sentry_base: no stream is modelled, so there is nothing to unlock.</summary>
+	internal static void grg(std.dm._Sentry_base* self)
+	{
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the CORBA ORB runtime: object references, CORBA strings and the shared empty
-// string, the ORB's error hooks and its servant base destructors. A reference is a heap block whose
-// first int is its reference count; nil is 0. The servant base destructors release nothing.
+// string, the Any, the ORB's error hooks and its servant base destructors. A reference is a heap
+// block whose first int is its reference count; nil is 0. The servant base destructors release nothing.
 using System;
 
 internal unsafe partial class Module1
@@ -83,5 +83,419 @@ internal unsafe partial class Module1
 	/// <summary>omniServant::~omniServant: holds nothing the program sees.</summary>
 	internal static void kqh(omniServant* self)
 	{
+	}
+
+	// The per-interface release, _duplicate, is_nil and _nil of the generated stubs: every interface
+	// shares the one counted reference above, so each is one call.
+
+	/// <summary>RTC::ExecutionContextService release.</summary>
+	internal static void kkg(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>RTC::FsmParticipantAction release.</summary>
+	internal static void kkk(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>SDOPackage::SDOService release.</summary>
+	internal static void kkq(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>SDOPackage::Organization release.</summary>
+	internal static void kks(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>SDOPackage::SDO release.</summary>
+	internal static void kkw(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>DynamicAny::DynAny release.</summary>
+	internal static void kla(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>PortableServer::POA release.</summary>
+	internal static void kle(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>CORBA::IDLType release.</summary>
+	internal static void kli(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>CORBA::IDLType release.</summary>
+	internal static void esv(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>RTC::ExecutionContext release.</summary>
+	internal static void kmc(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>CosNaming::BindingIterator release.</summary>
+	internal static void klm(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>CosNaming::NamingContext release.</summary>
+	internal static void kmj(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>RTC::RTObject release.</summary>
+	internal static void kme(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>RTC::RTObject release.</summary>
+	internal static void fdu(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>RTC::PortService release.</summary>
+	internal static void kmh(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>RTC::PortService release.</summary>
+	internal static void fdy(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>The dv holder's (002 pl's) release.</summary>
+	internal static void klo(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>The pl holder's release.</summary>
+	internal static void ezm(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>The iy holder's (002 rs's) release.</summary>
+	internal static void kma(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>The rs holder's release.</summary>
+	internal static void fak(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>NativeHandle's release.</summary>
+	internal static void fmr(int p)
+	{
+		ekj(p);
+	}
+
+	/// <summary>RTC::ExecutionContextService release.</summary>
+	internal static void exm(RTC._objref_ExecutionContextService* obj)
+	{
+		ekj((int)obj);
+	}
+
+	/// <summary>RTC::FsmParticipantAction _duplicate.</summary>
+	internal static void kkj(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>SDOPackage::SDOService _duplicate.</summary>
+	internal static void kkp(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>CORBA::IDLType _duplicate.</summary>
+	internal static void klh(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>RTC::RTObject _duplicate.</summary>
+	internal static void kmf(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>RTC::RTObject _duplicate.</summary>
+	internal static void fdv(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>RTC::PortService _duplicate.</summary>
+	internal static void kmg(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>RTC::PortService _duplicate.</summary>
+	internal static void fdz(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>The dv holder's (002 pl's) _duplicate.</summary>
+	internal static void klp(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>The pl holder's _duplicate.</summary>
+	internal static void ezn(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>The iy holder's (002 rs's) _duplicate.</summary>
+	internal static void kmb(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>The rs holder's _duplicate.</summary>
+	internal static void fal(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>NativeHandle's _duplicate.</summary>
+	internal static void fms(int p)
+	{
+		ObjDuplicate(p);
+	}
+
+	/// <summary>The Object_var ni's (003 nu's) _duplicate: the same handle, with one count more.</summary>
+	internal static int kjv(int p)
+	{
+		return ObjDuplicate(p);
+	}
+
+	/// <summary>CORBA::Object::_duplicate.</summary>
+	internal static CORBA.Object* eue(CORBA.Object* obj)
+	{
+		return (CORBA.Object*)ObjDuplicate((int)obj);
+	}
+
+	/// <summary>RTC::ExecutionContextService is_nil.</summary>
+	internal static bool kkh(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>RTC::RTObject is_nil.</summary>
+	internal static bool kkl(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>RTC::PortService is_nil.</summary>
+	internal static bool kkm(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>RTC::ExecutionContext is_nil.</summary>
+	internal static bool kko(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>SDOPackage::Organization is_nil.</summary>
+	internal static bool kkt(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>SDOPackage::SDO is_nil.</summary>
+	internal static bool kkx(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>DynamicAny::DynAny is_nil.</summary>
+	internal static bool klb(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>PortableServer::POA is_nil.</summary>
+	internal static bool klf(int p)
+	{
+		return p == 0;
+	}
+
+	/// <summary>RTC::ExecutionContextService is_nil.</summary>
+	internal static bool exl(RTC._objref_ExecutionContextService* obj)
+	{
+		return obj == null;
+	}
+
+	/// <summary>CORBA::is_nil(CORBA::Object_ptr).</summary>
+	internal static bool dgo(CORBA.Object* obj)
+	{
+		return obj == null;
+	}
+
+	/// <summary>The Object_var ni's (003 nu's) _nil.</summary>
+	internal static int kjw()
+	{
+		return 0;
+	}
+
+	/// <summary>The ff holder's (003 ew's) _nil.</summary>
+	internal static int kjy()
+	{
+		return 0;
+	}
+
+	/// <summary>RTC::PortService _nil.</summary>
+	internal static int kmi()
+	{
+		return 0;
+	}
+
+	/// <summary>CosNaming::NamingContext _nil.</summary>
+	internal static int kmk()
+	{
+		return 0;
+	}
+
+	/// <summary>SDOPackage::Organization _nil.</summary>
+	internal static int erj()
+	{
+		return 0;
+	}
+
+	/// <summary>SDOPackage::SDOService _nil.</summary>
+	internal static int ern()
+	{
+		return 0;
+	}
+
+	/// <summary>SDOPackage::SDO _nil.</summary>
+	internal static int erq()
+	{
+		return 0;
+	}
+
+	/// <summary>CORBA::IDLType _nil.</summary>
+	internal static int esu()
+	{
+		return 0;
+	}
+
+	/// <summary>PortableServer::POA _nil.</summary>
+	internal static int ewe()
+	{
+		return 0;
+	}
+
+	/// <summary>RTC::FsmParticipantAction _nil.</summary>
+	internal static int ewv()
+	{
+		return 0;
+	}
+
+	/// <summary>RTC::ExecutionContext _nil.</summary>
+	internal static int ewy()
+	{
+		return 0;
+	}
+
+	/// <summary>RTC::RTObject _nil.</summary>
+	internal static int exc()
+	{
+		return 0;
+	}
+
+	/// <summary>RTC::ExecutionContextService _nil.</summary>
+	internal static int exk()
+	{
+		return 0;
+	}
+
+	/// <summary>DynamicAny::DynAny _nil.</summary>
+	internal static int eyb()
+	{
+		return 0;
+	}
+
+	/// <summary>CORBA::Object _nil.</summary>
+	internal static CORBA.Object* kon()
+	{
+		return null;
+	}
+
+	/// <summary>CORBA::Object _nil.</summary>
+	internal static CORBA.Object* ezt()
+	{
+		return null;
+	}
+
+	/// <summary>RTC::RTObject _nil.</summary>
+	internal static RTC._objref_RTObject* knd()
+	{
+		return null;
+	}
+
+	/// <summary>CosNaming::BindingIterator _nil.</summary>
+	internal static CosNaming._objref_BindingIterator* kln()
+	{
+		return null;
+	}
+
+	/// <summary>
+	/// CORBA::Any default constructor. The stand-in Any (20 bytes) holds a counted TypeCode
+	/// reference at +0 (nil 0) and its value's 16 bytes after it.
+	/// </summary>
+	internal static void AnyConstruct(byte* any)
+	{
+		new Span<byte>(any, 20).Clear();
+	}
+
+	/// <summary>CORBA::Any destructor: releases the TypeCode.</summary>
+	internal static void AnyDestroy(byte* any)
+	{
+		ekj(*(int*)any);
+	}
+
+	/// <summary>CORBA::Any::operator=: self takes a counted TypeCode and a copy of the value of src.</summary>
+	internal static CORBA.Any* euq(CORBA.Any* self, CORBA.Any* src)
+	{
+		if (self != src)
+		{
+			ObjDuplicate(*(int*)src);
+			ekj(*(int*)self);
+			Buffer.MemoryCopy(src, self, 20, 20);
+		}
+		return self;
 	}
 }

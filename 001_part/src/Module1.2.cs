@@ -65,7 +65,7 @@
                 uint num = *(uint*)((nint)a + 12);
                 if (num != 0U)
                 {
-                    ftg(num);
+                    FreeSdoBuffer((SDOPackage._objref_SDO**)num);
                 }
             }
             *(int*)((nint)a + 12) = 0;
@@ -89,7 +89,7 @@
                 uint num = *(uint*)((nint)a + 12);
                 if (num != 0U)
                 {
-                    ftj(num);
+                    FreeOrganizationBuffer((SDOPackage._objref_Organization**)num);
                 }
             }
             *(int*)((nint)a + 12) = 0;
@@ -193,7 +193,7 @@
                 uint num = *(uint*)((nint)a + 12);
                 if (num != 0U)
                 {
-                    ftv(num);
+                    FreeExecutionContextBuffer((RTC._objref_ExecutionContext**)num);
                 }
             }
             *(int*)((nint)a + 12) = 0;
@@ -255,7 +255,7 @@
                 uint num = *(uint*)((nint)a + 12);
                 if (num != 0U)
                 {
-                    fua(num);
+                    FreePortServiceBuffer((RTC._objref_PortService**)num);
                 }
             }
             *(int*)((nint)a + 12) = 0;
@@ -300,7 +300,7 @@
                 uint num = *(uint*)((nint)a + 12);
                 if (num != 0U)
                 {
-                    fuc(num);
+                    FreeRTObjectBuffer((RTC._objref_RTObject**)num);
                 }
             }
             *(int*)((nint)a + 12) = 0;
@@ -451,7 +451,7 @@
                 uint num = *(uint*)((nint)a + 12);
                 if (num != 0U)
                 {
-                    fus(num);
+                    FreeExecutionContextServiceBuffer((RTC._objref_ExecutionContextService**)num);
                 }
             }
             *(int*)((nint)a + 12) = 0;
@@ -817,7 +817,7 @@
 
         internal unsafe static void fhb(jc* a)
         {
-            foq((jd*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -829,7 +829,7 @@
 
         internal unsafe static void fhd(je* a)
         {
-            fot((jf*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -841,7 +841,7 @@
 
         internal unsafe static void fhf(jg* a)
         {
-            fov((jh*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -853,7 +853,7 @@
 
         internal unsafe static void fhh(ji* a)
         {
-            fox((jj*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -865,7 +865,7 @@
 
         internal unsafe static void fhj(jk* a)
         {
-            foz((jl*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -877,7 +877,7 @@
 
         internal unsafe static void fhl(jm* a)
         {
-            fpb((jn*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -889,7 +889,7 @@
 
         internal unsafe static void fhn(jo* a)
         {
-            fpd((jp*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -901,7 +901,7 @@
 
         internal unsafe static void fhp(jq* a)
         {
-            fpf((jr*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -913,7 +913,7 @@
 
         internal unsafe static void fhr(js* a)
         {
-            fph((jt*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -937,7 +937,7 @@
 
         internal unsafe static void fhv(jw* a)
         {
-            fpl((jx*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -949,7 +949,7 @@
 
         internal unsafe static void fhx(jy* a)
         {
-            fpn((jz*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -961,7 +961,7 @@
 
         internal unsafe static void fhz(ka* a)
         {
-            fpp((kb*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -973,7 +973,7 @@
 
         internal unsafe static void fib(kc* a)
         {
-            fpr((kd*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -985,7 +985,7 @@
 
         internal unsafe static void fid(ke* a)
         {
-            fpt((kf*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         internal unsafe static std.kh* fie(std.kh* a)
@@ -1052,25 +1052,25 @@
         [System.Runtime.CompilerServices.SpecialName]
         internal unsafe static ki* fih(ki* a, ki* s)
         {
-            fqd((kj*)a, (kj*)s);
+            efm((_CORBA_Sequence_String*)a, (_CORBA_Sequence_String*)s);
             return a;
         }
 
         internal unsafe static void fii(ki* a)
         {
-            fqc((kj*)a);
+            Destroy((StringSeq*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         internal unsafe static kk* fij(kk* a, kk* s)
         {
-            fqf((kl*)a, (kl*)s);
+            fso((fc*)a, (fc*)s);
             return a;
         }
 
         internal unsafe static void fik(kk* a)
         {
-            fqe((kl*)a);
+            ReleaseSequenceBuffer((fc*)a);
         }
 
         /// <summary>
@@ -1091,7 +1091,7 @@
 
         internal unsafe static km* fip(km* a)
         {
-            *(int*)a = kln();
+            *(int*)a = (int)kln();
             return a;
         }
 
@@ -1239,7 +1239,7 @@
         /// </summary>
         internal unsafe static ec* fjq(ec* a, ec* s)
         {
-            frm((ec*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength((ec*)a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;
@@ -1249,7 +1249,7 @@
                 int num2 = 0;
                 do
                 {
-                    fqo(num2 + *(int*)ptr2, num2 + *(int*)ptr);
+                    dcc((IOP.TaggedProfile*)(num2 + *(int*)ptr2), (IOP.TaggedProfile*)(num2 + *(int*)ptr));
                     num += 1U;
                     num2 += 20;
                 }
@@ -1286,7 +1286,7 @@
         /// </summary>
         internal unsafe static ed* fjt(ed* a, ed* s)
         {
-            fro((ed*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength((ed*)a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;
@@ -1296,7 +1296,7 @@
                 int num2 = 0;
                 do
                 {
-                    fqp(num2 + *(int*)ptr2, num2 + *(int*)ptr);
+                    dcd((IOP.TaggedComponent*)(num2 + *(int*)ptr2), (IOP.TaggedComponent*)(num2 + *(int*)ptr));
                     num += 1U;
                     num2 += 20;
                 }
@@ -1333,7 +1333,7 @@
         /// </summary>
         internal unsafe static ee* fjw(ee* a, ee* s)
         {
-            frq((ee*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength((ee*)a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;
@@ -1343,7 +1343,7 @@
                 int num2 = 0;
                 do
                 {
-                    fqq(num2 + *(int*)ptr2, num2 + *(int*)ptr);
+                    dce((IOP.ServiceContext*)(num2 + *(int*)ptr2), (IOP.ServiceContext*)(num2 + *(int*)ptr));
                     num += 1U;
                     num2 += 20;
                 }
@@ -1361,7 +1361,7 @@
 
         internal unsafe static void fjy(kp* a)
         {
-            frs((eg*)a);
+            ReleaseSequenceBuffer((eg*)a);
         }
 
         /// <summary>
@@ -1372,7 +1372,7 @@
             uint num = *(uint*)a;
             if (num != 0U)
             {
-                knb(num);
+                knb((void*)num);
             }
         }
 
@@ -1403,7 +1403,7 @@
             byte* ptr = (byte*)((nint)a + 9);
             *ptr = *((byte*)((nint)s + 9));
             *(int*)((nint)a + 12) = 0;
-            frv((ej*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength((ej*)a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;
@@ -1411,7 +1411,7 @@
                 int num2 = 0;
                 do
                 {
-                    fqr(num2 + *(int*)((nint)a + 12), num2 + *(int*)ptr2);
+                    dcf((CORBA.StructMember*)(num2 + *(int*)((nint)a + 12)), (CORBA.StructMember*)(num2 + *(int*)ptr2));
                     num += 1U;
                     // Elements here are 12 bytes apart, unlike the 20-byte sequences above.
                     num2 += 12;

@@ -186,7 +186,7 @@ internal partial class Module1
 				// and a buffer makes no call at all.
 				uint _max = (len > max)? len : max;
 
-				fzc(@_ptr, _max);
+				dju((du*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -216,7 +216,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				fzd(@_ptr, _max);
+				djv((dv*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -243,7 +243,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				fze(@_ptr, _max);
+				djw((dw*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -300,7 +300,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				fzi(@_ptr, _max);
+				dka((eb*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -327,7 +327,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				fzj(@_ptr, _max);
+				dkb((ed*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -354,7 +354,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				fzk(@_ptr, _max);
+				dkc((ef*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -381,7 +381,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				fzl(@_ptr, _max);
+				dkd((eh*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -524,7 +524,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gab(@_ptr, _max);
+				dkt((fd*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -551,7 +551,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gac(@_ptr, _max);
+				dku((ff*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -600,7 +600,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gae(@_ptr, _max);
+				dkw((fk*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -627,7 +627,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gaf(@_ptr, _max);
+				dkx((fm*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -698,7 +698,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gai(@_ptr, _max);
+				dla((fw*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -725,7 +725,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gaj(@_ptr, _max);
+				dlb((fy*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -762,7 +762,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gal(@_ptr, _max);
+				dld((ga*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -789,7 +789,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gam(@_ptr, _max);
+				dle((gc*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -838,7 +838,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gao(@_ptr, _max);
+				dlg((gh*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -941,7 +941,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gaq(@_ptr, _max);
+				dlj((gp*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -988,7 +988,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gar(@_ptr, _max);
+				dlk((gt*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -1015,7 +1015,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gas(@_ptr, _max);
+				dll((gv*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -1052,7 +1052,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gau(@_ptr, _max);
+				dln((gx*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;
@@ -1079,7 +1079,7 @@ internal partial class Module1
 				uint max = *(uint*)@_ptr;
 				uint _max = (len > max)? len : max;
 
-				gav(@_ptr, _max);
+				dlo((gz*)@_ptr, _max);
 			}
 		}
 		*(uint*)((byte*)@_ptr + 4) = len;

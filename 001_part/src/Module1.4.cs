@@ -691,7 +691,7 @@ internal partial class Module1
     {
         std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
         _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-        return gjs(_First, _Last, _Dest, _Al, _Nonscalar_ptr_iterator_tag);
+        return gjt(_First, _Last, _Dest, _Al, _Nonscalar_ptr_iterator_tag);
     }
 
     /// <summary>

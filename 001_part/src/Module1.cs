@@ -672,7 +672,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe StringList* CopyConstruct(StringList* target, StringList* source)
 	{
-		Module1.fqd((kj*)target, (kj*)source);
+		Module1.efm((_CORBA_Sequence_String*)target, (_CORBA_Sequence_String*)source);
 		return target;
 	}
 
@@ -688,7 +688,7 @@ internal partial class Module1
 			{
 				if (copy != null)
 				{
-					Module1.fqd((kj*)copy, (kj*)(*(int*)source));
+					Module1.efm((_CORBA_Sequence_String*)copy, (_CORBA_Sequence_String*)(*(int*)source));
 					result = copy;
 				}
 				done = true;
@@ -774,7 +774,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(FloatSeq* sequence)
 	{
-		Module1.fsn((fc*)sequence);
+		Module1.ReleaseSequenceBuffer((fc*)sequence);
 	}
 
 	[SpecialName]
@@ -787,7 +787,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe FloatList* CopyConstruct(FloatList* target, FloatList* source)
 	{
-		Module1.fqf((kl*)target, (kl*)source);
+		Module1.fso((fc*)target, (fc*)source);
 		return target;
 	}
 
@@ -803,7 +803,7 @@ internal partial class Module1
 			{
 				if (copy != null)
 				{
-					Module1.fqf((kl*)copy, (kl*)(*(int*)source));
+					Module1.fso((fc*)copy, (fc*)(*(int*)source));
 					result = copy;
 				}
 				done = true;
@@ -1015,7 +1015,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(ef* sequence)
 	{
-		Module1.frs((eg*)sequence);
+		Module1.ReleaseSequenceBuffer((eg*)sequence);
 	}
 
 	/// <summary>
@@ -1100,7 +1100,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(eq* sequence)
 	{
-		Module1.fsd((er*)sequence);
+		Module1.ReleaseSequenceBuffer((er*)sequence);
 	}
 
 	[SpecialName]
@@ -1112,7 +1112,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(es* sequence)
 	{
-		Module1.fsf((et*)sequence);
+		Module1.ReleaseSequenceBuffer((et*)sequence);
 	}
 
 	[SpecialName]
@@ -1124,7 +1124,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(eu* sequence)
 	{
-		Module1.fsh((ev*)sequence);
+		Module1.ReleaseSequenceBuffer((ev*)sequence);
 	}
 
 	[SpecialName]
@@ -1136,7 +1136,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(ew* sequence)
 	{
-		Module1.fsj((ey*)sequence);
+		Module1.ReleaseSequenceBuffer((ey*)sequence);
 	}
 
 	[SpecialName]
@@ -1148,7 +1148,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(ez* sequence)
 	{
-		Module1.fsl((fa*)sequence);
+		Module1.ReleaseSequenceBuffer((fa*)sequence);
 	}
 
 	internal static unsafe fb* Construct(fb* sequence)
@@ -1180,7 +1180,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(fb* sequence)
 	{
-		Module1.fsn((fc*)sequence);
+		Module1.ReleaseSequenceBuffer((fc*)sequence);
 	}
 
 	[SpecialName]
@@ -1192,7 +1192,7 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(fd* sequence)
 	{
-		Module1.fsq((fe*)sequence);
+		Module1.ReleaseSequenceBuffer((fe*)sequence);
 	}
 
 	[SpecialName]
@@ -1211,7 +1211,7 @@ internal partial class Module1
 			uint buffer = *(uint*)((byte*)sequence + 12);
 			if (buffer != 0U)
 			{
-				Module1.fst(buffer);
+				Module1.FreePoaBuffer((PortableServer.POA**)buffer);
 			}
 		}
 		*(int*)((byte*)sequence + 12) = 0;
@@ -1264,7 +1264,7 @@ internal partial class Module1
 			uint buffer = *(uint*)((byte*)sequence + 12);
 			if (buffer != 0U)
 			{
-				Module1.fta(buffer);
+				Module1.FreeDynAnyBuffer((DynamicAny.DynAny**)buffer);
 			}
 		}
 		*(int*)((byte*)sequence + 12) = 0;

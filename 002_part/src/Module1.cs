@@ -4,7 +4,7 @@ internal unsafe partial class Module1
 {
     internal static RTC.ComponentProfileList* AssignComponentProfileList(RTC.ComponentProfileList* self, RTC.ComponentProfileList* source)
     {
-        dtn((rc*)self, (rc*)source);
+        fnb((hf*)self, (hf*)source);
         return self;
     }
 
@@ -25,7 +25,7 @@ internal unsafe partial class Module1
                 // If allocation returns null, the target is set to null instead of throwing.
                 if (list != null)
                 {
-                    dtn((rc*)list, *(rc**)source);
+                    fnb((hf*)list, *(hf**)source);
                     copy = list;
                 }
                 else
@@ -58,7 +58,7 @@ internal unsafe partial class Module1
 
     internal static RTC.ExecutionContextServiceList* AssignExecutionContextServiceList(RTC.ExecutionContextServiceList* self, RTC.ExecutionContextServiceList* source)
     {
-        dtp((re*)self, (re*)source);
+        fnd((hh*)self, (hh*)source);
         return self;
     }
 
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
             {
                 if (list != null)
                 {
-                    dtp((re*)list, *(re**)source);
+                    fnd((hh*)list, *(hh**)source);
                     copy = list;
                 }
                 else
@@ -156,7 +156,7 @@ internal unsafe partial class Module1
         // Duplicate the new reference before releasing the old one, so passing the object that is
         // already held cannot drop it to zero and destroy it.
         CORBA.Object* duplicate = eue(obj);
-        cby(*(CORBA.Object**)((byte*)self + 4));
+        ekj((int)*(CORBA.Object**)((byte*)self + 4));
         *(CORBA.Object**)((byte*)self + 4) = duplicate;
         return true;
     }
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         // The nil reference is obtained before the old one is released, so the slot never holds a
         // released pointer.
         CORBA.Object* nil = ezt();
-        cby(*(CORBA.Object**)((byte*)self + 4));
+        ekj((int)*(CORBA.Object**)((byte*)self + 4));
         *(CORBA.Object**)((byte*)self + 4) = nil;
     }
 
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)(data + 12);
             if (buffer != 0u)
             {
-                bxb(buffer);
+                efk(buffer);
             }
         }
         *(int*)(data + 12) = 0;
@@ -254,7 +254,7 @@ internal unsafe partial class Module1
 
     internal static pr* AssignPr(pr* self, pr* source)
     {
-        dsa((ps*)self, (ps*)source);
+        fln((fx*)self, (fx*)source);
         return self;
     }
 
@@ -267,7 +267,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dvi(buffer);
+                FreeSdoBuffer((SDOPackage._objref_SDO**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;
@@ -279,7 +279,7 @@ internal unsafe partial class Module1
 
     internal static pv* AssignPv(pv* self, pv* source)
     {
-        dsd((pw*)self, (pw*)source);
+        flq((ga*)self, (ga*)source);
         return self;
     }
 
@@ -290,7 +290,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dvl(buffer);
+                FreeOrganizationBuffer((SDOPackage._objref_Organization**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;
@@ -312,57 +312,57 @@ internal unsafe partial class Module1
 
     internal static py* ConstructPy(py* self, py* source)
     {
-        dsg((pz*)self, (pz*)source);
+        flt((gd*)self, (gd*)source);
         return self;
     }
 
     internal static py* AssignPy(py* self, py* source)
     {
-        dsh((pz*)self, (pz*)source);
+        flu((gd*)self, (gd*)source);
         return self;
     }
 
     internal static void DestroyPy(py* self)
     {
-        dsf((pz*)self);
+        fls((gd*)self);
     }
 
     internal static qa* ConstructQa(qa* self, qa* source)
     {
-        dsj((qb*)self, (qb*)source);
+        flw((gf*)self, (gf*)source);
         return self;
     }
 
     internal static void DestroyQa(qa* self)
     {
-        dsi((qb*)self);
+        flv((gf*)self);
     }
 
     internal static qc* ConstructQc(qc* self, qc* source)
     {
-        dsl((qd*)self, (qd*)source);
+        fly((gh*)self, (gh*)source);
         return self;
     }
 
     internal static void DestroyQc(qc* self)
     {
-        dsk((qd*)self);
+        flx((gh*)self);
     }
 
     internal static qe* ConstructQe(qe* self, qe* source)
     {
-        dsn((qf*)self, (qf*)source);
+        fma((gj*)self, (gj*)source);
         return self;
     }
 
     internal static void DestroyQe(qe* self)
     {
-        dsm((qf*)self);
+        flz((gj*)self);
     }
 
     internal static qg* AssignQg(qg* self, qg* source)
     {
-        dsp((qh*)self, (qh*)source);
+        fmc((gl*)self, (gl*)source);
         return self;
     }
 
@@ -373,7 +373,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dvx(buffer);
+                FreeExecutionContextBuffer((RTC._objref_ExecutionContext**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;
@@ -395,19 +395,19 @@ internal unsafe partial class Module1
 
     internal static qj* ConstructQj(qj* self, qj* source)
     {
-        dss((qk*)self, (qk*)source);
+        fmf((go*)self, (go*)source);
         return self;
     }
 
     internal static qj* AssignQj(qj* self, qj* source)
     {
-        dst((qk*)self, (qk*)source);
+        fmg((go*)self, (go*)source);
         return self;
     }
 
     internal static void DestroyQj(qj* self)
     {
-        dsr((qk*)self);
+        fme((go*)self);
     }
 
     internal static ql* ConstructQl(ql* self)
@@ -422,7 +422,7 @@ internal unsafe partial class Module1
 
     internal static ql* ConstructQl(ql* self, ql* source)
     {
-        dsv((qm*)self, (qm*)source);
+        fmi((gq*)self, (gq*)source);
         return self;
     }
 
@@ -433,7 +433,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dwc(buffer);
+                FreePortServiceBuffer((RTC._objref_PortService**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;
@@ -441,7 +441,7 @@ internal unsafe partial class Module1
 
     internal static ql* AssignQl(ql* self, ql* source)
     {
-        dsw((qm*)self, (qm*)source);
+        fmj((gq*)self, (gq*)source);
         return self;
     }
 
@@ -461,7 +461,7 @@ internal unsafe partial class Module1
 
     internal static qo* ConstructQo(qo* self, qo* source)
     {
-        dsz((qp*)self, (qp*)source);
+        fmn((gs*)self, (gs*)source);
         return self;
     }
 
@@ -472,7 +472,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dwf(buffer);
+                FreeRTObjectBuffer((RTC._objref_RTObject**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;
@@ -480,7 +480,7 @@ internal unsafe partial class Module1
 
     internal static qo* AssignQo(qo* self, qo* source)
     {
-        dta((qp*)self, (qp*)source);
+        fmo((gs*)self, (gs*)source);
         return self;
     }
 
@@ -500,19 +500,19 @@ internal unsafe partial class Module1
 
     internal static qr* ConstructQr(qr* self, qr* source)
     {
-        dtd((qs*)self, (qs*)source);
+        fmr((gv*)self, (gv*)source);
         return self;
     }
 
     internal static qr* AssignQr(qr* self, qr* source)
     {
-        dte((qs*)self, (qs*)source);
+        fms((gv*)self, (gv*)source);
         return self;
     }
 
     internal static void DestroyQr(qr* self)
     {
-        dtc((qs*)self);
+        fmq((gv*)self);
     }
 
     internal static qt* CopyQt(qt* self, qt* source)
@@ -554,57 +554,57 @@ internal unsafe partial class Module1
 
     internal static qv* ConstructQv(qv* self, qv* source)
     {
-        dtg((qw*)self, (qw*)source);
+        fmu((gz*)self, (gz*)source);
         return self;
     }
 
     internal static qv* AssignQv(qv* self, qv* source)
     {
-        dth((qw*)self, (qw*)source);
+        fmv((gz*)self, (gz*)source);
         return self;
     }
 
     internal static void DestroyQv(qv* self)
     {
-        dtf((qw*)self);
+        fmt((gz*)self);
     }
 
     internal static qx* ConstructQx(qx* self, qx* source)
     {
-        dtj((qy*)self, (qy*)source);
+        fmx((hb*)self, (hb*)source);
         return self;
     }
 
     internal static void DestroyQx(qx* self)
     {
-        dti((qy*)self);
+        fmw((hb*)self);
     }
 
     internal static qz* ConstructQz(qz* self, qz* source)
     {
-        dtl((ra*)self, (ra*)source);
+        fmz((hd*)self, (hd*)source);
         return self;
     }
 
     internal static void DestroyQz(qz* self)
     {
-        dtk((ra*)self);
+        fmy((hd*)self);
     }
 
     internal static rb* ConstructRb(rb* self, rb* source)
     {
-        dtn((rc*)self, (rc*)source);
+        fnb((hf*)self, (hf*)source);
         return self;
     }
 
     internal static void DestroyRb(rb* self)
     {
-        dtm((rc*)self);
+        fna((hf*)self);
     }
 
     internal static rd* AssignRd(rd* self, rd* source)
     {
-        dtp((re*)self, (re*)source);
+        fnd((hh*)self, (hh*)source);
         return self;
     }
 
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dwv(buffer);
+                FreeExecutionContextServiceBuffer((RTC._objref_ExecutionContextService**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;
@@ -629,7 +629,7 @@ internal unsafe partial class Module1
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        cpf(self, false, 0u);
+        fnj((std.bw*)self, false, 0u);
         return self;
     }
 
@@ -637,15 +637,15 @@ internal unsafe partial class Module1
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        cpf(self, false, 0u);
-        dtr(self, right);
+        fnj((std.bw*)self, false, 0u);
+        fnf((std.bw*)self, (std.bw*)right);
         return self;
     }
 
     internal static std.cg* StringAssign(std.cg* self, std.cg* right)
     {
         // Position 0 with a count of uint.MaxValue assigns the whole of the right-hand string.
-        return dpn(self, right, 0u, uint.MaxValue);
+        return (std.cg*)fng((std.bw*)self, (std.bw*)right, 0u, uint.MaxValue);
     }
 
     internal static std.cg* StringAssign(std.cg* self, sbyte* text)
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
             } while (*end != 0);
             length = (uint)(end - text);
         }
-        return dpn(self, text, length);
+        return (std.cg*)fng((std.bw*)self, text, length);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -712,7 +712,7 @@ internal unsafe partial class Module1
 
     internal static void TimeMeasureDestroy(coil.TimeMeasure* self)
     {
-        dxn((std.sj*)self);
+        fpx((std.kh*)self);
     }
 
     internal static void FreePsBuffer(ps* self)
@@ -722,7 +722,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dvi(buffer);
+                FreeSdoBuffer((SDOPackage._objref_SDO**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;
@@ -742,7 +742,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)((byte*)self + 12);
             if (buffer != 0u)
             {
-                dvl(buffer);
+                FreeOrganizationBuffer((SDOPackage._objref_Organization**)buffer);
             }
         }
         *(int*)((byte*)self + 12) = 0;

@@ -25,8 +25,8 @@ internal partial class Module1
         // The flag at +8 marks ownership. A buffer the sequence does not own is never freed here,
         // and the flag is set so the new buffer, which this method allocated, is owned and freed
         // on the next grow.
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {diq(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fxx(
+(SDOPackage.NameValue*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -50,15 +50,15 @@ internal partial class Module1
                 olddata = olddata+128;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {dir(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fxy(
+(SDOPackage.Parameter*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
     }
 
     internal unsafe static void dlc(mb* b)
-        { ero(*(int*)b); }
+        { kkq(*(int*)b); }
 
     /// <summary>
     /// Same grow-and-copy pattern as dla, but the elements are 28 bytes apart.
@@ -78,8 +78,8 @@ internal partial class Module1
                 olddata = olddata+28;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {dis(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fxz(
+(SDOPackage.ServiceProfile*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -103,8 +103,8 @@ internal partial class Module1
                 olddata = olddata+24;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {dit(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fya(
+(SDOPackage.ConfigurationSet*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -128,8 +128,8 @@ internal partial class Module1
                 olddata = olddata+12;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {diu(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fyb(
+(RTC.PortInterfaceProfile*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -153,8 +153,8 @@ internal partial class Module1
                 olddata = olddata+40;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {div(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fyc(
+(RTC.ConnectorProfile*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -178,8 +178,8 @@ internal partial class Module1
                 olddata = olddata+60;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {diw(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fyd(
+(RTC.PortProfile*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -203,15 +203,15 @@ internal partial class Module1
                 olddata = olddata+56;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {dix(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fye(
+(RTC.ExecutionContextProfile*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
     }
 
     internal unsafe static void dlm(mc* b)
-        { eww(*(int*)b); }
+        { kkk(*(int*)b); }
 
     /// <summary>
     /// Same grow-and-copy pattern, but the offset is recomputed from the index as i*8 rather than
@@ -230,8 +230,8 @@ internal partial class Module1
                 i = i+1;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {diy(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fyf(
+(RTC.FsmBehaviorProfile*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -249,14 +249,14 @@ internal partial class Module1
         {gz* bd;
             bd = (gz*)((byte*)b + 12);
             olddata = 0;
-            do {dcv(
-(RTC.ComponentProfile*)((byte*)newdata + olddata), *(int*)bd + olddata);
+            do {AssignComponentProfile(
+(RTC.ComponentProfile*)((byte*)newdata + olddata), (RTC.ComponentProfile*)(*(int*)bd + olddata));
                 i = i+1;
                 olddata = olddata+60;
             } while (i < (uint)*(int*)((byte*)b + 4));
         }
-        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {diz(
-*(int*)((byte*)b + 12), 3);} }
+        if (*((byte*)b + 8) != 0){if (*(int*)((byte*)b + 12) != 0) {fyg(
+(RTC.ComponentProfile*)*(int*)((byte*)b + 12), 3);} }
         else { *(sbyte*)((byte*)b + 8) = 1; }
         *(int*)((byte*)b + 12) = (int)newdata;
         *(int*)b = (int)newmax;
@@ -280,13 +280,13 @@ internal partial class Module1
         { delete(_Ptr); }
     /// <summary>
     /// Allocates _Count 24-byte elements. 178956970 is the largest count for which _Count*24 fits
-    /// in 32 bits, since 178956970*24 = 4294967280. Above that no allocation is tried and exx is
-    /// called, as it is on allocation failure. A count of zero returns null without calling exx.
+    /// in 32 bits, since 178956970*24 = 4294967280. Above that no allocation is tried and kju is
+    /// called, as it is on allocation failure. A count of zero returns null without calling kju.
     /// </summary>
     internal unsafe static std.db* dlx(std.le* b, uint _Count)
     { void* _Ptr;
         _Ptr = null; if (_Count != 0) { if (_Count <= 178956970) {_Ptr = @new(_Count*24);}
-            if (_Ptr == null) { exx(); return null;} }
+            if (_Ptr == null) { kju(); return null;} }
         return (std.db*)_Ptr;
     }
     /// <summary>
@@ -332,7 +332,7 @@ internal partial class Module1
         // 1073741823 is the largest slot count whose times-4 byte size still fits in 32 bits.
         // Above that the request is the maximum uint so the allocation fails rather than wrapping
         // to a small size.
-        if (nelems + 2 <= 1073741823) {data = (PortableServer.POA**)exs((nelems + 2)*4);} else {data = (PortableServer.POA**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (PortableServer.POA**)kmz((nelems + 2)*4);} else {data = (PortableServer.POA**)kmz(4294967295);}
         i = 2;
         // Every slot starts from the value ewe returns. The header words at 0 and 4 are skipped
         // because the loop starts at index 2.
@@ -352,7 +352,7 @@ internal partial class Module1
     { uint i;
     DynamicAny.DynAny** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (DynamicAny.DynAny**)exs((nelems + 2)*4);} else {data = (DynamicAny.DynAny**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (DynamicAny.DynAny**)kmz((nelems + 2)*4);} else {data = (DynamicAny.DynAny**)kmz(4294967295);}
         i = 2;
         if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = eyb();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
@@ -368,7 +368,7 @@ internal partial class Module1
     { uint i;
     SDOPackage._objref_SDO** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_SDO**)exs((nelems + 2)*4);} else {data = (SDOPackage._objref_SDO**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_SDO**)kmz((nelems + 2)*4);} else {data = (SDOPackage._objref_SDO**)kmz(4294967295);}
         i = 2;
         if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = erq();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
@@ -384,7 +384,7 @@ internal partial class Module1
     { uint i;
     SDOPackage._objref_Organization** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_Organization**)exs((nelems + 2)*4);} else {data = (SDOPackage._objref_Organization**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_Organization**)kmz((nelems + 2)*4);} else {data = (SDOPackage._objref_Organization**)kmz(4294967295);}
         i = 2;
         if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = erj();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
@@ -400,7 +400,7 @@ internal partial class Module1
     { uint i;
     RTC._objref_ExecutionContext** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContext**)exs((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContext**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContext**)kmz((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContext**)kmz(4294967295);}
         i = 2;
         if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = ewy();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
@@ -410,15 +410,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from exg.
+    /// Same header layout as dnd, with each slot filled from kmi.
     /// </summary>
     internal unsafe static RTC._objref_PortService** dnr(uint nelems)
     { uint i;
     RTC._objref_PortService** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_PortService**)exs((nelems + 2)*4);} else {data = (RTC._objref_PortService**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_PortService**)kmz((nelems + 2)*4);} else {data = (RTC._objref_PortService**)kmz(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = exg();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = kmi();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (RTC._objref_PortService**)((byte*)data + 8);
@@ -432,7 +432,7 @@ internal partial class Module1
     { uint i;
     RTC._objref_RTObject** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_RTObject**)exs((nelems + 2)*4);} else {data = (RTC._objref_RTObject**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_RTObject**)kmz((nelems + 2)*4);} else {data = (RTC._objref_RTObject**)kmz(4294967295);}
         i = 2;
         if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = exc();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
@@ -448,7 +448,7 @@ internal partial class Module1
     { uint i;
     RTC._objref_ExecutionContextService** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContextService**)exs((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContextService**)exs(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContextService**)kmz((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContextService**)kmz(4294967295);}
         i = 2;
         if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = exk();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
@@ -462,7 +462,7 @@ internal partial class Module1
         // A one-byte element needs no overflow cap, so the comparison with the maximum uint always
         // holds.
         _Ptr = null; if (_Count != 0) { if (_Count <= 4294967295) {_Ptr = @new(_Count);}
-            if (_Ptr == null) { exx(); return null;} }
+            if (_Ptr == null) { kju(); return null;} }
         return (sbyte*)_Ptr;
     }
     internal unsafe static uint doa(std.kp* b)
@@ -476,7 +476,7 @@ internal partial class Module1
         // the cap the size becomes the maximum uint so the allocation fails instead of
         // overflowing. A count of zero returns null.
         p = null; if (nelems != 0) { if (nelems <= 107374182) {l = nelems*40;} else {l = 4294967295;}
-            p = (RTC.Actuator*)exs(l);
+            p = (RTC.Actuator*)kmz(l);
         }
         return p;
     }
@@ -485,7 +485,7 @@ internal partial class Module1
     uint l;
         // The element size is 104, and 41297762*104 still fits in 32 bits.
         p = null; if (nelems != 0) { if (nelems <= 41297762) {l = nelems*104;} else {l = 4294967295;}
-            p = (RTC.ActArrayActuatorGeometry*)exs(l);
+            p = (RTC.ActArrayActuatorGeometry*)kmz(l);
         }
         return p;
     }
@@ -493,7 +493,7 @@ internal partial class Module1
     { RTC.BumperGeometry* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 53687091) {l = nelems*80;} else {l = 4294967295;}
-            p = (RTC.BumperGeometry*)exs(l);
+            p = (RTC.BumperGeometry*)kmz(l);
         }
         return p;
     }
@@ -501,7 +501,7 @@ internal partial class Module1
     { RTC.FiducialInfo* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 28256363) {l = nelems*152;} else {l = 4294967295;}
-            p = (RTC.FiducialInfo*)exs(l);
+            p = (RTC.FiducialInfo*)kmz(l);
         }
         return p;
     }
@@ -509,7 +509,7 @@ internal partial class Module1
     { RTC.Hypothesis2D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 53687091) {l = nelems*80;} else {l = 4294967295;}
-            p = (RTC.Hypothesis2D*)exs(l);
+            p = (RTC.Hypothesis2D*)kmz(l);
         }
         return p;
     }
@@ -518,7 +518,7 @@ internal partial class Module1
     uint l;
         // The element size is 224, so the cap is 19173961.
         p = null; if (nelems != 0) { if (nelems <= 19173961) {l = nelems*224;} else {l = 4294967295;}
-            p = (RTC.Hypothesis3D*)exs(l);
+            p = (RTC.Hypothesis3D*)kmz(l);
         }
         return p;
     }
@@ -526,7 +526,7 @@ internal partial class Module1
     { RTC.PointFeature* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 89478485) {l = nelems*48;} else {l = 4294967295;}
-            p = (RTC.PointFeature*)exs(l);
+            p = (RTC.PointFeature*)kmz(l);
         }
         return p;
     }
@@ -534,7 +534,7 @@ internal partial class Module1
     { RTC.PoseFeature* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 53687091) {l = nelems*80;} else {l = 4294967295;}
-            p = (RTC.PoseFeature*)exs(l);
+            p = (RTC.PoseFeature*)kmz(l);
         }
         return p;
     }
@@ -542,7 +542,7 @@ internal partial class Module1
     { RTC.LineFeature* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 48806446) {l = nelems*88;} else {l = 4294967295;}
-            p = (RTC.LineFeature*)exs(l);
+            p = (RTC.LineFeature*)kmz(l);
         }
         return p;
     }
@@ -550,7 +550,7 @@ internal partial class Module1
     { RTC.CameraInfo* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 67108863) {l = nelems*64;} else {l = 4294967295;}
-            p = (RTC.CameraInfo*)exs(l);
+            p = (RTC.CameraInfo*)kmz(l);
         }
         return p;
     }
@@ -558,7 +558,7 @@ internal partial class Module1
     { RTC.Geometry3D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 59652323) {l = nelems*72;} else {l = 4294967295;}
-            p = (RTC.Geometry3D*)exs(l);
+            p = (RTC.Geometry3D*)kmz(l);
         }
         return p;
     }
@@ -566,7 +566,7 @@ internal partial class Module1
     { RTC.Waypoint2D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 59652323) {l = nelems*72;} else {l = 4294967295;}
-            p = (RTC.Waypoint2D*)exs(l);
+            p = (RTC.Waypoint2D*)kmz(l);
         }
         return p;
     }
@@ -574,7 +574,7 @@ internal partial class Module1
     { RTC.Waypoint3D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 35791394) {l = nelems*120;} else {l = 4294967295;}
-            p = (RTC.Waypoint3D*)exs(l);
+            p = (RTC.Waypoint3D*)kmz(l);
         }
         return p;
     }
@@ -582,7 +582,7 @@ internal partial class Module1
     { RTC.PointCloudPoint* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 89478485) {l = nelems*48;} else {l = 4294967295;}
-            p = (RTC.PointCloudPoint*)exs(l);
+            p = (RTC.PointCloudPoint*)kmz(l);
         }
         return p;
     }
@@ -641,7 +641,7 @@ internal partial class Module1
     uint l;
         // Caps the count at 1073741823 because of the 4-byte elements.
         b = null; if (nelems != 0) { if (nelems <= 1073741823) {l = nelems*4;} else {l = 4294967295;}
-            b = (uint*)exs(l);
+            b = (uint*)kmz(l);
         }
         return b;
     }
@@ -656,7 +656,7 @@ internal partial class Module1
     uint l;
         // Caps the count at 2147483647 because of the 2-byte elements.
         b = null; if (nelems != 0) { if (nelems <= 2147483647) {l = nelems*2;} else {l = 4294967295;}
-            b = (short*)exs(l);
+            b = (short*)kmz(l);
         }
         return b;
     }
@@ -664,7 +664,7 @@ internal partial class Module1
     { ushort* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 2147483647) {l = nelems*2;} else {l = 4294967295;}
-            b = (ushort*)exs(l);
+            b = (ushort*)kmz(l);
         }
         return b;
     }
@@ -672,7 +672,7 @@ internal partial class Module1
     { int* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 1073741823) {l = nelems*4;} else {l = 4294967295;}
-            b = (int*)exs(l);
+            b = (int*)kmz(l);
         }
         return b;
     }
@@ -681,7 +681,7 @@ internal partial class Module1
     uint l;
         // Caps the count at 536870911 because of the 8-byte elements.
         b = null; if (nelems != 0) { if (nelems <= 536870911) {l = nelems*8;} else {l = 4294967295;}
-            b = (long*)exs(l);
+            b = (long*)kmz(l);
         }
         return b;
     }
@@ -689,7 +689,7 @@ internal partial class Module1
     { ulong* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 536870911) {l = nelems*8;} else {l = 4294967295;}
-            b = (ulong*)exs(l);
+            b = (ulong*)kmz(l);
         }
         return b;
     }
@@ -697,7 +697,7 @@ internal partial class Module1
     { float* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 1073741823) {l = nelems*4;} else {l = 4294967295;}
-            b = (float*)exs(l);
+            b = (float*)kmz(l);
         }
         return b;
     }
@@ -705,7 +705,7 @@ internal partial class Module1
     { double* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 536870911) {l = nelems*8;} else {l = 4294967295;}
-            b = (double*)exs(l);
+            b = (double*)kmz(l);
         }
         return b;
     }
@@ -716,7 +716,7 @@ internal partial class Module1
 
 
     internal unsafe static gq* csy(gq* b)
-    { *(int*)b = exg();
+    { *(int*)b = kmi();
         return b;
     }
     internal unsafe static gr* cta(gr* b)
@@ -732,7 +732,7 @@ internal partial class Module1
     internal unsafe static sbyte* dpw(std.kn* b, uint _Count)
     { void* _Ptr;
         _Ptr = null; if (_Count != 0) { if (_Count <= 4294967295) {_Ptr = @new(_Count);}
-            if (_Ptr == null) { exx(); return null;} }
+            if (_Ptr == null) { kju(); return null;} }
         return (sbyte*)_Ptr;
     }
     internal unsafe static uint dpx(std.kn* _Al)
@@ -742,33 +742,33 @@ internal partial class Module1
     internal unsafe static uint dpz(std.kn* b)
         { return 4294967295; }
     internal unsafe static ew* dqa(ew* b)
-    { *(int*)b = etb();
+    { *(int*)b = kjy();
         return b;
     }
 
 
     internal unsafe static nu* dqd(nu* b)
-    { *(int*)b = eyg();
+    { *(int*)b = kjw();
         return b;
     }
     internal unsafe static void dqe(nu* b)
-        { cab(*(int*)b); }
+        { ekj(*(int*)b); }
     /// <summary>
-    /// Assignment. When the handles differ, the held one is released through cab and a copy of p is
-    /// taken through eyf. Equal handles are left untouched, so assigning a handle to itself never
+    /// Assignment. When the handles differ, the held one is released through ekj and a copy of p is
+    /// taken through kjv. Equal handles are left untouched, so assigning a handle to itself never
     /// releases it first.
     /// </summary>
     internal unsafe static nu* dqf(nu* b, nu* p)
     { uint m;
         m = (uint)*(int*)b;
         if ((int)m != *(int*)p)
-        {cab(m);*(int*)b = eyf(*(int*)p);}
+        {ekj(m);*(int*)b = kjv(*(int*)p);}
         return b;
     }
     internal unsafe static bool dqk(std.db* _Left, sbyte* _Right)
-        { return ctt(_Left, _Right) == 0; }
+        { return ffn((std.bw*)_Left, _Right) == 0; }
     internal unsafe static void dqm(std.lg* b, std.db* _Ptr, std.db* e)
-        { drg((std.le*)b, _Ptr, e); }
+        { giu((std.lp*)b, (std.bw*)_Ptr, (std.bw*)e); }
     internal unsafe static void dqn(std.kp* b, sbyte** _Ptr, sbyte** e)
     { sbyte** _Ptr_2;
     // done is set only after the store, so the finally block frees the pointer only when that
@@ -792,7 +792,7 @@ internal partial class Module1
         // Steps through [_First, _Last) in 24-byte strides, so _Last must be reachable from _First
         // by whole 24-byte steps.
         _Ptr = _First; if (_First != _Last)
-        {do {dac(_Ptr, true, 0);_Ptr = (std.db*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
+        {do {fnj((std.bw*)_Ptr, true, 0);_Ptr = (std.db*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
     }
 
 
@@ -800,19 +800,19 @@ internal partial class Module1
     { void* _Ptr;
         // Uses the same 24-byte limit as dlx. The second argument is ignored.
         _Ptr = null; if (_Count != 0) { if (_Count <= 178956970) {_Ptr = @new(_Count*24);}
-            if (_Ptr == null) { exx(); return null;} }
+            if (_Ptr == null) { kju(); return null;} }
         return (std.db*)_Ptr;
     }
     internal unsafe static sbyte* dqs(uint _Count, sbyte* __unnamed001)
     { void* _Ptr;
         _Ptr = null; if (_Count != 0) { if (_Count <= 4294967295) {_Ptr = @new(_Count);}
-            if (_Ptr == null) { exx(); return null;} }
+            if (_Ptr == null) { kju(); return null;} }
         return (sbyte*)_Ptr;
     }
     internal unsafe static std.db* dra(std.db* _Arg)
         { return _Arg; }
     internal unsafe static void drb(std.le* _Al, std.db* _Ptr, std.db* b)
-        { drg(_Al, _Ptr, b); }
+        { giu((std.lp*)_Al, (std.bw*)_Ptr, (std.bw*)b); }
     internal unsafe static sbyte** drc(sbyte** _Arg)
         { return _Arg; }
 }

@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            diy(b, 3);
+            fyf(b, 3);
         }
     }
 
@@ -46,7 +46,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            diz(b, 3);
+            fyg(b, 3);
         }
     }
 
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
                 *(int*)realptr = 0;
                 // The whole block is freed from its header, not from buf, because the header sits
                 // in front of the elements.
-                ewj(realptr);
+                knb(realptr);
             }
         }
     }
@@ -175,7 +175,7 @@ internal unsafe partial class Module1
         // Walks the range in 24-byte steps and calls dac on each element; _Last is exclusive, and
         // an empty range does nothing.
         for (var _Next = _First; (nint)_Next != (nint)_Last; _Next = (std.db*)((sbyte*)_Next + 24))
-            dac(_Next, true, 0);
+            fnj((std.bw*)_Next, true, 0);
     }
 
     internal static unsafe std.lg* dgv(std.lg* b)
@@ -204,8 +204,8 @@ internal unsafe partial class Module1
 
             if (_Ptr == null)
             {
-                // Both a refused count and a failed allocation call exx before returning null.
-                exx();
+                // Both a refused count and a failed allocation call kju before returning null.
+                kju();
                 return null;
             }
         }
@@ -266,7 +266,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -332,7 +332,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -398,7 +398,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -431,7 +431,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -464,7 +464,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -497,7 +497,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -530,7 +530,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -596,7 +596,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -629,7 +629,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -662,7 +662,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -695,7 +695,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -728,7 +728,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -746,26 +746,26 @@ internal unsafe partial class Module1
         // The octet sequence starts 4 bytes into the record, after its leading field, and only
         // that sequence is passed to cpg.
         _CORBA_Unbounded_Sequence_Octet* profile_data = (_CORBA_Unbounded_Sequence_Octet*)((sbyte*)b + 4);
-        cpg((dr*)profile_data);
+        Destroy((dz*)profile_data);
     }
 
     internal static unsafe void djc(IOP.TaggedComponent* b)
     {
         // The octet data lies 4 bytes into the record; only that sequence is passed to cpg.
         _CORBA_Unbounded_Sequence_Octet* component_data = (_CORBA_Unbounded_Sequence_Octet*)((sbyte*)b + 4);
-        cpg((dr*)component_data);
+        Destroy((dz*)component_data);
     }
 
     internal static unsafe void djd(IOP.ServiceContext* b)
     {
         // The octet data lies 4 bytes into the record; only that sequence is passed to cpg.
         _CORBA_Unbounded_Sequence_Octet* context_data = (_CORBA_Unbounded_Sequence_Octet*)((sbyte*)b + 4);
-        cpg((dr*)context_data);
+        Destroy((dz*)context_data);
     }
 
     internal static unsafe void djk(CosNaming.Binding* b)
     {
-        cyc((fk*)b);
+        flh((fs*)b);
     }
 
     internal static unsafe void dju(du* b, uint newmax)
@@ -794,7 +794,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dif((IOP.TaggedProfile*)tmp, 3);
+                fxm((IOP.TaggedProfile*)tmp, 3);
         }
         else
         {
@@ -827,7 +827,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dig((IOP.TaggedComponent*)tmp, 3);
+                fxn((IOP.TaggedComponent*)tmp, 3);
         }
         else
         {
@@ -858,7 +858,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dih((IOP.ServiceContext*)tmp, 3);
+                fxo((IOP.ServiceContext*)tmp, 3);
         }
         else
         {
@@ -899,7 +899,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -929,7 +929,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dii((CORBA.StructMember*)tmp, 3);
+                fxp((CORBA.StructMember*)tmp, 3);
         }
         else
         {
@@ -959,7 +959,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dij((CORBA.UnionMember*)tmp, 3);
+                fxq((CORBA.UnionMember*)tmp, 3);
         }
         else
         {
@@ -989,7 +989,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dik((CORBA.ValueMember*)tmp, 3);
+                fxr((CORBA.ValueMember*)tmp, 3);
         }
         else
         {
@@ -1019,7 +1019,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dil((CORBA.Any*)tmp, 3);
+                fxs((CORBA.Any*)tmp, 3);
         }
         else
         {
@@ -1060,7 +1060,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -1093,7 +1093,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -1126,7 +1126,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -1159,7 +1159,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -1192,7 +1192,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -1225,7 +1225,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -1258,7 +1258,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            ewj(b);
+            knb(b);
         }
     }
 
@@ -1280,7 +1280,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dim((DynamicAny.NameValuePair*)tmp, 3);
+                fxt((DynamicAny.NameValuePair*)tmp, 3);
         }
         else
         {
@@ -1310,7 +1310,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                din((DynamicAny.NameDynAnyPair*)tmp, 3);
+                fxu((DynamicAny.NameDynAnyPair*)tmp, 3);
         }
         else
         {
@@ -1340,7 +1340,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dio((CosNaming.NameComponent*)tmp, 3);
+                fxv((CosNaming.NameComponent*)tmp, 3);
         }
         else
         {
@@ -1365,9 +1365,9 @@ internal unsafe partial class Module1
             fm* subb = (fm*)((sbyte*)b + 12);
             CosNaming.Binding* tmp1 = (CosNaming.Binding*)((sbyte*)newbuf + i * 20);
             CosNaming.Binding* tmp2 = (CosNaming.Binding*)(*(int*)subb + i * 20);
-            // cye copies only the sequence part at the start of the record, so the word at offset
+            // flj copies only the sequence part at the start of the record, so the word at offset
             // 16 is copied by hand on the next line.
-            cye((fk*)tmp1, (fk*)tmp2);
+            flj((fs*)tmp1, (fs*)tmp2);
             *(uint*)((sbyte*)tmp1 + 16) = *(uint*)((sbyte*)tmp2 + 16);
         }
 
@@ -1377,7 +1377,7 @@ internal unsafe partial class Module1
         {
             int tmp = *(int*)((sbyte*)b + 12);
             if (tmp != 0)
-                dip((CosNaming.Binding*)tmp, 3);
+                fxw((CosNaming.Binding*)tmp, 3);
         }
         else
         {
