@@ -20,13 +20,14 @@ internal static unsafe class Program
 
 	private static string Read(std.bw* s)
 	{
-		sbyte* data = *(uint*)((byte*)s + 20) >= 16 ? *(sbyte**)s : (sbyte*)s;
+		sbyte* data = *(uint*)((byte*)s + 20) >= 16 ? (sbyte*)*(int*)s : (sbyte*)s;
 		return new string(data);
 	}
 
 	private static void Main()
 	{
-		d.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("uninitializer: handlers run at exit"));
+		d.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("at exit: the handler added first"));
+		d.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("at exit: the handler added last"));
 
 		// std::string and std::vector<std::string>.
 		std.bw* name = (std.bw*)Module1.@new(24);
@@ -46,12 +47,12 @@ internal static unsafe class Program
 		FloatSeq* b = (FloatSeq*)Module1.@new(16);
 		Module1.Construct(a);
 		Module1.dko((et*)a, 3);
-		float* values = *(float**)((byte*)a + 12);
+		float* values = (float*)*(int*)((byte*)a + 12);
 		values[0] = 1.5f;
 		values[1] = 2.5f;
 		values[2] = 4f;
 		Module1.CopyConstruct(b, a);
-		float* copied = *(float**)((byte*)b + 12);
+		float* copied = (float*)*(int*)((byte*)b + 12);
 		Console.WriteLine($"float sequence copy: length {*(uint*)((byte*)b + 4)}, {copied[0]} {copied[1]} {copied[2]}, own buffer: {copied != values}");
 		Module1.Destroy(a);
 		Module1.Destroy(b);

@@ -148,7 +148,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe CORBA.Any* dmv(uint n)
 	{
-		return n == 0 ? null : (CORBA.Any*)ArrayNew(n, 20, &InitAny);
+		return n == 0 ? null : (CORBA.Any*)ArrayNew(n, 20, &AnyConstruct);
 	}
 
 	/// <summary>new NameValuePair[n]: the same {string, Any} element as NameValue (dnl).</summary>
@@ -256,7 +256,7 @@ internal unsafe partial class Module1
 	internal static unsafe void InitUnionMember(byte* e)
 	{
 		*(int*)e = *(int*)eds;
-		InitAny(e + 4);
+		AnyConstruct(e + 4);
 		dpm((ma*)(e + 28));
 	}
 
@@ -270,16 +270,11 @@ internal unsafe partial class Module1
 		dpm((ma*)(e + 20));
 	}
 
-	internal static unsafe void InitAny(byte* e)
-	{
-		// ANY-CTOR
-	}
-
 	/// <summary>The {string @0, Any @4} element of NameValue and NameValuePair.</summary>
 	internal static unsafe void InitNameValue(byte* e)
 	{
 		*(int*)e = *(int*)eds;
-		InitAny(e + 4);
+		AnyConstruct(e + 4);
 	}
 
 	internal static unsafe void InitNameDynAnyPair(byte* e)

@@ -73,9 +73,9 @@ internal unsafe partial class Module1
                 {
                     // Each object reference is released unless exl reports it as nil, so nil slots
                     // are skipped.
-                    if (!exl(buf[i]))
+                    if (!exl((RTC._objref_ExecutionContextService*)((int*)buf)[i]))
                     {
-                        exm(buf[i]);
+                        exm((RTC._objref_ExecutionContextService*)((int*)buf)[i]);
                     }
                 }
 
