@@ -136,12 +136,6 @@ internal unsafe partial class Module1
 		ekj(p);
 	}
 
-	/// <summary>CORBA::IDLType release.</summary>
-	internal static void esv(int p)
-	{
-		ekj(p);
-	}
-
 	/// <summary>RTC::ExecutionContext release.</summary>
 	internal static void kmc(int p)
 	{
@@ -166,20 +160,8 @@ internal unsafe partial class Module1
 		ekj(p);
 	}
 
-	/// <summary>RTC::RTObject release.</summary>
-	internal static void fdu(int p)
-	{
-		ekj(p);
-	}
-
 	/// <summary>RTC::PortService release.</summary>
 	internal static void kmh(int p)
-	{
-		ekj(p);
-	}
-
-	/// <summary>RTC::PortService release.</summary>
-	internal static void fdy(int p)
 	{
 		ekj(p);
 	}
@@ -190,20 +172,8 @@ internal unsafe partial class Module1
 		ekj(p);
 	}
 
-	/// <summary>The pl holder's release.</summary>
-	internal static void ezm(int p)
-	{
-		ekj(p);
-	}
-
 	/// <summary>The iy holder's (002 rs's) release.</summary>
 	internal static void kma(int p)
-	{
-		ekj(p);
-	}
-
-	/// <summary>The rs holder's release.</summary>
-	internal static void fak(int p)
 	{
 		ekj(p);
 	}
@@ -212,12 +182,6 @@ internal unsafe partial class Module1
 	internal static void fmr(int p)
 	{
 		ekj(p);
-	}
-
-	/// <summary>RTC::ExecutionContextService release.</summary>
-	internal static void exm(RTC._objref_ExecutionContextService* obj)
-	{
-		ekj((int)obj);
 	}
 
 	/// <summary>RTC::FsmParticipantAction _duplicate.</summary>
@@ -244,20 +208,8 @@ internal unsafe partial class Module1
 		ObjDuplicate(p);
 	}
 
-	/// <summary>RTC::RTObject _duplicate.</summary>
-	internal static void fdv(int p)
-	{
-		ObjDuplicate(p);
-	}
-
 	/// <summary>RTC::PortService _duplicate.</summary>
 	internal static void kmg(int p)
-	{
-		ObjDuplicate(p);
-	}
-
-	/// <summary>RTC::PortService _duplicate.</summary>
-	internal static void fdz(int p)
 	{
 		ObjDuplicate(p);
 	}
@@ -268,20 +220,8 @@ internal unsafe partial class Module1
 		ObjDuplicate(p);
 	}
 
-	/// <summary>The pl holder's _duplicate.</summary>
-	internal static void ezn(int p)
-	{
-		ObjDuplicate(p);
-	}
-
 	/// <summary>The iy holder's (002 rs's) _duplicate.</summary>
 	internal static void kmb(int p)
-	{
-		ObjDuplicate(p);
-	}
-
-	/// <summary>The rs holder's _duplicate.</summary>
-	internal static void fal(int p)
 	{
 		ObjDuplicate(p);
 	}
@@ -296,12 +236,6 @@ internal unsafe partial class Module1
 	internal static int kjv(int p)
 	{
 		return ObjDuplicate(p);
-	}
-
-	/// <summary>CORBA::Object::_duplicate.</summary>
-	internal static CORBA.Object* eue(CORBA.Object* obj)
-	{
-		return (CORBA.Object*)ObjDuplicate((int)obj);
 	}
 
 	/// <summary>RTC::ExecutionContextService is_nil.</summary>
@@ -352,22 +286,10 @@ internal unsafe partial class Module1
 		return p == 0;
 	}
 
-	/// <summary>RTC::ExecutionContextService is_nil.</summary>
-	internal static bool exl(RTC._objref_ExecutionContextService* obj)
-	{
-		return obj == null;
-	}
-
 	/// <summary>CORBA::is_nil(CORBA::Object_ptr).</summary>
 	internal static bool dgo(CORBA.Object* obj)
 	{
 		return obj == null;
-	}
-
-	/// <summary>The Object_var ni's (003 nu's) _nil.</summary>
-	internal static int kjw()
-	{
-		return 0;
 	}
 
 	/// <summary>The ff holder's (003 ew's) _nil.</summary>
@@ -450,18 +372,6 @@ internal unsafe partial class Module1
 
 	/// <summary>CORBA::Object _nil.</summary>
 	internal static CORBA.Object* kon()
-	{
-		return null;
-	}
-
-	/// <summary>CORBA::Object _nil.</summary>
-	internal static CORBA.Object* ezt()
-	{
-		return null;
-	}
-
-	/// <summary>RTC::RTObject _nil.</summary>
-	internal static RTC._objref_RTObject* knd()
 	{
 		return null;
 	}

@@ -1,4 +1,4 @@
-// Stand-in for the RT-component framework runtime (OpenRTM): its servant and listener base
+// Stand-in for the RT-component framework runtime: its servant and listener base
 // destructors, the execution context's state machine and coil::Properties' key lookup.
 internal unsafe partial class Module1
 {

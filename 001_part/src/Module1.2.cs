@@ -1166,7 +1166,7 @@
         }
 
         /// <summary>
-        /// Replaces both held references with fresh values from kon and knd, releasing each old one
+        /// Replaces both held references with fresh values from kon and exc, releasing each old one
         /// first with ekj or kme; the slots at +4 and +8 are never left pointing at a released
         /// object.
         /// </summary>
@@ -1175,7 +1175,7 @@
             CORBA.Object* value = kon();
             ekj(*(int*)((nint)a + 4));
             *(int*)((nint)a + 4) = (int)value;
-            RTC._objref_RTObject* value2 = knd();
+            RTC._objref_RTObject* value2 = (RTC._objref_RTObject*)exc();
             kme(*(int*)((nint)a + 8));
             *(int*)((nint)a + 8) = (int)value2;
         }

@@ -78,11 +78,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Fills the handle in the first int of self from kjw and returns self.
+    /// Fills the handle in the first int of self from kon and returns self.
     /// </summary>
     internal static unsafe ni* ggb(ni *self)
     {
-        *(int*)self = kjw();
+        *(int*)self = (int)kon();
         return self;
     }
 

@@ -155,7 +155,7 @@ internal unsafe partial class Module1
         }
         // Duplicate the new reference before releasing the old one, so passing the object that is
         // already held cannot drop it to zero and destroy it.
-        CORBA.Object* duplicate = eue(obj);
+        CORBA.Object* duplicate = (CORBA.Object*)kjv((int)obj);
         ekj((int)*(CORBA.Object**)((byte*)self + 4));
         *(CORBA.Object**)((byte*)self + 4) = duplicate;
         return true;
@@ -171,7 +171,7 @@ internal unsafe partial class Module1
     {
         // The nil reference is obtained before the old one is released, so the slot never holds a
         // released pointer.
-        CORBA.Object* nil = ezt();
+        CORBA.Object* nil = kon();
         ekj((int)*(CORBA.Object**)((byte*)self + 4));
         *(CORBA.Object**)((byte*)self + 4) = nil;
     }
@@ -519,27 +519,27 @@ internal unsafe partial class Module1
     {
         // The source handle's count is raised before the handle is stored, so both copies hold
         // their own count.
-        fdz(*(int*)source);
+        kmg(*(int*)source);
         *(int*)self = *(int*)source;
         return self;
     }
 
     internal static void DestroyQt(qt* self)
     {
-        fdy(*(int*)self);
+        kmh(*(int*)self);
     }
 
     internal static qu* CopyQu(qu* self, qu* source)
     {
         // The count is raised before the handle is shared, as in the copy above.
-        fdv(*(int*)source);
+        kmf(*(int*)source);
         *(int*)self = *(int*)source;
         return self;
     }
 
     internal static void DestroyQu(qu* self)
     {
-        fdu(*(int*)self);
+        kme(*(int*)self);
     }
 
     internal static qv* ConstructQv(qv* self)
@@ -682,13 +682,13 @@ internal unsafe partial class Module1
         // which its destroy call drops again.
         int reference = *(int*)source;
         *(int*)self = reference;
-        fal(reference);
+        kmb(reference);
         return self;
     }
 
     internal static void DestroyRs(rs* self)
     {
-        fak(*(int*)self);
+        kma(*(int*)self);
     }
 
     internal static void StateMachineSetListener(RTC_Utils.rt* self, RTC.PeriodicExecutionContext.DFPBase* listener)
@@ -701,13 +701,13 @@ internal unsafe partial class Module1
         int reference = *(int*)source;
         *(int*)self = reference;
         // Count raised for the new holder; the matching destroy call drops it.
-        ezn(reference);
+        klp(reference);
         return self;
     }
 
     internal static void DestroyPl(pl* self)
     {
-        ezm(*(int*)self);
+        klo(*(int*)self);
     }
 
     internal static void TimeMeasureDestroy(coil.TimeMeasure* self)

@@ -748,7 +748,7 @@ internal partial class Module1
 
 
     internal unsafe static nu* dqd(nu* b)
-    { *(int*)b = kjw();
+    { *(int*)b = (int)kon();
         return b;
     }
     internal unsafe static void dqe(nu* b)

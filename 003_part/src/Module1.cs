@@ -71,11 +71,11 @@ internal unsafe partial class Module1
 
                 for (uint i = 0; i < l; ++i)
                 {
-                    // Each object reference is released unless exl reports it as nil, so nil slots
+                    // Each object reference is released unless kkh reports it as nil, so nil slots
                     // are skipped.
-                    if (!exl((RTC._objref_ExecutionContextService*)((int*)buf)[i]))
+                    if (!kkh(((int*)buf)[i]))
                     {
-                        exm((RTC._objref_ExecutionContextService*)((int*)buf)[i]);
+                        kkg(((int*)buf)[i]);
                     }
                 }
 
@@ -905,8 +905,8 @@ internal unsafe partial class Module1
 
     internal static unsafe void djz(ma* b)
     {
-        // Passes the first word of the object to esv.
-        esv(*(int*)b);
+        // Passes the first word of the object to kli.
+        kli(*(int*)b);
     }
 
     internal static unsafe void dka(eb* b, uint newmax)
