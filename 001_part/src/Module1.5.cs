@@ -172,7 +172,7 @@ internal unsafe partial class Module1
 			return;
 		}
 		StringFree(*dst);
-		*dst = src != 0 && src != *(int*)eds ? (int)eew((uint)src) : src;
+		*dst = StringDup(src);
 	}
 
 	/// <summary>The string member destructor on the member at p.</summary>
@@ -181,11 +181,23 @@ internal unsafe partial class Module1
 		StringFree(*(int*)p);
 	}
 
-	/// <summary>
-	/// allocbuf of an object-reference sequence: the marker 0x53514F4A and the count ahead of n nil
-	/// slots; null for 0.
-	/// </summary>
-	internal static int* ObjRefAllocbuf(uint n)
+	/// <summary>The marker ahead of an object-reference sequence buffer, followed by the slot count.</summary>
+	internal const int ObjRefSeqMagic = 0x53514F4A;
+
+	/// <summary>The marker ahead of a string-sequence buffer ("SQST"), followed by the slot count.</summary>
+	internal const int StringSeqMagic = 0x53515354;
+
+	/// <summary>string_dup of a string member's value: null and the shared empty string stay as they are.</summary>
+	internal static int StringDup(int s)
+	{
+		return s != 0 && s != *(int*)eds ? (int)eew((uint)s) : s;
+	}
+
+	// Sequences of 4-byte slots (strings, object references): the buffer follows a marker and the
+	// slot count; an empty slot holds `empty`, and a slot's value is copied by dup and freed by free.
+
+	/// <summary>allocbuf: the marker and the count ahead of n empty slots; null for 0.</summary>
+	internal static int* SlotAllocbuf(uint n, int magic, int empty)
 	{
 		if (n == 0)
 		{
@@ -193,63 +205,66 @@ internal unsafe partial class Module1
 		}
 		uint words = n + 2;
 		int* buf = (int*)kmz(words <= 1073741823 ? words << 2 : uint.MaxValue);
-		buf[0] = 1397837642;
+		buf[0] = magic;
 		buf[1] = (int)n;
+		for (uint i = 0; i < n; i++)
+		{
+			buf[2 + i] = empty;
+		}
 		return buf + 2;
 	}
 
 	/// <summary>
-	/// freebuf of an object-reference sequence: releases every slot that is not nil, clears the
-	/// marker and frees the block; a buffer without the marker is reported and nothing is freed.
+	/// freebuf: frees every slot, clears the marker and frees the block; a buffer without the marker
+	/// is reported and nothing is freed.
 	/// </summary>
-	internal static void ObjRefFreebuf(byte* buffer)
+	internal static void SlotFreebuf(byte* buffer, int magic, delegate*<int, void> free)
 	{
 		if (buffer == null)
 		{
 			return;
 		}
 		int* header = (int*)(buffer - 8);
-		if (*header != 1397837642)
+		if (*header != magic)
 		{
 			_CORBA_bad_param_freebuf();
 			return;
 		}
 		for (int i = 0; i < header[1]; i++)
 		{
-			ekj(((int*)buffer)[i]);
+			free(((int*)buffer)[i]);
 		}
 		*header = 0;
 		knb(header);
 	}
 
 	/// <summary>
-	/// Grows an object-reference sequence: an owned old buffer gives its references to the new one,
-	/// a borrowed one has each duplicated.
+	/// Grows a slot sequence: an owned old buffer gives its values to the new one, a borrowed one
+	/// has each copied; the sequence then owns the new buffer.
 	/// </summary>
-	internal static void ObjRefSeqGrow(byte* b, uint newmax)
+	internal static void SlotSeqGrow(byte* b, uint newmax, int magic, int empty, delegate*<int, int> dup, delegate*<int, void> free)
 	{
-		int* nb = ObjRefAllocbuf(newmax);
+		int* nb = SlotAllocbuf(newmax, magic, empty);
 		if (nb == null)
 		{
 			_CORBA_new_operator_return_null();
 		}
 		int* old = (int*)*(int*)(b + 12);
-		uint len = *(uint*)(b + 4);
-		for (uint i = 0; i < len; i++)
+		for (uint i = 0; i < *(uint*)(b + 4); i++)
 		{
 			if (b[8] != 0)
 			{
 				nb[i] = old[i];
-				old[i] = 0;
+				old[i] = empty;
 			}
 			else
 			{
-				nb[i] = ObjDuplicate(old[i]);
+				nb[i] = dup(old[i]);
 			}
 		}
 		if (b[8] != 0)
 		{
-			ObjRefFreebuf((byte*)old);
+			SlotFreebuf((byte*)old, magic, free);
 		}
 		else
 		{
@@ -260,10 +275,28 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Assigns the first length references of a from those of s: an owned old reference is
-	/// released, the new one duplicated.
+	/// The length rule of a slot sequence: slots dropped by a shorter length are freed when owned
+	/// and emptied, then the SetLength rule grows the buffer.
 	/// </summary>
-	internal static void ObjRefSeqElements(byte* a, byte* s)
+	internal static void SlotSeqLength(byte* b, uint len, int empty, delegate*<int, void> free, delegate*<byte*, uint, void> grow)
+	{
+		int* buf = (int*)*(int*)(b + 12);
+		for (uint i = len; i < *(uint*)(b + 4); i++)
+		{
+			if (b[8] != 0)
+			{
+				free(buf[i]);
+			}
+			buf[i] = empty;
+		}
+		SeqLength(b, len, grow);
+	}
+
+	/// <summary>
+	/// Assigns the first length slots of a from those of s: a different value frees the old one
+	/// when a owns its buffer and stores a copy.
+	/// </summary>
+	internal static void SlotSeqElements(byte* a, byte* s, delegate*<int, int> dup, delegate*<int, void> free)
 	{
 		int* dst = (int*)*(int*)(a + 12);
 		int* src = (int*)*(int*)(s + 12);
@@ -273,10 +306,50 @@ internal unsafe partial class Module1
 			{
 				if (a[8] != 0)
 				{
-					ekj(dst[i]);
+					free(dst[i]);
 				}
-				dst[i] = ObjDuplicate(src[i]);
+				dst[i] = dup(src[i]);
 			}
 		}
+	}
+
+	internal static int* ObjRefAllocbuf(uint n)
+	{
+		return SlotAllocbuf(n, ObjRefSeqMagic, 0);
+	}
+
+	internal static void ObjRefFreebuf(byte* buffer)
+	{
+		SlotFreebuf(buffer, ObjRefSeqMagic, &ekj);
+	}
+
+	internal static void ObjRefSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, ObjRefSeqMagic, 0, &ObjDuplicate, &ekj);
+	}
+
+	internal static void ObjRefSeqLength(byte* b, uint len)
+	{
+		SlotSeqLength(b, len, 0, &ekj, &ObjRefSeqGrow);
+	}
+
+	internal static void ObjRefSeqElements(byte* a, byte* s)
+	{
+		SlotSeqElements(a, s, &ObjDuplicate, &ekj);
+	}
+
+	internal static void StringSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, StringSeqMagic, *(int*)eds, &StringDup, &StringFree);
+	}
+
+	internal static void StringSeqLength(byte* b, uint len)
+	{
+		SlotSeqLength(b, len, *(int*)eds, &StringFree, &StringSeqGrow);
+	}
+
+	internal static void StringSeqElements(byte* a, byte* s)
+	{
+		SlotSeqElements(a, s, &StringDup, &StringFree);
 	}
 }

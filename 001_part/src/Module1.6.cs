@@ -5,9 +5,6 @@ using System;
 // POA and DynAny reference sequences and the sequences of IR and naming structs.
 internal unsafe partial class Module1
 {
-	/// <summary>The marker ahead of a string-sequence buffer ("SQST"), followed by the slot count.</summary>
-	private const int StringSeqMagic = 0x53515354;
-
 	/// <summary>
 	/// freebuf of a string sequence: frees every string that is not null or the shared empty
 	/// string, clears the marker and frees the block; a buffer without the marker is reported and
@@ -15,122 +12,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void efk(uint buf)
 	{
-		if (buf == 0)
-		{
-			return;
-		}
-		int* header = (int*)(buf - 8);
-		if (*header != StringSeqMagic)
-		{
-			_CORBA_bad_param_freebuf();
-			return;
-		}
-		for (int i = 0; i < header[1]; i++)
-		{
-			StringFree(((int*)buf)[i]);
-		}
-		*header = 0;
-		knb(header);
-	}
-
-	/// <summary>allocbuf of a string sequence: the marker and the count ahead of n slots that hold the shared empty string; null for 0.</summary>
-	private static int* StringSeqAllocbuf(uint n)
-	{
-		if (n == 0)
-		{
-			return null;
-		}
-		int* buf = (int*)kmz(n <= 1073741821 ? (n + 2) << 2 : uint.MaxValue);
-		buf[0] = StringSeqMagic;
-		buf[1] = (int)n;
-		for (uint i = 0; i < n; i++)
-		{
-			buf[2 + i] = *(int*)eds;
-		}
-		return buf + 2;
-	}
-
-	/// <summary>
-	/// Grows a string sequence: an owned old buffer hands its strings to the new one, a borrowed
-	/// one has each copied.
-	/// </summary>
-	private static void StringSeqGrow(byte* b, uint newmax)
-	{
-		int* nb = StringSeqAllocbuf(newmax);
-		if (nb == null)
-		{
-			_CORBA_new_operator_return_null();
-		}
-		int* old = (int*)*(int*)(b + 12);
-		uint len = *(uint*)(b + 4);
-		for (uint i = 0; i < len; i++)
-		{
-			if (b[8] != 0)
-			{
-				nb[i] = old[i];
-				old[i] = 0;
-			}
-			else
-			{
-				nb[i] = old[i] != 0 ? (int)eew((uint)old[i]) : 0;
-			}
-		}
-		if (b[8] != 0)
-		{
-			if (old != null)
-			{
-				efk((uint)old);
-			}
-		}
-		else
-		{
-			b[8] = 1;
-		}
-		*(int*)(b + 12) = (int)nb;
-		*(uint*)b = newmax;
-	}
-
-	/// <summary>
-	/// The string sequence's SetLength: the slots past the new length get the shared empty string
-	/// (the old strings freed when owned), then the SetLength rule.
-	/// </summary>
-	private static void StringSeqLength(byte* b, uint len)
-	{
-		if (b[9] != 0 && len > *(uint*)b)
-		{
-			_CORBA_bound_check_error();
-		}
-		int* buf = (int*)*(int*)(b + 12);
-		for (uint i = len; i < *(uint*)(b + 4); i++)
-		{
-			if (b[8] != 0)
-			{
-				StringFree(buf[i]);
-			}
-			buf[i] = *(int*)eds;
-		}
-		SeqLength(b, len, &StringSeqGrow);
-	}
-
-	/// <summary>
-	/// Assigns the first length strings of a from those of s: a different value frees the old
-	/// string when a owns its buffer and stores a copy (null and the shared empty string as they are).
-	/// </summary>
-	private static void StringSeqElements(byte* a, byte* s)
-	{
-		int* dst = (int*)*(int*)(a + 12);
-		int* src = (int*)*(int*)(s + 12);
-		for (uint i = 0; i < *(uint*)(a + 4); i++)
-		{
-			if (dst[i] != src[i])
-			{
-				if (a[8] != 0)
-				{
-					StringFree(dst[i]);
-				}
-				dst[i] = src[i] != 0 && src[i] != *(int*)eds ? (int)eew((uint)src[i]) : src[i];
-			}
-		}
+		SlotFreebuf((byte*)buf, StringSeqMagic, &StringFree);
 	}
 
 	internal static _CORBA_Sequence_String* efm(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
@@ -244,9 +126,7 @@ internal unsafe partial class Module1
 	/// <summary>Copy constructor of the POA reference sequence.</summary>
 	internal static fh* fky(fh* a, fh* s)
 	{
-		SeqHeader((byte*)a, (byte*)s);
-		SeqLength((byte*)a, *(uint*)((byte*)s + 4), &ObjRefSeqGrow);
-		ObjRefSeqElements((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s);
 		return a;
 	}
 
@@ -279,9 +159,7 @@ internal unsafe partial class Module1
 	/// <summary>Copy constructor of the DynAny reference sequence.</summary>
 	internal static fp* flf(fp* a, fp* s)
 	{
-		SeqHeader((byte*)a, (byte*)s);
-		SeqLength((byte*)a, *(uint*)((byte*)s + 4), &ObjRefSeqGrow);
-		ObjRefSeqElements((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s);
 		return a;
 	}
 

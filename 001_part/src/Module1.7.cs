@@ -3,24 +3,6 @@
 // the length through the sequence's SetSequenceLength and then assigns each element.
 internal unsafe partial class Module1
 {
-	/// <summary>
-	/// The length rule of an object-reference sequence: slots dropped by a shorter length are
-	/// released when owned and set to nil, then the SetLength rule grows the buffer.
-	/// </summary>
-	internal static unsafe void ObjRefSeqLength(byte* b, uint len)
-	{
-		int* buf = (int*)*(int*)(b + 12);
-		for (uint i = len; i < *(uint*)(b + 4); i++)
-		{
-			if (b[8] != 0)
-			{
-				ekj(buf[i]);
-			}
-			buf[i] = 0;
-		}
-		SeqLength(b, len, &ObjRefSeqGrow);
-	}
-
 	/// <summary>operator= of an object-reference sequence: the length of s, then each reference.</summary>
 	internal static unsafe void ObjRefSeqAssign(byte* a, byte* s)
 	{

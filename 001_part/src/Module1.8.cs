@@ -348,9 +348,7 @@ internal unsafe partial class Module1
 	/// <summary>ExecutionContextService reference sequence copy constructor: each reference duplicated.</summary>
 	internal static unsafe void fnd(hh* a, hh* s)
 	{
-		SeqHeader((byte*)a, (byte*)s);
-		SeqLength((byte*)a, *(uint*)((byte*)s + 4), &ObjRefSeqGrow);
-		ObjRefSeqElements((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s);
 	}
 
 	/// <summary>Actuator sequence copy constructor (40-byte elements).</summary>
