@@ -42,7 +42,12 @@ internal unsafe partial class Module1
 	private static byte* HeapAlloc(uint size)
 	{
 		// Rounded to 8 bytes, plus the 8 zero bytes that follow every block.
-		uint span = ((size + 7u) & ~7u) + 8u;
+		ulong wide = (((ulong)size + 7u) & ~7ul) + 8u;
+		if (wide > HeapRegionSize)
+		{
+			return null;
+		}
+		uint span = (uint)wide;
 		lock (Heap.Lock)
 		{
 			if (heapBase == null)
@@ -111,7 +116,7 @@ internal unsafe partial class Module1
 	/// <summary>operator new[]: throws, as std::bad_alloc does, where a block cannot be had.</summary>
 	internal static void* kmz(uint size)
 	{
-		void* p = size == uint.MaxValue ? null : HeapAlloc(size);
+		void* p = HeapAlloc(size);
 		if (p == null)
 		{
 			kju();

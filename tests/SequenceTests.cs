@@ -158,6 +158,51 @@ public unsafe class SequenceTests
 		Assert.Equal(1, p[24 + 8]);
 		Module1.dgf((RTC.ComponentProfile*)p);
 		Assert.Equal(live, Module1.LiveBlocks);
+
+		// A request that passes 32 bits, or the heap, fails instead of wrapping to a small block.
+		Assert.Throws<OutOfMemoryException>(() => Module1.AllocateWideString(0x7FFFFFFF));
+		Assert.Throws<OutOfMemoryException>(() => Module1.AllocatePortServiceBuffer(0x3FFFFFFF));
+		Assert.Equal(live, Module1.LiveBlocks);
+	}
+
+	[Fact]
+	public void ObjectReferenceAssignDuplicatesOnlyIntoAnOwnedBuffer()
+	{
+		int live = Live();
+		int first = Native.NewRef();
+		int second = Native.NewRef();
+		byte* source = Native.Block(16);
+		Native.SetField(source, 0, 2);
+		Native.SetField(source, 4, 2);
+		int* refs = (int*)Module1.AllocatePortServiceBuffer(2);
+		refs[0] = first;
+		refs[1] = second;
+		Native.SetField(source, 12, (int)refs);
+
+		// A borrowed buffer takes the references as they are.
+		byte* borrowed = Native.Block(16);
+		Native.SetField(borrowed, 0, 2);
+		Native.SetField(borrowed, 4, 2);
+		int* slots = (int*)Module1.AllocatePortServiceBuffer(2);
+		Native.SetField(borrowed, 12, (int)slots);
+		Module1.AssignQl((ql*)borrowed, (ql*)source);
+		Assert.Equal(new[] { first, second }, new[] { slots[0], slots[1] });
+		Assert.Equal((1, 1), (Native.Count(first), Native.Count(second)));
+		Assert.Equal(0, borrowed[8]);
+
+		// An owned buffer holds its own duplicates and releases what it drops.
+		byte* owned = Native.Block(16);
+		owned[8] = 1;
+		Module1.AssignQl((ql*)owned, (ql*)source);
+		Assert.Equal((2, 2), (Native.Count(first), Native.Count(second)));
+		Native.SetField(source, 4, 1);
+		Module1.AssignQl((ql*)owned, (ql*)source);
+		Assert.Equal((2, 1), (Native.Count(first), Native.Count(second)));
+		Module1.FreePortServiceBuffer((RTC._objref_PortService**)Native.Field(owned, 12));
+		Module1.FreePortServiceBuffer((RTC._objref_PortService**)refs);
+		Module1.knb(slots - 2);
+		Free(source, borrowed, owned);
+		Assert.Equal(live, Module1.LiveBlocks);
 	}
 
 	[Fact]

@@ -181,70 +181,22 @@ internal unsafe partial class Module1
 		StringFree(*(int*)p);
 	}
 
-	/// <summary>The marker ahead of an object-reference sequence buffer, followed by the slot count.</summary>
-	internal const int ObjRefSeqMagic = 0x53514F4A;
-
-	/// <summary>The marker ahead of a string-sequence buffer ("SQST"), followed by the slot count.</summary>
-	internal const int StringSeqMagic = 0x53515354;
-
 	/// <summary>string_dup of a string member's value: null and the shared empty string stay as they are.</summary>
 	internal static int StringDup(int s)
 	{
 		return s != 0 && s != *(int*)eds ? (int)eew((uint)s) : s;
 	}
 
-	// Sequences of 4-byte slots (strings, object references): the buffer follows a marker and the
-	// slot count; an empty slot holds `empty`, and a slot's value is copied by dup and freed by free.
-
-	/// <summary>allocbuf: the marker and the count ahead of n empty slots; null for 0.</summary>
-	internal static int* SlotAllocbuf(uint n, int magic, int empty)
-	{
-		if (n == 0)
-		{
-			return null;
-		}
-		uint words = n + 2;
-		int* buf = (int*)kmz(words <= 1073741823 ? words << 2 : uint.MaxValue);
-		buf[0] = magic;
-		buf[1] = (int)n;
-		for (uint i = 0; i < n; i++)
-		{
-			buf[2 + i] = empty;
-		}
-		return buf + 2;
-	}
+	// Sequences of 4-byte slots (strings, object references) whose buffer follows a marker and the
+	// slot count: an empty slot holds `empty`, a slot's value is copied by dup and freed by free.
 
 	/// <summary>
-	/// freebuf: frees every slot, clears the marker and frees the block; a buffer without the marker
-	/// is reported and nothing is freed.
+	/// Grows a slot sequence through its allocbuf: an owned old buffer gives its values to the new
+	/// one and goes to its freebuf, a borrowed one has each copied; the sequence owns the new buffer.
 	/// </summary>
-	internal static void SlotFreebuf(byte* buffer, int magic, delegate*<int, void> free)
+	internal static void SlotSeqGrow(byte* b, uint newmax, delegate*<uint, int*> allocbuf, delegate*<int*, void> freebuf, int empty, delegate*<int, int> dup)
 	{
-		if (buffer == null)
-		{
-			return;
-		}
-		int* header = (int*)(buffer - 8);
-		if (*header != magic)
-		{
-			_CORBA_bad_param_freebuf();
-			return;
-		}
-		for (int i = 0; i < header[1]; i++)
-		{
-			free(((int*)buffer)[i]);
-		}
-		*header = 0;
-		knb(header);
-	}
-
-	/// <summary>
-	/// Grows a slot sequence: an owned old buffer gives its values to the new one, a borrowed one
-	/// has each copied; the sequence then owns the new buffer.
-	/// </summary>
-	internal static void SlotSeqGrow(byte* b, uint newmax, int magic, int empty, delegate*<int, int> dup, delegate*<int, void> free)
-	{
-		int* nb = SlotAllocbuf(newmax, magic, empty);
+		int* nb = allocbuf(newmax);
 		if (nb == null)
 		{
 			_CORBA_new_operator_return_null();
@@ -264,7 +216,10 @@ internal unsafe partial class Module1
 		}
 		if (b[8] != 0)
 		{
-			SlotFreebuf((byte*)old, magic, free);
+			if (old != null)
+			{
+				freebuf(old);
+			}
 		}
 		else
 		{
@@ -293,63 +248,35 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Assigns the first length slots of a from those of s: a different value frees the old one
-	/// when a owns its buffer and stores a copy.
+	/// Assigns the first length references of a from those of s: a sequence that owns its buffer
+	/// releases the old reference and duplicates the new one; a borrowed buffer just takes it.
 	/// </summary>
-	internal static void SlotSeqElements(byte* a, byte* s, delegate*<int, int> dup, delegate*<int, void> free)
+	internal static void ObjRefSeqElements(byte* a, byte* s)
 	{
 		int* dst = (int*)*(int*)(a + 12);
 		int* src = (int*)*(int*)(s + 12);
 		for (uint i = 0; i < *(uint*)(a + 4); i++)
 		{
-			if (dst[i] != src[i])
+			if (a[8] != 0 && dst[i] != src[i])
 			{
-				if (a[8] != 0)
-				{
-					free(dst[i]);
-				}
-				dst[i] = dup(src[i]);
+				ekj(dst[i]);
+				ObjDuplicate(src[i]);
 			}
+			dst[i] = src[i];
 		}
 	}
 
-	internal static int* ObjRefAllocbuf(uint n)
+	/// <summary>operator= of an object-reference sequence that grows through grow.</summary>
+	internal static void ObjRefSeqAssign(byte* a, byte* s, delegate*<byte*, uint, void> grow)
 	{
-		return SlotAllocbuf(n, ObjRefSeqMagic, 0);
+		SlotSeqLength(a, *(uint*)(s + 4), 0, &ekj, grow);
+		ObjRefSeqElements(a, s);
 	}
 
-	internal static void ObjRefFreebuf(byte* buffer)
+	/// <summary>The copy constructor of an object-reference sequence that grows through grow.</summary>
+	internal static void ObjRefSeqCopy(byte* a, byte* s, delegate*<byte*, uint, void> grow)
 	{
-		SlotFreebuf(buffer, ObjRefSeqMagic, &ekj);
-	}
-
-	internal static void ObjRefSeqGrow(byte* b, uint newmax)
-	{
-		SlotSeqGrow(b, newmax, ObjRefSeqMagic, 0, &ObjDuplicate, &ekj);
-	}
-
-	internal static void ObjRefSeqLength(byte* b, uint len)
-	{
-		SlotSeqLength(b, len, 0, &ekj, &ObjRefSeqGrow);
-	}
-
-	internal static void ObjRefSeqElements(byte* a, byte* s)
-	{
-		SlotSeqElements(a, s, &ObjDuplicate, &ekj);
-	}
-
-	internal static void StringSeqGrow(byte* b, uint newmax)
-	{
-		SlotSeqGrow(b, newmax, StringSeqMagic, *(int*)eds, &StringDup, &StringFree);
-	}
-
-	internal static void StringSeqLength(byte* b, uint len)
-	{
-		SlotSeqLength(b, len, *(int*)eds, &StringFree, &StringSeqGrow);
-	}
-
-	internal static void StringSeqElements(byte* a, byte* s)
-	{
-		SlotSeqElements(a, s, &StringDup, &StringFree);
+		SeqHeader(a, s);
+		ObjRefSeqAssign(a, s, grow);
 	}
 }

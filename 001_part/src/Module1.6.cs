@@ -5,6 +5,9 @@ using System;
 // POA and DynAny reference sequences and the sequences of IR and naming structs.
 internal unsafe partial class Module1
 {
+	/// <summary>The marker ahead of a string-sequence buffer ("SQST"), followed by the slot count.</summary>
+	private const int StringSeqMagic = 0x53515354;
+
 	/// <summary>
 	/// freebuf of a string sequence: frees every string that is not null or the shared empty
 	/// string, clears the marker and frees the block; a buffer without the marker is reported and
@@ -12,21 +15,78 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void efk(uint buf)
 	{
-		SlotFreebuf((byte*)buf, StringSeqMagic, &StringFree);
+		if (buf == 0)
+		{
+			return;
+		}
+		int* header = (int*)(buf - 8);
+		if (*header != StringSeqMagic)
+		{
+			_CORBA_bad_param_freebuf();
+			return;
+		}
+		for (int i = 0; i < header[1]; i++)
+		{
+			StringFree(((int*)buf)[i]);
+		}
+		*header = 0;
+		knb(header);
+	}
+
+	/// <summary>allocbuf of a string sequence: the marker and the count ahead of n slots that hold the shared empty string; null for 0.</summary>
+	private static int* StringSeqAllocbuf(uint n)
+	{
+		if (n == 0)
+		{
+			return null;
+		}
+		int* buf = (int*)kmz(n <= 1073741821 ? (n + 2) << 2 : uint.MaxValue);
+		buf[0] = StringSeqMagic;
+		buf[1] = (int)n;
+		for (uint i = 0; i < n; i++)
+		{
+			buf[2 + i] = *(int*)eds;
+		}
+		return buf + 2;
+	}
+
+	private static void StringSeqFreebuf(int* buf)
+	{
+		efk((uint)buf);
+	}
+
+	/// <summary>Grows a string sequence: an owned old buffer hands its strings on, a borrowed one has each copied.</summary>
+	private static void StringSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, &StringSeqAllocbuf, &StringSeqFreebuf, *(int*)eds, &StringDup);
 	}
 
 	internal static _CORBA_Sequence_String* efm(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
 	{
 		SeqHeader((byte*)a, (byte*)s);
-		StringSeqLength((byte*)a, *(uint*)((byte*)s + 4));
-		StringSeqElements((byte*)a, (byte*)s);
-		return a;
+		return efn(a, s);
 	}
 
+	/// <summary>
+	/// operator=: the length of s (dropped strings freed when owned), then each string: a different
+	/// value frees the old one when the sequence owns its buffer and stores a copy.
+	/// </summary>
 	internal static _CORBA_Sequence_String* efn(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
 	{
-		StringSeqLength((byte*)a, *(uint*)((byte*)s + 4));
-		StringSeqElements((byte*)a, (byte*)s);
+		SlotSeqLength((byte*)a, *(uint*)((byte*)s + 4), *(int*)eds, &StringFree, &StringSeqGrow);
+		int* dst = (int*)*(int*)((byte*)a + 12);
+		int* src = (int*)*(int*)((byte*)s + 12);
+		for (uint i = 0; i < *(uint*)((byte*)a + 4); i++)
+		{
+			if (dst[i] != src[i])
+			{
+				if (*((byte*)a + 8) != 0)
+				{
+					StringFree(dst[i]);
+				}
+				dst[i] = StringDup(src[i]);
+			}
+		}
 		return a;
 	}
 
@@ -39,8 +99,7 @@ internal unsafe partial class Module1
 	internal static dz* far(dz* a, dz* s)
 	{
 		SeqHeader((byte*)a, (byte*)s);
-		SetLength(a, *(uint*)((byte*)s + 4));
-		SeqElements((byte*)a, (byte*)s, 1, null);
+		OctetSeqAssign((byte*)a, (byte*)s);
 		return a;
 	}
 
@@ -123,10 +182,16 @@ internal unsafe partial class Module1
 		return a;
 	}
 
+	/// <summary>Grows a POAList.</summary>
+	internal static void PoaSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, PortableServer.POA**>)&dnd, (delegate*<int*, void>)(delegate*<PortableServer.POA**, void>)&FreePoaBuffer, 0, &ObjDuplicate);
+	}
+
 	/// <summary>Copy constructor of the POA reference sequence.</summary>
 	internal static fh* fky(fh* a, fh* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &PoaSeqGrow);
 		return a;
 	}
 
@@ -156,19 +221,23 @@ internal unsafe partial class Module1
 		return a;
 	}
 
+	/// <summary>Grows a DynAnySeq.</summary>
+	internal static void DynAnySeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, DynamicAny.DynAny**>)&dng, (delegate*<int*, void>)(delegate*<DynamicAny.DynAny**, void>)&FreeDynAnyBuffer, 0, &ObjDuplicate);
+	}
+
 	/// <summary>Copy constructor of the DynAny reference sequence.</summary>
 	internal static fp* flf(fp* a, fp* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &DynAnySeqGrow);
 		return a;
 	}
 
 	internal static fs* fli(fs* a, fs* s)
 	{
 		SeqHeader((byte*)a, (byte*)s);
-		SetSequenceLength(a, *(uint*)((byte*)s + 4));
-		SeqElements((byte*)a, (byte*)s, 8, &NameComponentAssign);
-		return a;
+		return flj(a, s);
 	}
 
 	internal static fs* flj(fs* a, fs* s)
@@ -221,9 +290,7 @@ internal unsafe partial class Module1
 	internal static fc* fso(fc* a, fc* s)
 	{
 		SeqHeader((byte*)a, (byte*)s);
-		dko((et*)a, *(uint*)((byte*)s + 4));
-		SeqElements((byte*)a, (byte*)s, 4, null);
-		return a;
+		return fsp(a, s);
 	}
 
 	internal static fc* fsp(fc* a, fc* s)

@@ -3,20 +3,6 @@
 // the length through the sequence's SetSequenceLength and then assigns each element.
 internal unsafe partial class Module1
 {
-	/// <summary>operator= of an object-reference sequence: the length of s, then each reference.</summary>
-	internal static unsafe void ObjRefSeqAssign(byte* a, byte* s)
-	{
-		ObjRefSeqLength(a, *(uint*)(s + 4));
-		ObjRefSeqElements(a, s);
-	}
-
-	/// <summary>The copy constructor of an object-reference sequence.</summary>
-	internal static unsafe void ObjRefSeqCopy(byte* a, byte* s)
-	{
-		SeqHeader(a, s);
-		ObjRefSeqAssign(a, s);
-	}
-
 	// Element assignments in the shape SeqElements takes.
 
 	/// <summary>Binding::operator=: the Name at +0, then binding_type at +16.</summary>
@@ -93,15 +79,27 @@ internal unsafe partial class Module1
 
 	// SDOPackage::SDOList and OrganizationList.
 
+	/// <summary>Grows an SDOList.</summary>
+	internal static unsafe void SdoSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, SDOPackage._objref_SDO**>)&dnj, (delegate*<int*, void>)(delegate*<SDOPackage._objref_SDO**, void>)&FreeSdoBuffer, 0, &ObjDuplicate);
+	}
+
 	internal static unsafe fx* fln(fx* a, fx* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &SdoSeqGrow);
 		return a;
+	}
+
+	/// <summary>Grows an OrganizationList.</summary>
+	internal static unsafe void OrganizationSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, SDOPackage._objref_Organization**>)&dnk, (delegate*<int*, void>)(delegate*<SDOPackage._objref_Organization**, void>)&FreeOrganizationBuffer, 0, &ObjDuplicate);
 	}
 
 	internal static unsafe ga* flq(ga* a, ga* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &OrganizationSeqGrow);
 		return a;
 	}
 
@@ -172,9 +170,15 @@ internal unsafe partial class Module1
 
 	// RTC::ExecutionContextList.
 
+	/// <summary>Grows an ExecutionContextList.</summary>
+	internal static unsafe void ExecutionContextSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_ExecutionContext**>)&dnp, (delegate*<int*, void>)(delegate*<RTC._objref_ExecutionContext**, void>)&FreeExecutionContextBuffer, 0, &ObjDuplicate);
+	}
+
 	internal static unsafe gl* fmc(gl* a, gl* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &ExecutionContextSeqGrow);
 		return a;
 	}
 
@@ -200,27 +204,39 @@ internal unsafe partial class Module1
 
 	// RTC::PortServiceList and RTCList.
 
+	/// <summary>Grows a PortServiceList.</summary>
+	internal static unsafe void PortServiceSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_PortService**>)&AllocatePortServiceBuffer, (delegate*<int*, void>)(delegate*<RTC._objref_PortService**, void>)&FreePortServiceBuffer, 0, &ObjDuplicate);
+	}
+
 	internal static unsafe gq* fmi(gq* a, gq* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &PortServiceSeqGrow);
 		return a;
 	}
 
 	internal static unsafe gq* fmj(gq* a, gq* s)
 	{
-		ObjRefSeqAssign((byte*)a, (byte*)s);
+		ObjRefSeqAssign((byte*)a, (byte*)s, &PortServiceSeqGrow);
 		return a;
+	}
+
+	/// <summary>Grows an RTCList.</summary>
+	internal static unsafe void RTObjectSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_RTObject**>)&dns, (delegate*<int*, void>)(delegate*<RTC._objref_RTObject**, void>)&FreeRTObjectBuffer, 0, &ObjDuplicate);
 	}
 
 	internal static unsafe gs* fmn(gs* a, gs* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &RTObjectSeqGrow);
 		return a;
 	}
 
 	internal static unsafe gs* fmo(gs* a, gs* s)
 	{
-		ObjRefSeqAssign((byte*)a, (byte*)s);
+		ObjRefSeqAssign((byte*)a, (byte*)s, &RTObjectSeqGrow);
 		return a;
 	}
 

@@ -346,9 +346,15 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>ExecutionContextService reference sequence copy constructor: each reference duplicated.</summary>
+	/// <summary>Grows an ExecutionContextServiceList.</summary>
+	internal static unsafe void ExecutionContextServiceSeqGrow(byte* b, uint newmax)
+	{
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_ExecutionContextService**>)&dny, (delegate*<int*, void>)(delegate*<RTC._objref_ExecutionContextService**, void>)&FreeExecutionContextServiceBuffer, 0, &ObjDuplicate);
+	}
+
 	internal static unsafe void fnd(hh* a, hh* s)
 	{
-		ObjRefSeqCopy((byte*)a, (byte*)s);
+		ObjRefSeqCopy((byte*)a, (byte*)s, &ExecutionContextServiceSeqGrow);
 	}
 
 	/// <summary>Actuator sequence copy constructor (40-byte elements).</summary>

@@ -25,7 +25,7 @@ internal unsafe partial class Module1
                 // If allocation returns null, the target is set to null instead of throwing.
                 if (list != null)
                 {
-                    fnb((hf*)list, *(hf**)source);
+                    fnb((hf*)list, (hf*)*(int*)source);
                     copy = list;
                 }
                 else
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
             {
                 if (list != null)
                 {
-                    fnd((hh*)list, *(hh**)source);
+                    fnd((hh*)list, (hh*)*(int*)source);
                     copy = list;
                 }
                 else

@@ -108,13 +108,7 @@ internal unsafe partial class Module1
 	internal static DynamicAny.NameDynAnyPair* dcj(DynamicAny.NameDynAnyPair* dst, DynamicAny.NameDynAnyPair* src)
 	{
 		StringAssign((int*)dst, *(int*)src);
-		int* d = (int*)((byte*)dst + 4);
-		int s = *(int*)((byte*)src + 4);
-		if (*d != s)
-		{
-			kla(*d);
-			*d = ObjDuplicate(s);
-		}
+		RefAssign((int*)((byte*)dst + 4), *(int*)((byte*)src + 4));
 		return dst;
 	}
 

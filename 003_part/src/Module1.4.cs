@@ -164,7 +164,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe CosNaming.NameComponent* dnh(uint n)
 	{
-		return n == 0 ? null : (CosNaming.NameComponent*)ArrayNew(n, 8, &InitNameComponent);
+		return n == 0 ? null : (CosNaming.NameComponent*)ArrayNew(n, 8, &InitTwoStrings);
 	}
 
 	internal static unsafe CosNaming.Binding* dni(uint n)
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
 
 	internal static unsafe RTC.PortInterfaceProfile* dnq(uint n)
 	{
-		return n == 0 ? null : (RTC.PortInterfaceProfile*)ArrayNew(n, 12, &InitPortInterfaceProfile);
+		return n == 0 ? null : (RTC.PortInterfaceProfile*)ArrayNew(n, 12, &InitTwoStrings);
 	}
 
 	internal static unsafe RTC.ConnectorProfile* dnt(uint n)
@@ -283,7 +283,8 @@ internal unsafe partial class Module1
 		*(int*)(e + 4) = eyb();
 	}
 
-	internal static unsafe void InitNameComponent(byte* e)
+	/// <summary>Two string members at +0 and +4 that start as the shared empty string (NameComponent, PortInterfaceProfile).</summary>
+	internal static unsafe void InitTwoStrings(byte* e)
 	{
 		*(int*)e = *(int*)eds;
 		*(int*)(e + 4) = *(int*)eds;
@@ -310,15 +311,8 @@ internal unsafe partial class Module1
 
 	internal static unsafe void InitConfigurationSet(byte* e)
 	{
-		*(int*)e = *(int*)eds;
-		*(int*)(e + 4) = *(int*)eds;
+		InitTwoStrings(e);
 		fdj((gc*)(e + 8));
-	}
-
-	internal static unsafe void InitPortInterfaceProfile(byte* e)
-	{
-		*(int*)e = *(int*)eds;
-		*(int*)(e + 4) = *(int*)eds;
 	}
 
 	internal static unsafe void InitConnectorProfile(byte* e)
