@@ -8,7 +8,7 @@ internal struct ExcelConfigUpdateParam
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4208)]
 internal struct ExcelControl
 {
 }
@@ -20,37 +20,37 @@ internal struct ExcelPortBase
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct FloatList
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct FloatList_out
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct FloatList_var
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct FloatSeq
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct FloatSeq_out
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct FloatSeq_var
 {
 }
@@ -62,43 +62,43 @@ internal struct OCR
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 20)]
 internal struct OtherPort
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct StringList
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct StringList_out
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct StringList_var
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct StringSeq
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct StringSeq_out
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct StringSeq_var
 {
 }
@@ -110,25 +110,25 @@ internal struct TreeObject
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct _CORBA_Sequence_Char
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct _CORBA_Sequence_String
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct _CORBA_Unbounded_Sequence_Char
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct _CORBA_Unbounded_Sequence_Octet
 {
 }
@@ -140,19 +140,19 @@ internal struct _IplImage
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct cf
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct cg
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ch
 {
 }
@@ -164,13 +164,13 @@ internal struct cl
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct dr
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct du
 {
 }
@@ -194,49 +194,49 @@ internal struct dy
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct dz
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ea
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct eb
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ec
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ed
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ee
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ef
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct eg
 {
 }
@@ -254,7 +254,7 @@ internal struct ei
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ej
 {
 }
@@ -266,7 +266,7 @@ internal struct ek
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct el
 {
 }
@@ -278,7 +278,7 @@ internal struct em
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct en
 {
 }
@@ -290,7 +290,7 @@ internal struct eo
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ep
 {
 }
@@ -302,7 +302,7 @@ internal struct eq
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct er
 {
 }
@@ -314,7 +314,7 @@ internal struct es
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct et
 {
 }
@@ -326,7 +326,7 @@ internal struct eu
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ev
 {
 }
@@ -338,7 +338,7 @@ internal struct ew
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ey
 {
 }
@@ -350,31 +350,31 @@ internal struct ez
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fa
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fb
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fc
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fd
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fe
 {
 }
@@ -386,13 +386,13 @@ internal struct ff
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fg
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fh
 {
 }
@@ -410,7 +410,7 @@ internal struct fj
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fk
 {
 }
@@ -422,19 +422,19 @@ internal struct fl
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fm
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fo
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fp
 {
 }
@@ -446,13 +446,13 @@ internal struct fq
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fr
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fs
 {
 }
@@ -464,19 +464,19 @@ internal struct ft
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fu
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fw
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fx
 {
 }
@@ -488,13 +488,13 @@ internal struct fy
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct fz
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ga
 {
 }
@@ -506,13 +506,13 @@ internal struct gb
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gc
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gd
 {
 }
@@ -524,7 +524,7 @@ internal struct ge
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gf
 {
 }
@@ -536,7 +536,7 @@ internal struct gg
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gh
 {
 }
@@ -548,19 +548,19 @@ internal struct gi
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gj
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gk
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gl
 {
 }
@@ -572,19 +572,19 @@ internal struct gm
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gn
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct go
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gp
 {
 }
@@ -602,7 +602,7 @@ internal struct gr
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gs
 {
 }
@@ -614,19 +614,19 @@ internal struct gt
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gu
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gv
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct gw
 {
 }
@@ -638,13 +638,13 @@ internal struct gx
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gy
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct gz
 {
 }
@@ -656,7 +656,7 @@ internal struct ha
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct hb
 {
 }
@@ -668,7 +668,7 @@ internal struct hc
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct hd
 {
 }
@@ -680,19 +680,19 @@ internal struct he
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct hf
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct hg
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct hh
 {
 }
@@ -704,31 +704,31 @@ internal struct hi
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct iw
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ix
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct iy
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct iz
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jb
 {
 }
@@ -740,7 +740,7 @@ internal struct jc
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jd
 {
 }
@@ -752,7 +752,7 @@ internal struct je
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jf
 {
 }
@@ -764,7 +764,7 @@ internal struct jg
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jh
 {
 }
@@ -776,7 +776,7 @@ internal struct ji
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jj
 {
 }
@@ -788,7 +788,7 @@ internal struct jk
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jl
 {
 }
@@ -800,7 +800,7 @@ internal struct jm
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jn
 {
 }
@@ -812,7 +812,7 @@ internal struct jo
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jp
 {
 }
@@ -824,7 +824,7 @@ internal struct jq
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jr
 {
 }
@@ -836,7 +836,7 @@ internal struct js
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jt
 {
 }
@@ -848,7 +848,7 @@ internal struct ju
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jv
 {
 }
@@ -860,7 +860,7 @@ internal struct jw
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jx
 {
 }
@@ -872,7 +872,7 @@ internal struct jy
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct jz
 {
 }
@@ -884,7 +884,7 @@ internal struct ka
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct kb
 {
 }
@@ -896,7 +896,7 @@ internal struct kc
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct kd
 {
 }
@@ -908,7 +908,7 @@ internal struct ke
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct kf
 {
 }
@@ -920,7 +920,7 @@ internal struct ki
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct kj
 {
 }
@@ -932,19 +932,19 @@ internal struct kk
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct kl
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct km
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct kn
 {
 }
@@ -956,55 +956,55 @@ internal struct kp
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 60)]
 internal struct mSpreadSheetSVC_impl
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct ma
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct mb
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct mc
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct mg
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct mh
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct mi
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct ni
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct nu
 {
 }
@@ -1016,19 +1016,19 @@ internal struct omniServant
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct pl
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct pr
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ps
 {
 }
@@ -1040,13 +1040,13 @@ internal struct pu
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct pv
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct pw
 {
 }
@@ -1058,13 +1058,13 @@ internal struct px
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct py
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct pz
 {
 }
@@ -1076,7 +1076,7 @@ internal struct qa
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qb
 {
 }
@@ -1088,7 +1088,7 @@ internal struct qc
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qd
 {
 }
@@ -1100,19 +1100,19 @@ internal struct qe
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qf
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qg
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qh
 {
 }
@@ -1124,25 +1124,25 @@ internal struct qi
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qj
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qk
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ql
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qm
 {
 }
@@ -1154,13 +1154,13 @@ internal struct qn
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qo
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qp
 {
 }
@@ -1172,37 +1172,37 @@ internal struct qq
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qr
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qs
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct qt
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct qu
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qv
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qw
 {
 }
@@ -1214,7 +1214,7 @@ internal struct qx
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct qy
 {
 }
@@ -1226,7 +1226,7 @@ internal struct qz
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct ra
 {
 }
@@ -1238,19 +1238,19 @@ internal struct rb
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct rc
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct rd
 {
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct re
 {
 }
@@ -1262,7 +1262,7 @@ internal struct rf
 }
 
 [NativeCppClass]
-[StructLayout(LayoutKind.Sequential)]
+[StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct rs
 {
 }
@@ -1270,13 +1270,13 @@ internal struct rs
 namespace CORBA
 {
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
 	internal struct Any
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ORB_var
 	{
 	}
@@ -1288,19 +1288,19 @@ namespace CORBA
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	internal struct StructMember
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 32)]
 	internal struct UnionMember
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 28)]
 	internal struct ValueMember
 	{
 	}
@@ -1309,13 +1309,13 @@ namespace CORBA
 namespace CosNaming
 {
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
 	internal struct Binding
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct NameComponent
 	{
 	}
@@ -1342,13 +1342,13 @@ namespace DynamicAny
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct NameDynAnyPair
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct NameValuePair
 	{
 	}
@@ -1357,19 +1357,19 @@ namespace DynamicAny
 namespace IOP
 {
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
 	internal struct ServiceContext
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
 	internal struct TaggedComponent
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 20)]
 	internal struct TaggedProfile
 	{
 	}
@@ -1480,55 +1480,55 @@ namespace PortableServer
 namespace RTC
 {
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 104)]
 	internal struct ActArrayActuatorGeometry
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 40)]
 	internal struct Actuator
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 80)]
 	internal struct BumperGeometry
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 48)]
 	internal struct CameraImage
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 64)]
 	internal struct CameraInfo
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 60)]
 	internal struct ComponentProfile
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct ComponentProfileList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ComponentProfileList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ComponentProfileList_var
 	{
 	}
@@ -1546,7 +1546,7 @@ namespace RTC
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 40)]
 	internal struct ConnectorProfile
 	{
 	}
@@ -1564,91 +1564,91 @@ namespace RTC
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct ElementGeometryList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ElementGeometryList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ElementGeometryList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 56)]
 	internal struct ExecutionContextProfile
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct ExecutionContextServiceList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ExecutionContextServiceList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ExecutionContextServiceList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 152)]
 	internal struct FiducialInfo
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
 	internal struct FsmBehaviorProfile
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 72)]
 	internal struct Geometry3D
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 80)]
 	internal struct Hypothesis2D
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 224)]
 	internal struct Hypothesis3D
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct IntensityList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct IntensityList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct IntensityList_var
 	{
 	}
@@ -1662,79 +1662,79 @@ namespace RTC
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 88)]
 	internal struct LineFeature
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct LineFeatureList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct LineFeatureList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct LineFeatureList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct MulticameraGeometryList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct MulticameraGeometryList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct MulticameraGeometryList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct MulticameraImageList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct MulticameraImageList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct MulticameraImageList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct MulticameraInfoList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct MulticameraInfoList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct MulticameraInfoList_var
 	{
 	}
@@ -1751,97 +1751,97 @@ namespace RTC
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 48)]
 	internal struct PointCloudPoint
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct PointCloudPointList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct PointCloudPointList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct PointCloudPointList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 48)]
 	internal struct PointFeature
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	internal struct PortInterfaceProfile
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 80)]
 	internal struct PoseFeature
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct PoseFeatureList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct PoseFeatureList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct PoseFeatureList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct RFIDTagData
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct RFIDTagData_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct RFIDTagData_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct RangeList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct RangeList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct RangeList_var
 	{
 	}
@@ -1864,49 +1864,49 @@ namespace RTC
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 72)]
 	internal struct Waypoint2D
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct Waypoint2DList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct Waypoint2DList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct Waypoint2DList_var
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 120)]
 	internal struct Waypoint3D
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct Waypoint3DList
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct Waypoint3DList_out
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct Waypoint3DList_var
 	{
 	}
@@ -1996,25 +1996,25 @@ namespace RTC_Utils
 namespace SDOPackage
 {
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct ConfigurationSet
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct NameValue
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 128)]
 	internal struct Parameter
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 28)]
 	internal struct ServiceProfile
 	{
 	}
@@ -2119,7 +2119,7 @@ namespace std
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct bw
 	{
 	}
@@ -2137,13 +2137,13 @@ namespace std
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct cg
 	{
 	}
 
 	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential)]
+	[StructLayout(LayoutKind.Sequential, Size = 24)]
 	internal struct db
 	{
 	}
