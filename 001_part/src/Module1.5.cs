@@ -108,10 +108,14 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// new T[n] with the count in the 4 bytes before the elements; each element is built by ctor,
-	/// or left zeroed when ctor is null.
+	/// or left zeroed when ctor is null. An allocbuf of 0 elements gives null.
 	/// </summary>
 	internal static byte* ArrayNew(uint n, uint size, delegate*<byte*, void> ctor)
 	{
+		if (n == 0)
+		{
+			return null;
+		}
 		ulong bytes = (ulong)n * size + 4;
 		byte* p = (byte*)kmz(bytes > uint.MaxValue ? uint.MaxValue : (uint)bytes);
 		*(uint*)p = n;

@@ -133,7 +133,8 @@ internal unsafe partial class Module1
 		euq((CORBA.Any*)d, (CORBA.Any*)s);
 	}
 
-	private static void NameValuePairAssign(byte* d, byte* s)
+	/// <summary>A {string, Any} pair of 24 bytes: DynamicAny::NameValuePair and SDOPackage::NameValue alike.</summary>
+	internal static void NameValuePairAssign(byte* d, byte* s)
 	{
 		dci((DynamicAny.NameValuePair*)d, (DynamicAny.NameValuePair*)s);
 	}

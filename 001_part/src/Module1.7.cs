@@ -12,11 +12,6 @@ internal unsafe partial class Module1
 		*(int*)(d + 16) = *(int*)(s + 16);
 	}
 
-	internal static unsafe void AssignNameValue(byte* d, byte* s)
-	{
-		dcm((SDOPackage.NameValue*)d, (int)s);
-	}
-
 	internal static unsafe void AssignParameter(byte* d, byte* s)
 	{
 		dcn((SDOPackage.Parameter*)d, (int)s);
@@ -119,7 +114,7 @@ internal unsafe partial class Module1
 	internal static unsafe gd* flu(gd* a, gd* s)
 	{
 		SetSequenceLength(a, *(uint*)((byte*)s + 4));
-		SeqElements((byte*)a, (byte*)s, 24, &AssignNameValue);
+		SeqElements((byte*)a, (byte*)s, 24, &NameValuePairAssign);
 		return a;
 	}
 

@@ -118,37 +118,37 @@ internal unsafe partial class Module1
 
 	internal static unsafe IOP.TaggedProfile* dmo(uint n)
 	{
-		return n == 0 ? null : (IOP.TaggedProfile*)ArrayNew(n, 20, &InitTaggedProfile);
+		return (IOP.TaggedProfile*)ArrayNew(n, 20, &InitTaggedProfile);
 	}
 
 	internal static unsafe IOP.TaggedComponent* dmp(uint n)
 	{
-		return n == 0 ? null : (IOP.TaggedComponent*)ArrayNew(n, 20, &InitTaggedComponent);
+		return (IOP.TaggedComponent*)ArrayNew(n, 20, &InitTaggedComponent);
 	}
 
 	internal static unsafe IOP.ServiceContext* dmq(uint n)
 	{
-		return n == 0 ? null : (IOP.ServiceContext*)ArrayNew(n, 20, &InitServiceContext);
+		return (IOP.ServiceContext*)ArrayNew(n, 20, &InitServiceContext);
 	}
 
 	internal static unsafe CORBA.StructMember* dms(uint n)
 	{
-		return n == 0 ? null : (CORBA.StructMember*)ArrayNew(n, 12, &InitStructMember);
+		return (CORBA.StructMember*)ArrayNew(n, 12, &InitStructMember);
 	}
 
 	internal static unsafe CORBA.UnionMember* dmt(uint n)
 	{
-		return n == 0 ? null : (CORBA.UnionMember*)ArrayNew(n, 32, &InitUnionMember);
+		return (CORBA.UnionMember*)ArrayNew(n, 32, &InitUnionMember);
 	}
 
 	internal static unsafe CORBA.ValueMember* dmu(uint n)
 	{
-		return n == 0 ? null : (CORBA.ValueMember*)ArrayNew(n, 28, &InitValueMember);
+		return (CORBA.ValueMember*)ArrayNew(n, 28, &InitValueMember);
 	}
 
 	internal static unsafe CORBA.Any* dmv(uint n)
 	{
-		return n == 0 ? null : (CORBA.Any*)ArrayNew(n, 20, &AnyConstruct);
+		return (CORBA.Any*)ArrayNew(n, 20, &AnyConstruct);
 	}
 
 	/// <summary>new NameValuePair[n]: the same {string, Any} element as NameValue (dnl).</summary>
@@ -159,72 +159,72 @@ internal unsafe partial class Module1
 
 	internal static unsafe DynamicAny.NameDynAnyPair* dnf(uint n)
 	{
-		return n == 0 ? null : (DynamicAny.NameDynAnyPair*)ArrayNew(n, 8, &InitNameDynAnyPair);
+		return (DynamicAny.NameDynAnyPair*)ArrayNew(n, 8, &InitNameDynAnyPair);
 	}
 
 	internal static unsafe CosNaming.NameComponent* dnh(uint n)
 	{
-		return n == 0 ? null : (CosNaming.NameComponent*)ArrayNew(n, 8, &InitTwoStrings);
+		return (CosNaming.NameComponent*)ArrayNew(n, 8, &InitTwoStrings);
 	}
 
 	internal static unsafe CosNaming.Binding* dni(uint n)
 	{
-		return n == 0 ? null : (CosNaming.Binding*)ArrayNew(n, 20, &InitBinding);
+		return (CosNaming.Binding*)ArrayNew(n, 20, &InitBinding);
 	}
 
 	internal static unsafe SDOPackage.NameValue* dnl(uint n)
 	{
-		return n == 0 ? null : (SDOPackage.NameValue*)ArrayNew(n, 24, &InitNameValue);
+		return (SDOPackage.NameValue*)ArrayNew(n, 24, &InitNameValue);
 	}
 
 	internal static unsafe SDOPackage.Parameter* dnm(uint n)
 	{
-		return n == 0 ? null : (SDOPackage.Parameter*)ArrayNew(n, 128, &InitParameter);
+		return (SDOPackage.Parameter*)ArrayNew(n, 128, &InitParameter);
 	}
 
 	internal static unsafe SDOPackage.ServiceProfile* dnn(uint n)
 	{
-		return n == 0 ? null : (SDOPackage.ServiceProfile*)ArrayNew(n, 28, &InitServiceProfile);
+		return (SDOPackage.ServiceProfile*)ArrayNew(n, 28, &InitServiceProfile);
 	}
 
 	internal static unsafe SDOPackage.ConfigurationSet* dno(uint n)
 	{
-		return n == 0 ? null : (SDOPackage.ConfigurationSet*)ArrayNew(n, 24, &InitConfigurationSet);
+		return (SDOPackage.ConfigurationSet*)ArrayNew(n, 24, &InitConfigurationSet);
 	}
 
 	internal static unsafe RTC.PortInterfaceProfile* dnq(uint n)
 	{
-		return n == 0 ? null : (RTC.PortInterfaceProfile*)ArrayNew(n, 12, &InitTwoStrings);
+		return (RTC.PortInterfaceProfile*)ArrayNew(n, 12, &InitTwoStrings);
 	}
 
 	internal static unsafe RTC.ConnectorProfile* dnt(uint n)
 	{
-		return n == 0 ? null : (RTC.ConnectorProfile*)ArrayNew(n, 40, &InitConnectorProfile);
+		return (RTC.ConnectorProfile*)ArrayNew(n, 40, &InitConnectorProfile);
 	}
 
 	internal static unsafe RTC.PortProfile* dnu(uint n)
 	{
-		return n == 0 ? null : (RTC.PortProfile*)ArrayNew(n, 60, &InitPortProfile);
+		return (RTC.PortProfile*)ArrayNew(n, 60, &InitPortProfile);
 	}
 
 	internal static unsafe RTC.ExecutionContextProfile* dnv(uint n)
 	{
-		return n == 0 ? null : (RTC.ExecutionContextProfile*)ArrayNew(n, 56, &InitExecutionContextProfile);
+		return (RTC.ExecutionContextProfile*)ArrayNew(n, 56, &InitExecutionContextProfile);
 	}
 
 	internal static unsafe RTC.FsmBehaviorProfile* dnw(uint n)
 	{
-		return n == 0 ? null : (RTC.FsmBehaviorProfile*)ArrayNew(n, 8, &InitFsmBehaviorProfile);
+		return (RTC.FsmBehaviorProfile*)ArrayNew(n, 8, &InitFsmBehaviorProfile);
 	}
 
 	internal static unsafe RTC.ComponentProfile* dnx(uint n)
 	{
-		return n == 0 ? null : (RTC.ComponentProfile*)ArrayNew(n, 60, &InitComponentProfile);
+		return (RTC.ComponentProfile*)ArrayNew(n, 60, &InitComponentProfile);
 	}
 
 	internal static unsafe RTC.CameraImage* dol(uint n)
 	{
-		return n == 0 ? null : (RTC.CameraImage*)ArrayNew(n, 48, &InitCameraImage);
+		return (RTC.CameraImage*)ArrayNew(n, 48, &InitCameraImage);
 	}
 
 	// The element constructors. Every block comes zeroed, so a nil reference (0) needs no store;
