@@ -41,9 +41,12 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void SeqElements(byte* a, byte* s, uint size, delegate*<byte*, byte*, void> assign)
 	{
-		byte* dst = (byte*)*(int*)(a + 12);
-		byte* src = (byte*)*(int*)(s + 12);
-		uint len = *(uint*)(a + 4);
+		CopyElements((byte*)*(int*)(a + 12), (byte*)*(int*)(s + 12), *(uint*)(a + 4), size, assign);
+	}
+
+	/// <summary>Assigns len elements of src to dst, size bytes apart; a null assign copies the bytes.</summary>
+	private static void CopyElements(byte* dst, byte* src, uint len, uint size, delegate*<byte*, byte*, void> assign)
+	{
 		for (uint i = 0; i < len; i++)
 		{
 			if (assign == null)
@@ -78,19 +81,17 @@ internal unsafe partial class Module1
 		{
 			_CORBA_new_operator_return_null();
 		}
+		CopyElements(nb, (byte*)*(int*)(b + 12), *(uint*)(b + 4), size, assign);
+		SeqTakeBuffer(b, nb, newmax, freebuf);
+	}
+
+	/// <summary>
+	/// The end of a grow: an owned old buffer is freed, a borrowed one is left, and the sequence
+	/// owns nb with newmax as its max.
+	/// </summary>
+	private static void SeqTakeBuffer(byte* b, byte* nb, uint newmax, delegate*<byte*, void> freebuf)
+	{
 		byte* old = (byte*)*(int*)(b + 12);
-		uint len = *(uint*)(b + 4);
-		for (uint i = 0; i < len; i++)
-		{
-			if (assign == null)
-			{
-				Buffer.MemoryCopy(old + i * size, nb + i * size, size, size);
-			}
-			else
-			{
-				assign(nb + i * size, old + i * size);
-			}
-		}
 		if (b[8] != 0)
 		{
 			if (old != null)
@@ -218,19 +219,7 @@ internal unsafe partial class Module1
 				nb[i] = dup(old[i]);
 			}
 		}
-		if (b[8] != 0)
-		{
-			if (old != null)
-			{
-				freebuf(old);
-			}
-		}
-		else
-		{
-			b[8] = 1;
-		}
-		*(int*)(b + 12) = (int)nb;
-		*(uint*)b = newmax;
+		SeqTakeBuffer(b, (byte*)nb, newmax, (delegate*<byte*, void>)freebuf);
 	}
 
 	/// <summary>
