@@ -1179,6 +1179,10 @@ internal partial class Module1
 		return @_ptr;
 	}
 
+	/// <summary>
+	/// The free element slots past the last element (capacity end at offset 8 less end at 4), which
+	/// fny (_Reserve) compares with the count it needs; ffs gives the element count.
+	/// </summary>
 	internal static unsafe uint VectorSize(std.bx* @_ptr)
 	{
 		// Each element is 24 bytes, so a span of 72 bytes between offsets 4 and 8 gives 3.
