@@ -26,8 +26,8 @@ internal static unsafe class Program
 
 	private static void Main()
 	{
-		d.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("at exit: the handler added first"));
-		d.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("at exit: the handler added last"));
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("at exit: the handler added first"));
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("at exit: the handler added last"));
 
 		// std::string and std::vector<std::string>.
 		std.bw* name = (std.bw*)Module1.@new(24);

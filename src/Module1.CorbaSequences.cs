@@ -1,6 +1,6 @@
 using System;
 
-// Sequence copy constructors, assignments, grows and destructors of part 001: the string
+// Sequence copy constructors, assignments, grows and destructors of the string
 // sequence, the octet, boolean and wide-char sequences, the primitive-number sequences, the
 // POA and DynAny reference sequences and the sequences of IR and naming structs.
 internal unsafe partial class Module1

@@ -1,6 +1,6 @@
 using System;
 
-// The shapes that the sequence, array, string-member and object-reference members of every part
+// The shapes that the sequence, array, string-member and object-reference members
 // share. A sequence keeps its max at +0, its length at +4, the owning flag at +8, the bounded
 // flag at +9 and its buffer at +12.
 internal unsafe partial class Module1

@@ -3,7 +3,7 @@ using System;
 // std::string (24 bytes: the inline buffer or the heap pointer at +0, the size at +16, the capacity
 // at +20; the text is inline while the capacity is below 16), vector<std::string> and
 // vector<TreeObject*> (begin +0, end +4, end of storage +8), and the copy constructors and
-// destructors of the sequences that 001_part/src/Module1.2.cs wraps.
+// destructors of the sequences that Module1.IdlTypeMembers.cs wraps.
 internal unsafe partial class Module1
 {
 	/// <summary>The string's largest size, npos - 1.</summary>
