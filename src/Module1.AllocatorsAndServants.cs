@@ -2,7 +2,7 @@ internal partial class Module1
 {
     /// <summary>
     /// Returns a byte buffer of _Count bytes, or null when _Count is 0; on allocation failure it
-    /// calls kju and returns null, so callers must check for null.
+    /// calls _Xbad_alloc and returns null, so callers must check for null.
     /// </summary>
     internal static unsafe sbyte* gfs(std.ky *allocator, uint _Count)
     {
@@ -13,13 +13,13 @@ internal partial class Module1
             // allocator matches the sibling allocators that do have a real element limit.
             if (4294967295U < _Count)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
             result = @new(_Count);
             if (result == null)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
         }
@@ -68,31 +68,31 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Fills the first int of self with the value from kjy and returns self, so the call can be
+    /// Fills the first int of self with the value from _nil and returns self, so the call can be
     /// chained the way a constructor is.
     /// </summary>
     internal static unsafe ff* gfy(ff *self)
     {
-        *(int*)self = kjy();
+        *(int*)self = _nil();
         return self;
     }
 
     /// <summary>
-    /// Fills the handle in the first int of self from kon and returns self.
+    /// Fills the handle in the first int of self from Object_nil and returns self.
     /// </summary>
     internal static unsafe ni* ggb(ni *self)
     {
-        *(int*)self = (int)kon();
+        *(int*)self = (int)Object_nil();
         return self;
     }
 
     /// <summary>
-    /// Hands the int handle stored in self to ekj; the handle is not cleared afterwards, so self
+    /// Hands the int handle stored in self to release; the handle is not cleared afterwards, so self
     /// must not be used again.
     /// </summary>
     internal static unsafe void ggc(ni *self)
     {
-        ekj(*(int*)self);
+        release(*(int*)self);
     }
 
     /// <summary>
@@ -104,8 +104,8 @@ internal partial class Module1
         int num = *(int*)self;
         if (num != *(int*)p)
         {
-            ekj((uint)num);
-            *(int*)self = kjv(*(int*)p);
+            release((uint)num);
+            *(int*)self = _duplicate(*(int*)p);
         }
         return self;
     }
@@ -338,13 +338,13 @@ internal partial class Module1
         {
             if (178956970U < _Count)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
             result = @new(_Count * 24U);
             if (result == null)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
         }
@@ -361,13 +361,13 @@ internal partial class Module1
         {
             if (1073741823U < _Count)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
             result = @new(_Count << 2);
             if (result == null)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
         }
@@ -384,13 +384,13 @@ internal partial class Module1
         {
             if (214748364U < _Count)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
             result = @new(_Count * 20U);
             if (result == null)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
         }
@@ -404,13 +404,13 @@ internal partial class Module1
         {
             if (4294967295U < _Count)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
             result = @new(_Count);
             if (result == null)
             {
-                kju();
+                _Xbad_alloc();
                 return null;
             }
         }
@@ -974,7 +974,7 @@ internal partial class Module1
 
     internal static unsafe void gmp(CORBA.ORB_var *self)
     {
-        ekj(*(int*)self);
+        release(*(int*)self);
     }
 
     internal static unsafe bool gmq(sbyte *_Left, sbyte *_Right)
@@ -1021,17 +1021,17 @@ internal partial class Module1
 
     internal static unsafe void gmv(std.dm.sentry *self)
     {
-        grg((std.dm._Sentry_base*)self);
+        Destroy((std.dm._Sentry_base*)self);
     }
 
     /// <summary>
-    /// True when kyu finds a configuration set with config_id in the admin object whose handle is
+    /// True when PropertiesHasKey finds a configuration set with config_id in the admin object whose handle is
     /// held in the first int of self.
     /// </summary>
     internal static unsafe bool gmz(RTC.ConfigAdmin *self, sbyte *config_id)
     {
         int num;
-        if (kyu(*(int*)self, config_id) != null)
+        if (PropertiesHasKey(*(int*)self, config_id) != null)
         {
             num = 1;
         }
@@ -1062,7 +1062,7 @@ internal partial class Module1
 
     internal static unsafe void gnm(ExcelConfigUpdateParam *self)
     {
-        kyt((RTC.ConfigurationSetListener*)self);
+        Destroy((RTC.ConfigurationSetListener*)self);
     }
 
     /// <summary>
@@ -1073,13 +1073,13 @@ internal partial class Module1
     internal static unsafe void gog(RTC.CorbaPort *self)
     {
         RTC.CorbaPort *ptr = (RTC.CorbaPort*)((byte*)self + 644);
-        kxz(ptr);
-        kxy((POA_RTC.PortService*)((byte*)self + 700));
-        kyy((POA_SDOPackage.SDOService*)((byte*)self + 696));
-        knh((PortableServer.ServantBase*)((byte*)self + 692));
-        kxx((RTC._impl_PortService*)((byte*)self + 680));
-        kyx((SDOPackage._impl_SDOService*)((byte*)self + 668));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((POA_RTC.PortService*)((byte*)self + 700));
+        Destroy((POA_SDOPackage.SDOService*)((byte*)self + 696));
+        Destroy((PortableServer.ServantBase*)((byte*)self + 692));
+        Destroy((RTC._impl_PortService*)((byte*)self + 680));
+        Destroy((SDOPackage._impl_SDOService*)((byte*)self + 668));
+        Destroy((omniServant*)ptr);
     }
 
     /// <summary>
@@ -1091,9 +1091,9 @@ internal partial class Module1
         mSpreadSheetSVC_impl *ptr = (mSpreadSheetSVC_impl*)((byte*)self + 8);
         kfj(ptr);
         kee((POA_SpreadSheet.mSpreadSheet*)((byte*)self + 56));
-        knh((PortableServer.ServantBase*)((byte*)self + 52));
+        Destroy((PortableServer.ServantBase*)((byte*)self + 52));
         kdy((SpreadSheet._impl_mSpreadSheet*)((byte*)self + 40));
-        kqh((omniServant*)ptr);
+        Destroy((omniServant*)ptr);
     }
 
     /// <summary>
@@ -1106,24 +1106,24 @@ internal partial class Module1
     {
         ExcelControl *ptr = (ExcelControl*)((byte*)self + 4060);
         gpp(ptr);
-        kyd((POA_OpenRTM.DataFlowComponent*)((byte*)self + 4204));
-        kye((POA_RTC.DataFlowComponent*)((byte*)self + 4200));
-        kyf((POA_RTC.DataFlowComponentAction*)((byte*)self + 4196));
-        kyg((POA_RTC.RTObject*)((byte*)self + 4192));
-        kyh((POA_SDOPackage.SDO*)((byte*)self + 4188));
-        kyi((POA_SDOPackage.SDOSystemElement*)((byte*)self + 4184));
-        kyj((POA_RTC.LightweightRTObject*)((byte*)self + 4180));
-        kyk((POA_RTC.ComponentAction*)((byte*)self + 4176));
-        knh((PortableServer.ServantBase*)((byte*)self + 4172));
-        kyl((OpenRTM._impl_DataFlowComponent*)((byte*)self + 4160));
-        kym((RTC._impl_DataFlowComponent*)((byte*)self + 4156));
-        kyn((RTC._impl_DataFlowComponentAction*)((byte*)self + 4152));
-        kyo((RTC._impl_RTObject*)((byte*)self + 4140));
-        kyp((SDOPackage._impl_SDO*)((byte*)self + 4128));
-        kyq((SDOPackage._impl_SDOSystemElement*)((byte*)self + 4116));
-        kyr((RTC._impl_LightweightRTObject*)((byte*)self + 4104));
-        kys((RTC._impl_ComponentAction*)((byte*)self + 4092));
-        kqh((omniServant*)ptr);
+        Destroy((POA_OpenRTM.DataFlowComponent*)((byte*)self + 4204));
+        Destroy((POA_RTC.DataFlowComponent*)((byte*)self + 4200));
+        Destroy((POA_RTC.DataFlowComponentAction*)((byte*)self + 4196));
+        Destroy((POA_RTC.RTObject*)((byte*)self + 4192));
+        Destroy((POA_SDOPackage.SDO*)((byte*)self + 4188));
+        Destroy((POA_SDOPackage.SDOSystemElement*)((byte*)self + 4184));
+        Destroy((POA_RTC.LightweightRTObject*)((byte*)self + 4180));
+        Destroy((POA_RTC.ComponentAction*)((byte*)self + 4176));
+        Destroy((PortableServer.ServantBase*)((byte*)self + 4172));
+        Destroy((OpenRTM._impl_DataFlowComponent*)((byte*)self + 4160));
+        Destroy((RTC._impl_DataFlowComponent*)((byte*)self + 4156));
+        Destroy((RTC._impl_DataFlowComponentAction*)((byte*)self + 4152));
+        Destroy((RTC._impl_RTObject*)((byte*)self + 4140));
+        Destroy((SDOPackage._impl_SDO*)((byte*)self + 4128));
+        Destroy((SDOPackage._impl_SDOSystemElement*)((byte*)self + 4116));
+        Destroy((RTC._impl_LightweightRTObject*)((byte*)self + 4104));
+        Destroy((RTC._impl_ComponentAction*)((byte*)self + 4092));
+        Destroy((omniServant*)ptr);
     }
 
     /// <summary>
@@ -1133,112 +1133,112 @@ internal partial class Module1
     internal static unsafe void goz(RTC._impl_ComponentAction *self)
     {
         RTC._impl_ComponentAction *ptr = (RTC._impl_ComponentAction*)((byte*)self + 12);
-        kys(ptr);
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpa(RTC._impl_LightweightRTObject *self)
     {
         RTC._impl_LightweightRTObject *ptr = (RTC._impl_LightweightRTObject*)((byte*)self + 12);
-        kyr(ptr);
-        kys((RTC._impl_ComponentAction*)((byte*)self + 40));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((RTC._impl_ComponentAction*)((byte*)self + 40));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpb(SDOPackage._impl_SDOSystemElement *self)
     {
         SDOPackage._impl_SDOSystemElement *ptr = (SDOPackage._impl_SDOSystemElement*)((byte*)self + 12);
-        kyq(ptr);
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpc(SDOPackage._impl_SDO *self)
     {
         SDOPackage._impl_SDO *ptr = (SDOPackage._impl_SDO*)((byte*)self + 12);
-        kyp(ptr);
-        kyq((SDOPackage._impl_SDOSystemElement*)((byte*)self + 40));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((SDOPackage._impl_SDOSystemElement*)((byte*)self + 40));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpd(RTC._impl_RTObject *self)
     {
         RTC._impl_RTObject *ptr = (RTC._impl_RTObject*)((byte*)self + 12);
-        kyo(ptr);
-        kyp((SDOPackage._impl_SDO*)((byte*)self + 64));
-        kyq((SDOPackage._impl_SDOSystemElement*)((byte*)self + 56));
-        kyr((RTC._impl_LightweightRTObject*)((byte*)self + 48));
-        kys((RTC._impl_ComponentAction*)((byte*)self + 40));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((SDOPackage._impl_SDO*)((byte*)self + 64));
+        Destroy((SDOPackage._impl_SDOSystemElement*)((byte*)self + 56));
+        Destroy((RTC._impl_LightweightRTObject*)((byte*)self + 48));
+        Destroy((RTC._impl_ComponentAction*)((byte*)self + 40));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpe(RTC._impl_DataFlowComponentAction *self)
     {
         RTC._impl_DataFlowComponentAction *ptr = (RTC._impl_DataFlowComponentAction*)((byte*)self + 12);
-        kyn(ptr);
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpf(RTC._impl_DataFlowComponent *self)
     {
         RTC._impl_DataFlowComponent *ptr = (RTC._impl_DataFlowComponent*)((byte*)self + 8);
-        kym(ptr);
-        kyn((RTC._impl_DataFlowComponentAction*)((byte*)self + 52));
-        kyr((RTC._impl_LightweightRTObject*)((byte*)self + 44));
-        kys((RTC._impl_ComponentAction*)((byte*)self + 36));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((RTC._impl_DataFlowComponentAction*)((byte*)self + 52));
+        Destroy((RTC._impl_LightweightRTObject*)((byte*)self + 44));
+        Destroy((RTC._impl_ComponentAction*)((byte*)self + 36));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpg(OpenRTM._impl_DataFlowComponent *self)
     {
         OpenRTM._impl_DataFlowComponent *ptr = (OpenRTM._impl_DataFlowComponent*)((byte*)self + 8);
-        kyl(ptr);
-        kym((RTC._impl_DataFlowComponent*)((byte*)self + 80));
-        kyn((RTC._impl_DataFlowComponentAction*)((byte*)self + 76));
-        kyo((RTC._impl_RTObject*)((byte*)self + 68));
-        kyp((SDOPackage._impl_SDO*)((byte*)self + 60));
-        kyq((SDOPackage._impl_SDOSystemElement*)((byte*)self + 52));
-        kyr((RTC._impl_LightweightRTObject*)((byte*)self + 44));
-        kys((RTC._impl_ComponentAction*)((byte*)self + 36));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((RTC._impl_DataFlowComponent*)((byte*)self + 80));
+        Destroy((RTC._impl_DataFlowComponentAction*)((byte*)self + 76));
+        Destroy((RTC._impl_RTObject*)((byte*)self + 68));
+        Destroy((SDOPackage._impl_SDO*)((byte*)self + 60));
+        Destroy((SDOPackage._impl_SDOSystemElement*)((byte*)self + 52));
+        Destroy((RTC._impl_LightweightRTObject*)((byte*)self + 44));
+        Destroy((RTC._impl_ComponentAction*)((byte*)self + 36));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gph(POA_RTC.ComponentAction *self)
     {
         POA_RTC.ComponentAction *ptr = (POA_RTC.ComponentAction*)((byte*)self + 8);
-        kyk(ptr);
-        knh((PortableServer.ServantBase*)((byte*)self + 48));
-        kys((RTC._impl_ComponentAction*)((byte*)self + 36));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((PortableServer.ServantBase*)((byte*)self + 48));
+        Destroy((RTC._impl_ComponentAction*)((byte*)self + 36));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpi(POA_RTC.LightweightRTObject *self)
     {
         POA_RTC.LightweightRTObject *ptr = (POA_RTC.LightweightRTObject*)((byte*)self + 8);
-        kyj(ptr);
-        kyk((POA_RTC.ComponentAction*)((byte*)self + 60));
-        knh((PortableServer.ServantBase*)((byte*)self + 56));
-        kyr((RTC._impl_LightweightRTObject*)((byte*)self + 44));
-        kys((RTC._impl_ComponentAction*)((byte*)self + 36));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((POA_RTC.ComponentAction*)((byte*)self + 60));
+        Destroy((PortableServer.ServantBase*)((byte*)self + 56));
+        Destroy((RTC._impl_LightweightRTObject*)((byte*)self + 44));
+        Destroy((RTC._impl_ComponentAction*)((byte*)self + 36));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpj(POA_SDOPackage.SDOSystemElement *self)
     {
         POA_SDOPackage.SDOSystemElement *ptr = (POA_SDOPackage.SDOSystemElement*)((byte*)self + 8);
-        kyi(ptr);
-        knh((PortableServer.ServantBase*)((byte*)self + 48));
-        kyq((SDOPackage._impl_SDOSystemElement*)((byte*)self + 36));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((PortableServer.ServantBase*)((byte*)self + 48));
+        Destroy((SDOPackage._impl_SDOSystemElement*)((byte*)self + 36));
+        Destroy((omniServant*)ptr);
     }
 
     internal static unsafe void gpk(POA_SDOPackage.SDO *self)
     {
         POA_SDOPackage.SDO *ptr = (POA_SDOPackage.SDO*)((byte*)self + 8);
-        kyh(ptr);
-        kyi((POA_SDOPackage.SDOSystemElement*)((byte*)self + 60));
-        knh((PortableServer.ServantBase*)((byte*)self + 56));
-        kyp((SDOPackage._impl_SDO*)((byte*)self + 44));
-        kyq((SDOPackage._impl_SDOSystemElement*)((byte*)self + 36));
-        kqh((omniServant*)ptr);
+        Destroy(ptr);
+        Destroy((POA_SDOPackage.SDOSystemElement*)((byte*)self + 60));
+        Destroy((PortableServer.ServantBase*)((byte*)self + 56));
+        Destroy((SDOPackage._impl_SDO*)((byte*)self + 44));
+        Destroy((SDOPackage._impl_SDOSystemElement*)((byte*)self + 36));
+        Destroy((omniServant*)ptr);
     }
 }

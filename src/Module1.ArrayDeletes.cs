@@ -138,16 +138,16 @@ internal unsafe partial class Module1
 	/// <summary>~StructMember: the IDLType @8, the TypeCode @4, the name @0.</summary>
 	internal static unsafe void StructMemberDestroy(byte* e)
 	{
-		kli(*(int*)(e + 8));
-		ekj(*(int*)(e + 4));
+		release(*(int*)(e + 8));
+		release(*(int*)(e + 4));
 		StringDestroy(e);
 	}
 
 	/// <summary>~UnionMember: the IDLType @28, the TypeCode @24, the label Any @4, the name @0.</summary>
 	internal static unsafe void UnionMemberDestroy(byte* e)
 	{
-		kli(*(int*)(e + 28));
-		ekj(*(int*)(e + 24));
+		release(*(int*)(e + 28));
+		release(*(int*)(e + 24));
 		AnyDestroy(e + 4);
 		StringDestroy(e);
 	}
@@ -155,8 +155,8 @@ internal unsafe partial class Module1
 	/// <summary>~ValueMember: the IDLType @20, the TypeCode @16, the strings @12 down to @0.</summary>
 	internal static unsafe void ValueMemberDestroy(byte* e)
 	{
-		kli(*(int*)(e + 20));
-		ekj(*(int*)(e + 16));
+		release(*(int*)(e + 20));
+		release(*(int*)(e + 16));
 		StringDestroy(e + 12);
 		StringDestroy(e + 8);
 		StringDestroy(e + 4);
@@ -173,7 +173,7 @@ internal unsafe partial class Module1
 	/// <summary>~NameDynAnyPair: the DynAny @4, the id @0.</summary>
 	internal static unsafe void NameDynAnyPairDestroy(byte* e)
 	{
-		kla(*(int*)(e + 4));
+		release(*(int*)(e + 4));
 		StringDestroy(e);
 	}
 
@@ -188,14 +188,14 @@ internal unsafe partial class Module1
 	internal static unsafe void ParameterDestroy(byte* e)
 	{
 		// The code never shows the AllowedValues union @8, so nothing of it is freed here.
-		ekj(*(int*)(e + 4));
+		release(*(int*)(e + 4));
 		StringDestroy(e);
 	}
 
 	/// <summary>~ServiceProfile: the service @24, then the members it shares with ConfigurationSet.</summary>
 	internal static unsafe void ServiceProfileDestroy(byte* e)
 	{
-		kkq(*(int*)(e + 24));
+		release(*(int*)(e + 24));
 		ConfigurationSetDestroy(e);
 	}
 
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
 	internal static unsafe void FsmBehaviorProfileDestroy(byte* e)
 	{
 		StringDestroy(e + 4);
-		kkk(*(int*)e);
+		release(*(int*)e);
 	}
 
 	/// <summary>~ComponentProfile: the properties @44, the parent @40, the ports @24, the strings @20 down to @0.</summary>

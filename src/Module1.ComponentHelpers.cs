@@ -149,14 +149,14 @@ internal unsafe partial class Module1
     internal static bool CorbaConsumerSetObject(RTC.CorbaConsumerBase* self, CORBA.Object* obj)
     {
         // A rejected object leaves the current reference untouched, and false reports the refusal.
-        if (dgo(obj))
+        if (is_nil(obj))
         {
             return false;
         }
         // Duplicate the new reference before releasing the old one, so passing the object that is
         // already held cannot drop it to zero and destroy it.
-        CORBA.Object* duplicate = (CORBA.Object*)kjv((int)obj);
-        ekj((int)*(CORBA.Object**)((byte*)self + 4));
+        CORBA.Object* duplicate = (CORBA.Object*)_duplicate((int)obj);
+        release((int)*(CORBA.Object**)((byte*)self + 4));
         *(CORBA.Object**)((byte*)self + 4) = duplicate;
         return true;
     }
@@ -171,8 +171,8 @@ internal unsafe partial class Module1
     {
         // The nil reference is obtained before the old one is released, so the slot never holds a
         // released pointer.
-        CORBA.Object* nil = kon();
-        ekj((int)*(CORBA.Object**)((byte*)self + 4));
+        CORBA.Object* nil = Object_nil();
+        release((int)*(CORBA.Object**)((byte*)self + 4));
         *(CORBA.Object**)((byte*)self + 4) = nil;
     }
 
@@ -180,12 +180,12 @@ internal unsafe partial class Module1
     {
         // The state machine sits 8 bytes into the worker base; the state query below reads it at
         // the same offset.
-        dqf((RTC_Utils.rt*)((byte*)self + 8));
+        StateMachineWorker((RTC_Utils.rt*)((byte*)self + 8));
     }
 
     internal static RTC.LifeCycleState DfpBaseGetState(RTC.PeriodicExecutionContext.DFPBase* self)
     {
-        return dqd((RTC_Utils.rt*)((byte*)self + 8));
+        return StateMachineGetState((RTC_Utils.rt*)((byte*)self + 8));
     }
 
     internal static RTC.TimedStringSeq* TimedStringSeqConstruct(RTC.TimedStringSeq* self)
@@ -220,7 +220,7 @@ internal unsafe partial class Module1
 
     internal static RTC.TimedString* TimedStringConstruct(RTC.TimedString* self)
     {
-        *(sbyte**)((byte*)self + 8) = *(sbyte**)bti;
+        *(sbyte**)((byte*)self + 8) = *(sbyte**)empty_string;
         return self;
     }
 
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
     {
         sbyte* text = *(sbyte**)((byte*)self + 8);
         // The shared default string must never be deleted; only a string the value owns is freed.
-        if (text != null && text != *(sbyte**)bti)
+        if (text != null && text != *(sbyte**)empty_string)
         {
             delete(text);
         }
@@ -519,27 +519,27 @@ internal unsafe partial class Module1
     {
         // The source handle's count is raised before the handle is stored, so both copies hold
         // their own count.
-        kmg(*(int*)source);
+        _duplicate(*(int*)source);
         *(int*)self = *(int*)source;
         return self;
     }
 
     internal static void DestroyQt(qt* self)
     {
-        kmh(*(int*)self);
+        release(*(int*)self);
     }
 
     internal static qu* CopyQu(qu* self, qu* source)
     {
         // The count is raised before the handle is shared, as in the copy above.
-        kmf(*(int*)source);
+        _duplicate(*(int*)source);
         *(int*)self = *(int*)source;
         return self;
     }
 
     internal static void DestroyQu(qu* self)
     {
-        kme(*(int*)self);
+        release(*(int*)self);
     }
 
     internal static qv* ConstructQv(qv* self)
@@ -682,13 +682,13 @@ internal unsafe partial class Module1
         // which its destroy call drops again.
         int reference = *(int*)source;
         *(int*)self = reference;
-        kmb(reference);
+        _duplicate(reference);
         return self;
     }
 
     internal static void DestroyRs(rs* self)
     {
-        kma(*(int*)self);
+        release(*(int*)self);
     }
 
     internal static void StateMachineSetListener(RTC_Utils.rt* self, RTC.PeriodicExecutionContext.DFPBase* listener)
@@ -701,13 +701,13 @@ internal unsafe partial class Module1
         int reference = *(int*)source;
         *(int*)self = reference;
         // Count raised for the new holder; the matching destroy call drops it.
-        klp(reference);
+        _duplicate(reference);
         return self;
     }
 
     internal static void DestroyPl(pl* self)
     {
-        klo(*(int*)self);
+        release(*(int*)self);
     }
 
     internal static void TimeMeasureDestroy(coil.TimeMeasure* self)

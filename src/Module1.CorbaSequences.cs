@@ -30,7 +30,7 @@ internal unsafe partial class Module1
 			StringFree(((int*)buf)[i]);
 		}
 		*header = 0;
-		knb(header);
+		delete_array(header);
 	}
 
 	/// <summary>allocbuf of a string sequence: the marker and the count ahead of n slots that hold the shared empty string; null for 0.</summary>
@@ -40,12 +40,12 @@ internal unsafe partial class Module1
 		{
 			return null;
 		}
-		int* buf = (int*)kmz(n <= 1073741821 ? (n + 2) << 2 : uint.MaxValue);
+		int* buf = (int*)new_array(n <= 1073741821 ? (n + 2) << 2 : uint.MaxValue);
 		buf[0] = StringSeqMagic;
 		buf[1] = (int)n;
 		for (uint i = 0; i < n; i++)
 		{
-			buf[2 + i] = *(int*)eds;
+			buf[2 + i] = *(int*)empty_string;
 		}
 		return buf + 2;
 	}
@@ -58,7 +58,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows a string sequence: an owned old buffer hands its strings on, a borrowed one has each copied.</summary>
 	private static void StringSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, &StringSeqAllocbuf, &StringSeqFreebuf, *(int*)eds, &StringDup);
+		SlotSeqGrow(b, newmax, &StringSeqAllocbuf, &StringSeqFreebuf, *(int*)empty_string, &StringDup);
 	}
 
 	internal static _CORBA_Sequence_String* efm(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
@@ -73,7 +73,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static _CORBA_Sequence_String* efn(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
 	{
-		SlotSeqLength((byte*)a, *(uint*)((byte*)s + 4), *(int*)eds, &StringFree, &StringSeqGrow);
+		SlotSeqLength((byte*)a, *(uint*)((byte*)s + 4), *(int*)empty_string, &StringFree, &StringSeqGrow);
 		int* dst = (int*)*(int*)((byte*)a + 12);
 		int* src = (int*)*(int*)((byte*)s + 12);
 		for (uint i = 0; i < *(uint*)((byte*)a + 4); i++)
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 	/// <summary>allocbuf of the one-byte sequences (octet, char, boolean): new[] of n bytes, null for 0.</summary>
 	private static byte* OctetAllocbuf(uint n)
 	{
-		return n != 0 ? (byte*)kmz(n) : null;
+		return n != 0 ? (byte*)new_array(n) : null;
 	}
 
 	internal static dz* far(dz* a, dz* s)
@@ -130,7 +130,7 @@ internal unsafe partial class Module1
 
 	private static void AnyAssign(byte* d, byte* s)
 	{
-		euq((CORBA.Any*)d, (CORBA.Any*)s);
+		Assign((CORBA.Any*)d, (CORBA.Any*)s);
 	}
 
 	/// <summary>A {string, Any} pair of 24 bytes: DynamicAny::NameValuePair and SDOPackage::NameValue alike.</summary>
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows a POAList.</summary>
 	internal static void PoaSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, PortableServer.POA**>)&dnd, (delegate*<int*, void>)(delegate*<PortableServer.POA**, void>)&FreePoaBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, PortableServer.POA**>)&dnd, (delegate*<int*, void>)(delegate*<PortableServer.POA**, void>)&FreePoaBuffer, 0, &_duplicate);
 	}
 
 	/// <summary>Copy constructor of the POA reference sequence.</summary>
@@ -225,7 +225,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows a DynAnySeq.</summary>
 	internal static void DynAnySeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, DynamicAny.DynAny**>)&dng, (delegate*<int*, void>)(delegate*<DynamicAny.DynAny**, void>)&FreeDynAnyBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, DynamicAny.DynAny**>)&dng, (delegate*<int*, void>)(delegate*<DynamicAny.DynAny**, void>)&FreeDynAnyBuffer, 0, &_duplicate);
 	}
 
 	/// <summary>Copy constructor of the DynAny reference sequence.</summary>

@@ -26,8 +26,8 @@ internal unsafe partial class Module1
 	{
 		if (*dst != src)
 		{
-			ekj(*dst);
-			*dst = ObjDuplicate(src);
+			release(*dst);
+			*dst = _duplicate(src);
 		}
 	}
 
@@ -73,7 +73,7 @@ internal unsafe partial class Module1
 		byte* d = (byte*)dst;
 		byte* s = (byte*)src;
 		StringAssign((int*)d, *(int*)s);
-		euq((CORBA.Any*)(d + 4), (CORBA.Any*)(s + 4));
+		Assign((CORBA.Any*)(d + 4), (CORBA.Any*)(s + 4));
 		RefAssign((int*)(d + 24), *(int*)(s + 24));
 		AssignObjectReference((mg*)(d + 28), (mg*)(s + 28));
 		return dst;
@@ -100,7 +100,7 @@ internal unsafe partial class Module1
 	internal static DynamicAny.NameValuePair* dci(DynamicAny.NameValuePair* dst, DynamicAny.NameValuePair* src)
 	{
 		StringAssign((int*)dst, *(int*)src);
-		euq((CORBA.Any*)((byte*)dst + 4), (CORBA.Any*)((byte*)src + 4));
+		Assign((CORBA.Any*)((byte*)dst + 4), (CORBA.Any*)((byte*)src + 4));
 		return dst;
 	}
 

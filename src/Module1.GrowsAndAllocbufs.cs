@@ -58,7 +58,7 @@ internal partial class Module1
     }
 
     internal unsafe static void dlc(mb* b)
-        { kkq(*(int*)b); }
+        { release(*(int*)b); }
 
     /// <summary>
     /// Same grow-and-copy pattern as dla, but the elements are 28 bytes apart.
@@ -211,7 +211,7 @@ internal partial class Module1
     }
 
     internal unsafe static void dlm(mc* b)
-        { kkk(*(int*)b); }
+        { release(*(int*)b); }
 
     /// <summary>
     /// Same grow-and-copy pattern, but the offset is recomputed from the index as i*8 rather than
@@ -280,13 +280,13 @@ internal partial class Module1
         { delete(_Ptr); }
     /// <summary>
     /// Allocates _Count 24-byte elements. 178956970 is the largest count for which _Count*24 fits
-    /// in 32 bits, since 178956970*24 = 4294967280. Above that no allocation is tried and kju is
-    /// called, as it is on allocation failure. A count of zero returns null without calling kju.
+    /// in 32 bits, since 178956970*24 = 4294967280. Above that no allocation is tried and _Xbad_alloc is
+    /// called, as it is on allocation failure. A count of zero returns null without calling _Xbad_alloc.
     /// </summary>
     internal unsafe static std.db* dlx(std.le* b, uint _Count)
     { void* _Ptr;
         _Ptr = null; if (_Count != 0) { if (_Count <= 178956970) {_Ptr = @new(_Count*24);}
-            if (_Ptr == null) { kju(); return null;} }
+            if (_Ptr == null) { _Xbad_alloc(); return null;} }
         return (std.db*)_Ptr;
     }
     /// <summary>
@@ -332,11 +332,11 @@ internal partial class Module1
         // 1073741823 is the largest slot count whose times-4 byte size still fits in 32 bits.
         // Above that the request is the maximum uint so the allocation fails rather than wrapping
         // to a small size.
-        if (nelems + 2 <= 1073741823) {data = (PortableServer.POA**)kmz((nelems + 2)*4);} else {data = (PortableServer.POA**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (PortableServer.POA**)new_array((nelems + 2)*4);} else {data = (PortableServer.POA**)new_array(4294967295);}
         i = 2;
-        // Every slot starts from the value ewe returns. The header words at 0 and 4 are skipped
+        // Every slot starts from the value _nil returns. The header words at 0 and 4 are skipped
         // because the loop starts at index 2.
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = ewe();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         // Code that releases this array has to step back 8 bytes to reach the header and the real
@@ -346,15 +346,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from eyb.
+    /// Same header layout as dnd, with each slot filled from _nil.
     /// </summary>
     internal unsafe static DynamicAny.DynAny** dng(uint nelems)
     { uint i;
     DynamicAny.DynAny** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (DynamicAny.DynAny**)kmz((nelems + 2)*4);} else {data = (DynamicAny.DynAny**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (DynamicAny.DynAny**)new_array((nelems + 2)*4);} else {data = (DynamicAny.DynAny**)new_array(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = eyb();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (DynamicAny.DynAny**)((byte*)data + 8);
@@ -362,15 +362,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from erq.
+    /// Same header layout as dnd, with each slot filled from _nil.
     /// </summary>
     internal unsafe static SDOPackage._objref_SDO** dnj(uint nelems)
     { uint i;
     SDOPackage._objref_SDO** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_SDO**)kmz((nelems + 2)*4);} else {data = (SDOPackage._objref_SDO**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_SDO**)new_array((nelems + 2)*4);} else {data = (SDOPackage._objref_SDO**)new_array(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = erq();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (SDOPackage._objref_SDO**)((byte*)data + 8);
@@ -378,15 +378,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from erj.
+    /// Same header layout as dnd, with each slot filled from _nil.
     /// </summary>
     internal unsafe static SDOPackage._objref_Organization** dnk(uint nelems)
     { uint i;
     SDOPackage._objref_Organization** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_Organization**)kmz((nelems + 2)*4);} else {data = (SDOPackage._objref_Organization**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (SDOPackage._objref_Organization**)new_array((nelems + 2)*4);} else {data = (SDOPackage._objref_Organization**)new_array(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = erj();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (SDOPackage._objref_Organization**)((byte*)data + 8);
@@ -394,15 +394,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from ewy.
+    /// Same header layout as dnd, with each slot filled from _nil.
     /// </summary>
     internal unsafe static RTC._objref_ExecutionContext** dnp(uint nelems)
     { uint i;
     RTC._objref_ExecutionContext** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContext**)kmz((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContext**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContext**)new_array((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContext**)new_array(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = ewy();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (RTC._objref_ExecutionContext**)((byte*)data + 8);
@@ -410,15 +410,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from kmi.
+    /// Same header layout as dnd, with each slot filled from _nil.
     /// </summary>
     internal unsafe static RTC._objref_PortService** dnr(uint nelems)
     { uint i;
     RTC._objref_PortService** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_PortService**)kmz((nelems + 2)*4);} else {data = (RTC._objref_PortService**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_PortService**)new_array((nelems + 2)*4);} else {data = (RTC._objref_PortService**)new_array(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = kmi();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (RTC._objref_PortService**)((byte*)data + 8);
@@ -426,15 +426,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from exc.
+    /// Same header layout as dnd, with each slot filled from _nil.
     /// </summary>
     internal unsafe static RTC._objref_RTObject** dns(uint nelems)
     { uint i;
     RTC._objref_RTObject** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_RTObject**)kmz((nelems + 2)*4);} else {data = (RTC._objref_RTObject**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_RTObject**)new_array((nelems + 2)*4);} else {data = (RTC._objref_RTObject**)new_array(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = exc();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (RTC._objref_RTObject**)((byte*)data + 8);
@@ -442,15 +442,15 @@ internal partial class Module1
 
 
     /// <summary>
-    /// Same header layout as dnd, with each slot filled from exk.
+    /// Same header layout as dnd, with each slot filled from _nil.
     /// </summary>
     internal unsafe static RTC._objref_ExecutionContextService** dny(uint nelems)
     { uint i;
     RTC._objref_ExecutionContextService** data;
         if (nelems == 0) { return null; }
-        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContextService**)kmz((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContextService**)kmz(4294967295);}
+        if (nelems + 2 <= 1073741823) {data = (RTC._objref_ExecutionContextService**)new_array((nelems + 2)*4);} else {data = (RTC._objref_ExecutionContextService**)new_array(4294967295);}
         i = 2;
-        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = exk();i = i + 1;} while (i < nelems + 2);}
+        if (i < nelems + 2){do {*(int*)((byte*)data + i*4) = _nil();i = i + 1;} while (i < nelems + 2);}
         *(int*)data = 1397837642;
         *(int*)((byte*)data + 4) = (int)nelems;
         return (RTC._objref_ExecutionContextService**)((byte*)data + 8);
@@ -462,7 +462,7 @@ internal partial class Module1
         // A one-byte element needs no overflow cap, so the comparison with the maximum uint always
         // holds.
         _Ptr = null; if (_Count != 0) { if (_Count <= 4294967295) {_Ptr = @new(_Count);}
-            if (_Ptr == null) { kju(); return null;} }
+            if (_Ptr == null) { _Xbad_alloc(); return null;} }
         return (sbyte*)_Ptr;
     }
     internal unsafe static uint doa(std.kp* b)
@@ -476,7 +476,7 @@ internal partial class Module1
         // the cap the size becomes the maximum uint so the allocation fails instead of
         // overflowing. A count of zero returns null.
         p = null; if (nelems != 0) { if (nelems <= 107374182) {l = nelems*40;} else {l = 4294967295;}
-            p = (RTC.Actuator*)kmz(l);
+            p = (RTC.Actuator*)new_array(l);
         }
         return p;
     }
@@ -485,7 +485,7 @@ internal partial class Module1
     uint l;
         // The element size is 104, and 41297762*104 still fits in 32 bits.
         p = null; if (nelems != 0) { if (nelems <= 41297762) {l = nelems*104;} else {l = 4294967295;}
-            p = (RTC.ActArrayActuatorGeometry*)kmz(l);
+            p = (RTC.ActArrayActuatorGeometry*)new_array(l);
         }
         return p;
     }
@@ -493,7 +493,7 @@ internal partial class Module1
     { RTC.BumperGeometry* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 53687091) {l = nelems*80;} else {l = 4294967295;}
-            p = (RTC.BumperGeometry*)kmz(l);
+            p = (RTC.BumperGeometry*)new_array(l);
         }
         return p;
     }
@@ -501,7 +501,7 @@ internal partial class Module1
     { RTC.FiducialInfo* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 28256363) {l = nelems*152;} else {l = 4294967295;}
-            p = (RTC.FiducialInfo*)kmz(l);
+            p = (RTC.FiducialInfo*)new_array(l);
         }
         return p;
     }
@@ -509,7 +509,7 @@ internal partial class Module1
     { RTC.Hypothesis2D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 53687091) {l = nelems*80;} else {l = 4294967295;}
-            p = (RTC.Hypothesis2D*)kmz(l);
+            p = (RTC.Hypothesis2D*)new_array(l);
         }
         return p;
     }
@@ -518,7 +518,7 @@ internal partial class Module1
     uint l;
         // The element size is 224, so the cap is 19173961.
         p = null; if (nelems != 0) { if (nelems <= 19173961) {l = nelems*224;} else {l = 4294967295;}
-            p = (RTC.Hypothesis3D*)kmz(l);
+            p = (RTC.Hypothesis3D*)new_array(l);
         }
         return p;
     }
@@ -526,7 +526,7 @@ internal partial class Module1
     { RTC.PointFeature* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 89478485) {l = nelems*48;} else {l = 4294967295;}
-            p = (RTC.PointFeature*)kmz(l);
+            p = (RTC.PointFeature*)new_array(l);
         }
         return p;
     }
@@ -534,7 +534,7 @@ internal partial class Module1
     { RTC.PoseFeature* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 53687091) {l = nelems*80;} else {l = 4294967295;}
-            p = (RTC.PoseFeature*)kmz(l);
+            p = (RTC.PoseFeature*)new_array(l);
         }
         return p;
     }
@@ -542,7 +542,7 @@ internal partial class Module1
     { RTC.LineFeature* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 48806446) {l = nelems*88;} else {l = 4294967295;}
-            p = (RTC.LineFeature*)kmz(l);
+            p = (RTC.LineFeature*)new_array(l);
         }
         return p;
     }
@@ -550,7 +550,7 @@ internal partial class Module1
     { RTC.CameraInfo* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 67108863) {l = nelems*64;} else {l = 4294967295;}
-            p = (RTC.CameraInfo*)kmz(l);
+            p = (RTC.CameraInfo*)new_array(l);
         }
         return p;
     }
@@ -558,7 +558,7 @@ internal partial class Module1
     { RTC.Geometry3D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 59652323) {l = nelems*72;} else {l = 4294967295;}
-            p = (RTC.Geometry3D*)kmz(l);
+            p = (RTC.Geometry3D*)new_array(l);
         }
         return p;
     }
@@ -566,7 +566,7 @@ internal partial class Module1
     { RTC.Waypoint2D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 59652323) {l = nelems*72;} else {l = 4294967295;}
-            p = (RTC.Waypoint2D*)kmz(l);
+            p = (RTC.Waypoint2D*)new_array(l);
         }
         return p;
     }
@@ -574,7 +574,7 @@ internal partial class Module1
     { RTC.Waypoint3D* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 35791394) {l = nelems*120;} else {l = 4294967295;}
-            p = (RTC.Waypoint3D*)kmz(l);
+            p = (RTC.Waypoint3D*)new_array(l);
         }
         return p;
     }
@@ -582,7 +582,7 @@ internal partial class Module1
     { RTC.PointCloudPoint* p;
     uint l;
         p = null; if (nelems != 0) { if (nelems <= 89478485) {l = nelems*48;} else {l = 4294967295;}
-            p = (RTC.PointCloudPoint*)kmz(l);
+            p = (RTC.PointCloudPoint*)new_array(l);
         }
         return p;
     }
@@ -641,12 +641,12 @@ internal partial class Module1
     uint l;
         // Caps the count at 1073741823 because of the 4-byte elements.
         b = null; if (nelems != 0) { if (nelems <= 1073741823) {l = nelems*4;} else {l = 4294967295;}
-            b = (uint*)kmz(l);
+            b = (uint*)new_array(l);
         }
         return b;
     }
     internal unsafe static ma* dpm(ma* b)
-    { *(int*)b = esu();
+    { *(int*)b = _nil();
         return b;
     }
 
@@ -656,7 +656,7 @@ internal partial class Module1
     uint l;
         // Caps the count at 2147483647 because of the 2-byte elements.
         b = null; if (nelems != 0) { if (nelems <= 2147483647) {l = nelems*2;} else {l = 4294967295;}
-            b = (short*)kmz(l);
+            b = (short*)new_array(l);
         }
         return b;
     }
@@ -664,7 +664,7 @@ internal partial class Module1
     { ushort* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 2147483647) {l = nelems*2;} else {l = 4294967295;}
-            b = (ushort*)kmz(l);
+            b = (ushort*)new_array(l);
         }
         return b;
     }
@@ -672,7 +672,7 @@ internal partial class Module1
     { int* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 1073741823) {l = nelems*4;} else {l = 4294967295;}
-            b = (int*)kmz(l);
+            b = (int*)new_array(l);
         }
         return b;
     }
@@ -681,7 +681,7 @@ internal partial class Module1
     uint l;
         // Caps the count at 536870911 because of the 8-byte elements.
         b = null; if (nelems != 0) { if (nelems <= 536870911) {l = nelems*8;} else {l = 4294967295;}
-            b = (long*)kmz(l);
+            b = (long*)new_array(l);
         }
         return b;
     }
@@ -689,7 +689,7 @@ internal partial class Module1
     { ulong* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 536870911) {l = nelems*8;} else {l = 4294967295;}
-            b = (ulong*)kmz(l);
+            b = (ulong*)new_array(l);
         }
         return b;
     }
@@ -697,7 +697,7 @@ internal partial class Module1
     { float* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 1073741823) {l = nelems*4;} else {l = 4294967295;}
-            b = (float*)kmz(l);
+            b = (float*)new_array(l);
         }
         return b;
     }
@@ -705,26 +705,26 @@ internal partial class Module1
     { double* b;
     uint l;
         b = null; if (nelems != 0) { if (nelems <= 536870911) {l = nelems*8;} else {l = 4294967295;}
-            b = (double*)kmz(l);
+            b = (double*)new_array(l);
         }
         return b;
     }
     internal unsafe static mb* dpu(mb* b)
-    { *(int*)b = ern();
+    { *(int*)b = _nil();
         return b;
     }
 
 
     internal unsafe static gq* csy(gq* b)
-    { *(int*)b = kmi();
+    { *(int*)b = _nil();
         return b;
     }
     internal unsafe static gr* cta(gr* b)
-    { *(int*)b = exc();
+    { *(int*)b = _nil();
         return b;
     }
     internal unsafe static mc* dpv(mc* b)
-    { *(int*)b = ewv();
+    { *(int*)b = _nil();
         return b;
     }
 
@@ -732,7 +732,7 @@ internal partial class Module1
     internal unsafe static sbyte* dpw(std.kn* b, uint _Count)
     { void* _Ptr;
         _Ptr = null; if (_Count != 0) { if (_Count <= 4294967295) {_Ptr = @new(_Count);}
-            if (_Ptr == null) { kju(); return null;} }
+            if (_Ptr == null) { _Xbad_alloc(); return null;} }
         return (sbyte*)_Ptr;
     }
     internal unsafe static uint dpx(std.kn* _Al)
@@ -742,27 +742,27 @@ internal partial class Module1
     internal unsafe static uint dpz(std.kn* b)
         { return 4294967295; }
     internal unsafe static ew* dqa(ew* b)
-    { *(int*)b = kjy();
+    { *(int*)b = _nil();
         return b;
     }
 
 
     internal unsafe static nu* dqd(nu* b)
-    { *(int*)b = (int)kon();
+    { *(int*)b = (int)Object_nil();
         return b;
     }
     internal unsafe static void dqe(nu* b)
-        { ekj(*(int*)b); }
+        { release(*(int*)b); }
     /// <summary>
-    /// Assignment. When the handles differ, the held one is released through ekj and a copy of p is
-    /// taken through kjv. Equal handles are left untouched, so assigning a handle to itself never
+    /// Assignment. When the handles differ, the held one is released through release and a copy of p is
+    /// taken through _duplicate. Equal handles are left untouched, so assigning a handle to itself never
     /// releases it first.
     /// </summary>
     internal unsafe static nu* dqf(nu* b, nu* p)
     { uint m;
         m = (uint)*(int*)b;
         if ((int)m != *(int*)p)
-        {ekj(m);*(int*)b = kjv(*(int*)p);}
+        {release(m);*(int*)b = _duplicate(*(int*)p);}
         return b;
     }
     internal unsafe static bool dqk(std.db* _Left, sbyte* _Right)
@@ -800,13 +800,13 @@ internal partial class Module1
     { void* _Ptr;
         // Uses the same 24-byte limit as dlx. The second argument is ignored.
         _Ptr = null; if (_Count != 0) { if (_Count <= 178956970) {_Ptr = @new(_Count*24);}
-            if (_Ptr == null) { kju(); return null;} }
+            if (_Ptr == null) { _Xbad_alloc(); return null;} }
         return (std.db*)_Ptr;
     }
     internal unsafe static sbyte* dqs(uint _Count, sbyte* __unnamed001)
     { void* _Ptr;
         _Ptr = null; if (_Count != 0) { if (_Count <= 4294967295) {_Ptr = @new(_Count);}
-            if (_Ptr == null) { kju(); return null;} }
+            if (_Ptr == null) { _Xbad_alloc(); return null;} }
         return (sbyte*)_Ptr;
     }
     internal unsafe static std.db* dra(std.db* _Arg)

@@ -345,32 +345,32 @@
         }
 
         /// <summary>
-        /// Adds a reference with kmg before storing it, so the copy and p each hold one.
+        /// Adds a reference with _duplicate before storing it, so the copy and p each hold one.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         internal unsafe static gw* feq(gw* a, gw* p)
         {
-            kmg(*(int*)p);
+            _duplicate(*(int*)p);
             *(int*)a = *(int*)p;
             return a;
         }
 
         internal unsafe static void fer(gw* a)
         {
-            kmh(*(int*)a);
+            release(*(int*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
         internal unsafe static gx* fes(gx* a, gx* p)
         {
-            kmf(*(int*)p);
+            _duplicate(*(int*)p);
             *(int*)a = *(int*)p;
             return a;
         }
 
         internal unsafe static void fet(gx* a)
         {
-            kme(*(int*)a);
+            release(*(int*)a);
         }
 
         internal unsafe static gy* feu(gy* a)
@@ -719,37 +719,37 @@
 
         internal unsafe static dw* ffu(dw* a)
         {
-            *(int*)a = kmi();
+            *(int*)a = _nil();
             return a;
         }
 
         /// <summary>
-        /// Copy-construct stores p's reference, then adds a reference to it with kmg.
+        /// Copy-construct stores p's reference, then adds a reference to it with _duplicate.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         internal unsafe static dw* ffu(dw* a, dw* p)
         {
             int num = *(int*)p;
             *(int*)a = num;
-            kmg(num);
+            _duplicate(num);
             return a;
         }
 
         internal unsafe static void ffv(dw* a)
         {
-            kmh(*(int*)a);
+            release(*(int*)a);
         }
 
         /// <summary>
-        /// Assignment adds a reference to the source (kmg) before releasing the old one (kmh), so
+        /// Assignment adds a reference to the source (_duplicate) before releasing the old one (release), so
         /// the a == p case is skipped and the order keeps a shared reference alive.
         /// </summary>
         internal unsafe static dw* ffw(dw* a, dw* p)
         {
             if (a != p)
             {
-                kmg(*(int*)p);
-                kmh(*(int*)a);
+                _duplicate(*(int*)p);
+                release(*(int*)a);
                 *(int*)a = *(int*)p;
             }
             return a;
@@ -762,7 +762,7 @@
 
         /// <summary>
         /// Stores p without calling any reference function, so this object takes over the caller's
-        /// reference; ffz later releases it with kme.
+        /// reference; ffz later releases it with release.
         /// </summary>
         internal unsafe static iw* ffy(iw* a, RTC._objref_RTObject* p)
         {
@@ -772,7 +772,7 @@
 
         internal unsafe static void ffz(iw* a)
         {
-            kme(*(int*)a);
+            release(*(int*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -780,13 +780,13 @@
         {
             int num = *(int*)p;
             *(int*)a = num;
-            kmb(num);
+            _duplicate(num);
             return a;
         }
 
         internal unsafe static void fgb(iy* a)
         {
-            kma(*(int*)a);
+            release(*(int*)a);
         }
 
         internal unsafe static void fge(RTC_Utils.iz* a, RTC.PeriodicExecutionContext.DFPBase* listener)
@@ -799,13 +799,13 @@
         {
             int num = *(int*)p;
             *(int*)a = num;
-            klp(num);
+            _duplicate(num);
             return a;
         }
 
         internal unsafe static void fgz(dv* a)
         {
-            klo(*(int*)a);
+            release(*(int*)a);
         }
 
         [System.Runtime.CompilerServices.SpecialName]
@@ -1091,13 +1091,13 @@
 
         internal unsafe static km* fip(km* a)
         {
-            *(int*)a = (int)kln();
+            *(int*)a = (int)BindingIterator_nil();
             return a;
         }
 
         internal unsafe static void fiq(km* a)
         {
-            klm(*(int*)a);
+            release(*(int*)a);
         }
 
         internal unsafe static CosNaming._objref_BindingIterator* fir(km* a)
@@ -1112,13 +1112,13 @@
 
         /// <summary>
         /// Takes over the reference held in p: this object stores p's address, then p's slot gets a
-        /// fresh value from kln after its old reference is passed to klm.
+        /// fresh value from BindingIterator_nil after its old reference is passed to release.
         /// </summary>
         internal unsafe static dy* fit(dy* a, km* p)
         {
             *(int*)a = (int)p;
-            CosNaming._objref_BindingIterator* value = kln();
-            klm(*(int*)p);
+            CosNaming._objref_BindingIterator* value = BindingIterator_nil();
+            release(*(int*)p);
             *(int*)p = (int)value;
             return a;
         }
@@ -1136,21 +1136,21 @@
 
         internal unsafe static kn* fiv(kn* a)
         {
-            *(int*)a = kmk();
+            *(int*)a = _nil();
             return a;
         }
 
         internal unsafe static void fiw(kn* a)
         {
-            kmj(*(int*)a);
+            release(*(int*)a);
         }
 
         /// <summary>
-        /// Releases the current reference with kmj, then stores p without adding a reference.
+        /// Releases the current reference with release, then stores p without adding a reference.
         /// </summary>
         internal unsafe static kn* fix(kn* a, CosNaming._objref_NamingContext* p)
         {
-            kmj(*(int*)a);
+            release(*(int*)a);
             *(int*)a = (int)p;
             return a;
         }
@@ -1166,17 +1166,17 @@
         }
 
         /// <summary>
-        /// Replaces both held references with fresh values from kon and exc, releasing each old one
-        /// first with ekj or kme; the slots at +4 and +8 are never left pointing at a released
+        /// Replaces both held references with fresh values from Object_nil and _nil, releasing each old one
+        /// first with release; the slots at +4 and +8 are never left pointing at a released
         /// object.
         /// </summary>
         internal unsafe static void fjd(RTC.ko* a)
         {
-            CORBA.Object* value = kon();
-            ekj(*(int*)((nint)a + 4));
+            CORBA.Object* value = Object_nil();
+            release(*(int*)((nint)a + 4));
             *(int*)((nint)a + 4) = (int)value;
-            RTC._objref_RTObject* value2 = (RTC._objref_RTObject*)exc();
-            kme(*(int*)((nint)a + 8));
+            RTC._objref_RTObject* value2 = (RTC._objref_RTObject*)_nil();
+            release(*(int*)((nint)a + 8));
             *(int*)((nint)a + 8) = (int)value2;
         }
 
@@ -1187,7 +1187,7 @@
         {
             if (b != null)
             {
-                knb((void*)b);
+                delete_array((void*)b);
             }
         }
 
@@ -1195,7 +1195,7 @@
         {
             if (b != null)
             {
-                knb((void*)b);
+                delete_array((void*)b);
             }
         }
 
@@ -1203,7 +1203,7 @@
         {
             if (b != null)
             {
-                knb((void*)b);
+                delete_array((void*)b);
             }
         }
 
@@ -1372,7 +1372,7 @@
             uint num = *(uint*)a;
             if (num != 0U)
             {
-                knb((void*)num);
+                delete_array((void*)num);
             }
         }
 

@@ -77,7 +77,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows an SDOList.</summary>
 	internal static unsafe void SdoSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, SDOPackage._objref_SDO**>)&dnj, (delegate*<int*, void>)(delegate*<SDOPackage._objref_SDO**, void>)&FreeSdoBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, SDOPackage._objref_SDO**>)&dnj, (delegate*<int*, void>)(delegate*<SDOPackage._objref_SDO**, void>)&FreeSdoBuffer, 0, &_duplicate);
 	}
 
 	internal static unsafe fx* fln(fx* a, fx* s)
@@ -89,7 +89,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows an OrganizationList.</summary>
 	internal static unsafe void OrganizationSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, SDOPackage._objref_Organization**>)&dnk, (delegate*<int*, void>)(delegate*<SDOPackage._objref_Organization**, void>)&FreeOrganizationBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, SDOPackage._objref_Organization**>)&dnk, (delegate*<int*, void>)(delegate*<SDOPackage._objref_Organization**, void>)&FreeOrganizationBuffer, 0, &_duplicate);
 	}
 
 	internal static unsafe ga* flq(ga* a, ga* s)
@@ -168,7 +168,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows an ExecutionContextList.</summary>
 	internal static unsafe void ExecutionContextSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_ExecutionContext**>)&dnp, (delegate*<int*, void>)(delegate*<RTC._objref_ExecutionContext**, void>)&FreeExecutionContextBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_ExecutionContext**>)&dnp, (delegate*<int*, void>)(delegate*<RTC._objref_ExecutionContext**, void>)&FreeExecutionContextBuffer, 0, &_duplicate);
 	}
 
 	internal static unsafe gl* fmc(gl* a, gl* s)
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows a PortServiceList.</summary>
 	internal static unsafe void PortServiceSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_PortService**>)&AllocatePortServiceBuffer, (delegate*<int*, void>)(delegate*<RTC._objref_PortService**, void>)&FreePortServiceBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_PortService**>)&AllocatePortServiceBuffer, (delegate*<int*, void>)(delegate*<RTC._objref_PortService**, void>)&FreePortServiceBuffer, 0, &_duplicate);
 	}
 
 	internal static unsafe gq* fmi(gq* a, gq* s)
@@ -220,7 +220,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows an RTCList.</summary>
 	internal static unsafe void RTObjectSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_RTObject**>)&dns, (delegate*<int*, void>)(delegate*<RTC._objref_RTObject**, void>)&FreeRTObjectBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_RTObject**>)&dns, (delegate*<int*, void>)(delegate*<RTC._objref_RTObject**, void>)&FreeRTObjectBuffer, 0, &_duplicate);
 	}
 
 	internal static unsafe gs* fmn(gs* a, gs* s)

@@ -248,14 +248,14 @@ internal unsafe partial class Module1
 	/// <summary>name @0, TypeCode @4 (nil), IDLType @8.</summary>
 	internal static unsafe void InitStructMember(byte* e)
 	{
-		*(int*)e = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
 		dpm((ma*)(e + 8));
 	}
 
 	/// <summary>name @0, label Any @4, TypeCode @24 (nil), IDLType @28.</summary>
 	internal static unsafe void InitUnionMember(byte* e)
 	{
-		*(int*)e = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
 		AnyConstruct(e + 4);
 		dpm((ma*)(e + 28));
 	}
@@ -265,7 +265,7 @@ internal unsafe partial class Module1
 	{
 		for (int i = 0; i < 16; i += 4)
 		{
-			*(int*)(e + i) = *(int*)eds;
+			*(int*)(e + i) = *(int*)empty_string;
 		}
 		dpm((ma*)(e + 20));
 	}
@@ -273,21 +273,21 @@ internal unsafe partial class Module1
 	/// <summary>The {string @0, Any @4} element of NameValue and NameValuePair.</summary>
 	internal static unsafe void InitNameValue(byte* e)
 	{
-		*(int*)e = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
 		AnyConstruct(e + 4);
 	}
 
 	internal static unsafe void InitNameDynAnyPair(byte* e)
 	{
-		*(int*)e = *(int*)eds;
-		*(int*)(e + 4) = eyb();
+		*(int*)e = *(int*)empty_string;
+		*(int*)(e + 4) = _nil();
 	}
 
 	/// <summary>Two string members at +0 and +4 that start as the shared empty string (NameComponent, PortInterfaceProfile).</summary>
 	internal static unsafe void InitTwoStrings(byte* e)
 	{
-		*(int*)e = *(int*)eds;
-		*(int*)(e + 4) = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
+		*(int*)(e + 4) = *(int*)empty_string;
 	}
 
 	internal static unsafe void InitBinding(byte* e)
@@ -298,13 +298,13 @@ internal unsafe partial class Module1
 	internal static unsafe void InitParameter(byte* e)
 	{
 		// The code never shows the AllowedValues union @8: it and the TypeCode @4 stay zeroed (nil, unset).
-		*(int*)e = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
 	}
 
 	internal static unsafe void InitServiceProfile(byte* e)
 	{
-		*(int*)e = *(int*)eds;
-		*(int*)(e + 4) = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
+		*(int*)(e + 4) = *(int*)empty_string;
 		fdj((gc*)(e + 8));
 		dpu((mb*)(e + 24));
 	}
@@ -317,15 +317,15 @@ internal unsafe partial class Module1
 
 	internal static unsafe void InitConnectorProfile(byte* e)
 	{
-		*(int*)e = *(int*)eds;
-		*(int*)(e + 4) = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
+		*(int*)(e + 4) = *(int*)empty_string;
 		fea((gp*)(e + 8));
 		fdj((gc*)(e + 24));
 	}
 
 	internal static unsafe void InitPortProfile(byte* e)
 	{
-		*(int*)e = *(int*)eds;
+		*(int*)e = *(int*)empty_string;
 		fdx((gn*)(e + 4));
 		csy((gq*)(e + 20));
 		fen((gu*)(e + 24));
@@ -343,14 +343,14 @@ internal unsafe partial class Module1
 	internal static unsafe void InitFsmBehaviorProfile(byte* e)
 	{
 		dpv((mc*)e);
-		*(int*)(e + 4) = *(int*)eds;
+		*(int*)(e + 4) = *(int*)empty_string;
 	}
 
 	internal static unsafe void InitComponentProfile(byte* e)
 	{
 		for (int i = 0; i < 24; i += 4)
 		{
-			*(int*)(e + i) = *(int*)eds;
+			*(int*)(e + i) = *(int*)empty_string;
 		}
 		feu((gy*)(e + 24));
 		cta((gr*)(e + 40));
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
 	/// <summary>format @16 is the empty string; the pixels sequence @32 starts empty and owning.</summary>
 	internal static unsafe void InitCameraImage(byte* e)
 	{
-		*(int*)(e + 16) = *(int*)eds;
+		*(int*)(e + 16) = *(int*)empty_string;
 		e[40] = 1;
 	}
 }

@@ -9,7 +9,7 @@ internal unsafe partial class Module1
 		byte* t = (byte*)thisRef;
 		byte* o = (byte*)other;
 		int name = *(int*)o;
-		*(int*)t = name != 0 && name != *(int*)eds ? (int)eew((uint)name) : *(int*)eds;
+		*(int*)t = name != 0 && name != *(int*)empty_string ? (int)string_dup((uint)name) : *(int*)empty_string;
 		fdx((gn*)(t + 4), (gn*)(o + 4));
 		feq((gw*)(t + 20), (gw*)(o + 20));
 		fen((gu*)(t + 24), (gu*)(o + 24));

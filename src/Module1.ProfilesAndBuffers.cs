@@ -17,15 +17,15 @@ internal partial class Module1
 		if ((IntPtr) source != (IntPtr) @_ptr) {
 			sbyte* oldValue = (sbyte*) *(int*) @_ptr;
 			// The old pointer is deleted only when it is neither null nor equal to the value held
-			// at eds. That shared value must therefore never be freed.
-			if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) eds)) {
+			// at empty_string. That shared value must therefore never be freed.
+			if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
 				delete((void*) oldValue);
 			}
 			uint newValue = (uint) (*(int*) source);
-			// A zero or shared value is stored as is. Any other value is copied through eew, so
+			// A zero or shared value is stored as is. Any other value is copied through string_dup, so
 			// the target ends up owning its own copy.
-			if (newValue != 0u && (int) newValue != *(int*) eds) {
-				*(int*) @_ptr = (int) eew(newValue);
+			if (newValue != 0u && (int) newValue != *(int*) empty_string) {
+				*(int*) @_ptr = (int) string_dup(newValue);
 			} else {
 				*(int*) @_ptr = (int) newValue;
 			}
@@ -36,12 +36,12 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 4);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) eds)) {
+				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
 					delete((void*) oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
-				if (newValue != 0u && (int) newValue != *(int*) eds) {
-					*targetField = (int) eew(newValue);
+				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
+					*targetField = (int) string_dup(newValue);
 				} else {
 					*targetField = (int) newValue;
 				}
@@ -53,12 +53,12 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 8);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) eds)) {
+				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
 					delete((void*) oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
-				if (newValue != 0u && (int) newValue != *(int*) eds) {
-					*targetField = (int) eew(newValue);
+				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
+					*targetField = (int) string_dup(newValue);
 				} else {
 					*targetField = (int) newValue;
 				}
@@ -70,12 +70,12 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 12);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) eds)) {
+				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
 					delete((void*) oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
-				if (newValue != 0u && (int) newValue != *(int*) eds) {
-					*targetField = (int) eew(newValue);
+				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
+					*targetField = (int) string_dup(newValue);
 				} else {
 					*targetField = (int) newValue;
 				}
@@ -87,12 +87,12 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 16);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) eds)) {
+				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
 					delete((void*) oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
-				if (newValue != 0u && (int) newValue != *(int*) eds) {
-					*targetField = (int) eew(newValue);
+				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
+					*targetField = (int) string_dup(newValue);
 				} else {
 					*targetField = (int) newValue;
 				}
@@ -104,12 +104,12 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 20);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) eds)) {
+				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
 					delete((void*) oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
-				if (newValue != 0u && (int) newValue != *(int*) eds) {
-					*targetField = (int) eew(newValue);
+				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
+					*targetField = (int) string_dup(newValue);
 				} else {
 					*targetField = (int) newValue;
 				}
@@ -121,13 +121,13 @@ internal partial class Module1
 
 		{
 			// The reference at offset 40 is assigned in the same way as
-			// AssignObjectReference(gx*): the old value goes to kme, the new one goes to kmf, and
+			// AssignObjectReference(gx*): the old value goes to release, the new one goes to _duplicate, and
 			// then the new one is copied in.
 			gx* sourceReference = (gx*) ((byte*) source + 40);
 			gx* targetReference = (gx*) ((byte*) @_ptr + 40);
 			if ((IntPtr) sourceReference != (IntPtr) targetReference) {
-				kme(*(int*) targetReference);
-				kmf(*(int*) sourceReference);
+				release(*(int*) targetReference);
+				_duplicate(*(int*) sourceReference);
 				*(int*) targetReference = *(int*) sourceReference;
 			}
 		}
@@ -139,7 +139,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Returns null for zero elements. Otherwise it requests two bytes per char, so 5 elements ask
-	/// kmz for 10 bytes.
+	/// new_array for 10 bytes.
 	/// </summary>
 	internal static unsafe char* AllocateWideString(uint nelems)
 	{
@@ -155,7 +155,7 @@ internal partial class Module1
 			else
 				t = ((uint) UInt32.MaxValue);
 
-			buf = (char*) kmz(t);
+			buf = (char*) new_array(t);
 		}
 
 		return buf;
@@ -267,21 +267,21 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
 
 	/// <summary>
 	/// The self-assignment check keeps one slot's reference from going to both calls. The old
-	/// target reference is handed to kli, then the source reference to klh, and only then is it
+	/// target reference is handed to release, then the source reference to _duplicate, and only then is it
 	/// copied in. The other AssignObjectReference overloads follow the same order.
 	/// </summary>
 	internal static unsafe mg* AssignObjectReference(mg* p, mg* sobj)
 	{
 		if ((IntPtr) sobj!=(IntPtr) p) {
-			kli(*(int*) p);
-			klh(*(int*) sobj);
+			release(*(int*) p);
+			_duplicate(*(int*) sobj);
 			*(int*) p = *(int*) sobj;
 		}
 		return p;
@@ -400,7 +400,7 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
@@ -410,7 +410,7 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
@@ -420,7 +420,7 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
@@ -430,7 +430,7 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
@@ -440,7 +440,7 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
@@ -450,7 +450,7 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
@@ -474,7 +474,7 @@ internal partial class Module1
 		if (*(byte*)((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
-				knb((void*) buffer);
+				delete_array((void*) buffer);
 		}
 		*(int*)((byte*)@_ptr + 12) = 0;
 	}
@@ -500,15 +500,15 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			// An element is passed to kle only when klf returns false for it.
-			if (!klf(element))
-				kle(element);
+			// An element is passed to release only when is_nil returns false for it.
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
 		// The marker is cleared before the block is released. The released address is the header,
 		// not the pointer the caller holds.
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	internal static unsafe void SetSequenceLength(fk* @_ptr, uint len)
@@ -579,12 +579,12 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			if (!klb(element))
-				kla(element);
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	internal static unsafe void SetSequenceLength(fs* @_ptr, uint len)
@@ -655,12 +655,12 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			if (!kkx(element))
-				kkw(element);
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	internal static unsafe void FreeOrganizationBuffer(SDOPackage._objref_Organization** buffer)
@@ -677,12 +677,12 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			if (!kkt(element))
-				kks(element);
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	internal static unsafe void SetSequenceLength(gd* @_ptr, uint len)
@@ -742,8 +742,8 @@ internal partial class Module1
 	internal static unsafe mh* AssignObjectReference(mh* p, mh* sobj)
 	{
 		if ((IntPtr) sobj!=(IntPtr) p) {
-			kkq(*(int*) p);
-			kkp(*(int*) sobj);
+			release(*(int*) p);
+			_duplicate(*(int*) sobj);
 			*(int*) p = *(int*) sobj;
 		}
 		return p;
@@ -817,12 +817,12 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			if (!kko(element))
-				kmc(element);
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	internal static unsafe void SetSequenceLength(go* @_ptr, uint len)
@@ -868,11 +868,11 @@ internal partial class Module1
 			tmp = nWords << 2;
 		else
 			tmp = (uint)UInt32.MaxValue;
-		int* buf = (int*) kmz(tmp);
+		int* buf = (int*) new_array(tmp);
 
 		// Only the element slots are filled, starting after the two header words.
 		for (uint i=2; i<nWords; i++) {
-			buf[i] = (int) kmi();
+			buf[i] = (int) _nil();
 		}
 
 		// This marker and the count at word 1 are exactly what the Free functions check and read.
@@ -898,12 +898,12 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			if (!kkm(element))
-				kmh(element);
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	internal static unsafe void FreeRTObjectBuffer(RTC._objref_RTObject** buffer)
@@ -920,12 +920,12 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			if (!kkl(element))
-				kme(element);
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	internal static unsafe void SetSequenceLength(gv* @_ptr, uint len)
@@ -958,8 +958,8 @@ internal partial class Module1
 	internal static unsafe gw* AssignObjectReference(gw* p, gw* sobj)
 	{
 		if ((IntPtr) sobj!=(IntPtr) p) {
-			kmh(*(int*) p);
-			kmg(*(int*) sobj);
+			release(*(int*) p);
+			_duplicate(*(int*) sobj);
 			*(int*) p = *(int*) sobj;
 		}
 		return p;
@@ -968,8 +968,8 @@ internal partial class Module1
 	internal static unsafe gx* AssignObjectReference(gx* p, gx* sobj)
 	{
 		if ((IntPtr) sobj!=(IntPtr) p) {
-			kme(*(int*) p);
-			kmf(*(int*) sobj);
+			release(*(int*) p);
+			_duplicate(*(int*) sobj);
 			*(int*) p = *(int*) sobj;
 		}
 		return p;
@@ -1032,8 +1032,8 @@ internal partial class Module1
 	internal static unsafe mi* AssignObjectReference(mi* p, mi* sobj)
 	{
 		if ((IntPtr) sobj!=(IntPtr) p) {
-			kkk(*(int*) p);
-			kkj(*(int*) sobj);
+			release(*(int*) p);
+			_duplicate(*(int*) sobj);
 			*(int*) p = *(int*) sobj;
 		}
 		return p;
@@ -1107,12 +1107,12 @@ internal partial class Module1
 		uint len = (uint) header[1];
 		for (uint i=0; i<len; i++) {
 			int element = *(int*) ((byte*)buffer + i*4u);
-			if (!kkh(element))
-				kkg(element);
+			if (!is_nil(element))
+				release(element);
 		}
 
 		*header = 0;
-		knb((void*) header);
+		delete_array((void*) header);
 	}
 
 	/// <summary>
@@ -1233,16 +1233,16 @@ internal partial class Module1
 		void* _Ptr = null;
 		// A count of zero returns null without allocating.
 		if (_Count != 0) {
-			// Counts above the maximum call kju and return null, because multiplying them by 24
+			// Counts above the maximum call _Xbad_alloc and return null, because multiplying them by 24
 			// would wrap.
 			if (178956970u < _Count) {
-				kju();
+				_Xbad_alloc();
 				return null;
 			}
 			_Ptr = @new(_Count*24u);
-			// A failed allocation is handled the same way: kju is called and null is returned.
+			// A failed allocation is handled the same way: _Xbad_alloc is called and null is returned.
 			if (_Ptr == null) {
-				kju();
+				_Xbad_alloc();
 				return null;
 			}
 		}

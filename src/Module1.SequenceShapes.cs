@@ -118,7 +118,7 @@ internal unsafe partial class Module1
 			return null;
 		}
 		ulong bytes = (ulong)n * size + 4;
-		byte* p = (byte*)kmz(bytes > uint.MaxValue ? uint.MaxValue : (uint)bytes);
+		byte* p = (byte*)new_array(bytes > uint.MaxValue ? uint.MaxValue : (uint)bytes);
 		*(uint*)p = n;
 		for (uint i = 0; i < n; i++)
 		{
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
 			}
 			if ((flags & 1) != 0)
 			{
-				knb(p - 4);
+				delete_array(p - 4);
 			}
 			return p - 4;
 		}
@@ -160,7 +160,7 @@ internal unsafe partial class Module1
 	/// <summary>Frees a string member unless it is null or the shared empty string.</summary>
 	internal static void StringFree(int s)
 	{
-		if (s != 0 && s != *(int*)eds)
+		if (s != 0 && s != *(int*)empty_string)
 		{
 			delete((void*)s);
 		}
@@ -189,7 +189,7 @@ internal unsafe partial class Module1
 	/// <summary>string_dup of a string member's value: null and the shared empty string stay as they are.</summary>
 	internal static int StringDup(int s)
 	{
-		return s != 0 && s != *(int*)eds ? (int)eew((uint)s) : s;
+		return s != 0 && s != *(int*)empty_string ? (int)string_dup((uint)s) : s;
 	}
 
 	// Sequences of 4-byte slots (strings, object references) whose buffer follows a marker and the
@@ -252,8 +252,8 @@ internal unsafe partial class Module1
 		{
 			if (a[8] != 0 && dst[i] != src[i])
 			{
-				ekj(dst[i]);
-				ObjDuplicate(src[i]);
+				release(dst[i]);
+				_duplicate(src[i]);
 			}
 			dst[i] = src[i];
 		}
@@ -262,7 +262,7 @@ internal unsafe partial class Module1
 	/// <summary>operator= of an object-reference sequence that grows through grow.</summary>
 	internal static void ObjRefSeqAssign(byte* a, byte* s, delegate*<byte*, uint, void> grow)
 	{
-		SlotSeqLength(a, *(uint*)(s + 4), 0, &ekj, grow);
+		SlotSeqLength(a, *(uint*)(s + 4), 0, &release, grow);
 		ObjRefSeqElements(a, s);
 	}
 

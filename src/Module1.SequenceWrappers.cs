@@ -866,7 +866,7 @@ internal partial class Module1
 			uint buffer = *(uint*)((byte*)sequence + 12);
 			if (buffer != 0U)
 			{
-				Module1.knb((void*)buffer);
+				Module1.delete_array((void*)buffer);
 			}
 		}
 		*(int*)((byte*)sequence + 12) = 0;
@@ -915,7 +915,7 @@ internal partial class Module1
 			uint buffer = *(uint*)((byte*)sequence + 12);
 			if (buffer != 0U)
 			{
-				Module1.knb((void*)buffer);
+				Module1.delete_array((void*)buffer);
 			}
 		}
 		*(int*)((byte*)sequence + 12) = 0;
@@ -949,7 +949,7 @@ internal partial class Module1
 			uint buffer = *(uint*)((byte*)sequence + 12);
 			if (buffer != 0U)
 			{
-				Module1.knb((void*)buffer);
+				Module1.delete_array((void*)buffer);
 			}
 		}
 		*(int*)((byte*)sequence + 12) = 0;
@@ -1039,7 +1039,7 @@ internal partial class Module1
 		uint buffer = *(uint*)sequence;
 		if (buffer != 0U)
 		{
-			Module1.knb((void*)buffer);
+			Module1.delete_array((void*)buffer);
 		}
 	}
 

@@ -349,7 +349,7 @@ internal unsafe partial class Module1
 	/// <summary>Grows an ExecutionContextServiceList.</summary>
 	internal static unsafe void ExecutionContextServiceSeqGrow(byte* b, uint newmax)
 	{
-		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_ExecutionContextService**>)&dny, (delegate*<int*, void>)(delegate*<RTC._objref_ExecutionContextService**, void>)&FreeExecutionContextServiceBuffer, 0, &ObjDuplicate);
+		SlotSeqGrow(b, newmax, (delegate*<uint, int*>)(delegate*<uint, RTC._objref_ExecutionContextService**>)&dny, (delegate*<int*, void>)(delegate*<RTC._objref_ExecutionContextService**, void>)&FreeExecutionContextServiceBuffer, 0, &_duplicate);
 	}
 
 	internal static unsafe void fnd(hh* a, hh* s)

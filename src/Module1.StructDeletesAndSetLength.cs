@@ -71,18 +71,18 @@ internal unsafe partial class Module1
 
                 for (uint i = 0; i < l; ++i)
                 {
-                    // Each object reference is released unless kkh reports it as nil, so nil slots
+                    // Each object reference is released unless is_nil reports it as nil, so nil slots
                     // are skipped.
-                    if (!kkh(((int*)buf)[i]))
+                    if (!is_nil(((int*)buf)[i]))
                     {
-                        kkg(((int*)buf)[i]);
+                        release(((int*)buf)[i]);
                     }
                 }
 
                 *(int*)realptr = 0;
                 // The whole block is freed from its header, not from buf, because the header sits
                 // in front of the elements.
-                knb(realptr);
+                delete_array(realptr);
             }
         }
     }
@@ -132,12 +132,12 @@ internal unsafe partial class Module1
         return false;
     }
 
-    internal static unsafe std.kp* dgo(std.kp* b)
+    internal static unsafe std.kp* is_nil(std.kp* b)
     {
         return b;
     }
 
-    internal static unsafe std.kp* dgo(std.kp* b, std.kn* _Right)
+    internal static unsafe std.kp* is_nil(std.kp* b, std.kn* _Right)
     {
         return b;
     }
@@ -204,8 +204,8 @@ internal unsafe partial class Module1
 
             if (_Ptr == null)
             {
-                // Both a refused count and a failed allocation call kju before returning null.
-                kju();
+                // Both a refused count and a failed allocation call _Xbad_alloc before returning null.
+                _Xbad_alloc();
                 return null;
             }
         }
@@ -266,7 +266,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -332,7 +332,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -365,7 +365,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -398,7 +398,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -431,7 +431,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -464,7 +464,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -497,7 +497,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -530,7 +530,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -596,7 +596,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -629,7 +629,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -662,7 +662,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -695,7 +695,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -728,7 +728,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -899,14 +899,14 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
     internal static unsafe void djz(ma* b)
     {
-        // Passes the first word of the object to kli.
-        kli(*(int*)b);
+        // Passes the first word of the object to release.
+        release(*(int*)b);
     }
 
     internal static unsafe void dka(eb* b, uint newmax)
@@ -1004,7 +1004,7 @@ internal unsafe partial class Module1
     internal static unsafe void dkd(eh* b, uint newmax)
     {
         uint i;
-        // Grow-and-copy for 20-byte records, copying each element through euq.
+        // Grow-and-copy for 20-byte records, copying each element through Assign.
         CORBA.Any* newbuf = dmv(newmax);
         if (newbuf == null)
             _CORBA_new_operator_return_null();
@@ -1012,7 +1012,7 @@ internal unsafe partial class Module1
         for (i = 0; i < *(uint*)((sbyte*)b + 4); i++)
         {
             eh* subb = (eh*)((sbyte*)b + 12);
-            euq((CORBA.Any*)((sbyte*)newbuf + i * 20), (CORBA.Any*)(*(int*)subb + i * 20));
+            Assign((CORBA.Any*)((sbyte*)newbuf + i * 20), (CORBA.Any*)(*(int*)subb + i * 20));
         }
 
         if (*(bool*)((sbyte*)b + 8))
@@ -1060,7 +1060,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -1093,7 +1093,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -1126,7 +1126,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -1159,7 +1159,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -1192,7 +1192,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -1225,7 +1225,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 
@@ -1258,7 +1258,7 @@ internal unsafe partial class Module1
     {
         if (b != null)
         {
-            knb(b);
+            delete_array(b);
         }
     }
 

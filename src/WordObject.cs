@@ -276,12 +276,12 @@ internal struct NativeHandle
 	public unsafe static void CopyHandle(NativeHandle* thisRef, NativeHandle* other)
 	{
 		*(int*)thisRef = *(int*)other;
-		Module1.fms(*(int*)other);
+		Module1._duplicate(*(int*)other);
 	}
 
 	[SpecialName]
 	public unsafe static void ReleaseHandle(NativeHandle* thisRef)
 	{
-		Module1.fmr(*(int*)thisRef);
+		Module1.release(*(int*)thisRef);
 	}
 }

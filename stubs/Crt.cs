@@ -114,12 +114,12 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>operator new[]: throws, as std::bad_alloc does, where a block cannot be had.</summary>
-	internal static void* kmz(uint size)
+	internal static void* new_array(uint size)
 	{
 		void* p = HeapAlloc(size);
 		if (p == null)
 		{
-			kju();
+			_Xbad_alloc();
 		}
 		return p;
 	}
@@ -135,7 +135,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>operator delete[].</summary>
-	internal static void knb(void* p)
+	internal static void delete_array(void* p)
 	{
 		HeapFree(p);
 	}
@@ -153,13 +153,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>std::_Xbad_alloc.</summary>
-	internal static void kju()
+	internal static void _Xbad_alloc()
 	{
 		throw new OutOfMemoryException("bad allocation");
 	}
 
 	/// <summary>basic_istream::_Sentry_base::~_Sentry_base: no stream is modelled, so there is nothing to unlock.</summary>
-	internal static void grg(std.dm._Sentry_base* self)
+	internal static void Destroy(std.dm._Sentry_base* self)
 	{
 	}
 }

@@ -5,112 +5,112 @@ internal unsafe partial class Module1
 	// The framework's servant and listener base destructors: their bodies are empty.
 
 	/// <summary>RTC::_impl_PortService::~_impl_PortService.</summary>
-	internal static void kxx(RTC._impl_PortService* self)
+	internal static void Destroy(RTC._impl_PortService* self)
 	{
 	}
 
 	/// <summary>POA_RTC::PortService::~PortService.</summary>
-	internal static void kxy(POA_RTC.PortService* self)
+	internal static void Destroy(POA_RTC.PortService* self)
 	{
 	}
 
 	/// <summary>RTC::CorbaPort::~CorbaPort.</summary>
-	internal static void kxz(RTC.CorbaPort* self)
+	internal static void Destroy(RTC.CorbaPort* self)
 	{
 	}
 
 	/// <summary>POA_OpenRTM::DataFlowComponent::~DataFlowComponent.</summary>
-	internal static void kyd(POA_OpenRTM.DataFlowComponent* self)
+	internal static void Destroy(POA_OpenRTM.DataFlowComponent* self)
 	{
 	}
 
 	/// <summary>POA_RTC::DataFlowComponent::~DataFlowComponent.</summary>
-	internal static void kye(POA_RTC.DataFlowComponent* self)
+	internal static void Destroy(POA_RTC.DataFlowComponent* self)
 	{
 	}
 
 	/// <summary>POA_RTC::DataFlowComponentAction::~DataFlowComponentAction.</summary>
-	internal static void kyf(POA_RTC.DataFlowComponentAction* self)
+	internal static void Destroy(POA_RTC.DataFlowComponentAction* self)
 	{
 	}
 
 	/// <summary>POA_RTC::RTObject::~RTObject.</summary>
-	internal static void kyg(POA_RTC.RTObject* self)
+	internal static void Destroy(POA_RTC.RTObject* self)
 	{
 	}
 
 	/// <summary>POA_SDOPackage::SDO::~SDO.</summary>
-	internal static void kyh(POA_SDOPackage.SDO* self)
+	internal static void Destroy(POA_SDOPackage.SDO* self)
 	{
 	}
 
 	/// <summary>POA_SDOPackage::SDOSystemElement::~SDOSystemElement.</summary>
-	internal static void kyi(POA_SDOPackage.SDOSystemElement* self)
+	internal static void Destroy(POA_SDOPackage.SDOSystemElement* self)
 	{
 	}
 
 	/// <summary>POA_RTC::LightweightRTObject::~LightweightRTObject.</summary>
-	internal static void kyj(POA_RTC.LightweightRTObject* self)
+	internal static void Destroy(POA_RTC.LightweightRTObject* self)
 	{
 	}
 
 	/// <summary>POA_RTC::ComponentAction::~ComponentAction.</summary>
-	internal static void kyk(POA_RTC.ComponentAction* self)
+	internal static void Destroy(POA_RTC.ComponentAction* self)
 	{
 	}
 
 	/// <summary>OpenRTM::_impl_DataFlowComponent::~_impl_DataFlowComponent.</summary>
-	internal static void kyl(OpenRTM._impl_DataFlowComponent* self)
+	internal static void Destroy(OpenRTM._impl_DataFlowComponent* self)
 	{
 	}
 
 	/// <summary>RTC::_impl_DataFlowComponent::~_impl_DataFlowComponent.</summary>
-	internal static void kym(RTC._impl_DataFlowComponent* self)
+	internal static void Destroy(RTC._impl_DataFlowComponent* self)
 	{
 	}
 
 	/// <summary>RTC::_impl_DataFlowComponentAction::~_impl_DataFlowComponentAction.</summary>
-	internal static void kyn(RTC._impl_DataFlowComponentAction* self)
+	internal static void Destroy(RTC._impl_DataFlowComponentAction* self)
 	{
 	}
 
 	/// <summary>RTC::_impl_RTObject::~_impl_RTObject.</summary>
-	internal static void kyo(RTC._impl_RTObject* self)
+	internal static void Destroy(RTC._impl_RTObject* self)
 	{
 	}
 
 	/// <summary>SDOPackage::_impl_SDO::~_impl_SDO.</summary>
-	internal static void kyp(SDOPackage._impl_SDO* self)
+	internal static void Destroy(SDOPackage._impl_SDO* self)
 	{
 	}
 
 	/// <summary>SDOPackage::_impl_SDOSystemElement::~_impl_SDOSystemElement.</summary>
-	internal static void kyq(SDOPackage._impl_SDOSystemElement* self)
+	internal static void Destroy(SDOPackage._impl_SDOSystemElement* self)
 	{
 	}
 
 	/// <summary>RTC::_impl_LightweightRTObject::~_impl_LightweightRTObject.</summary>
-	internal static void kyr(RTC._impl_LightweightRTObject* self)
+	internal static void Destroy(RTC._impl_LightweightRTObject* self)
 	{
 	}
 
 	/// <summary>RTC::_impl_ComponentAction::~_impl_ComponentAction.</summary>
-	internal static void kys(RTC._impl_ComponentAction* self)
+	internal static void Destroy(RTC._impl_ComponentAction* self)
 	{
 	}
 
 	/// <summary>RTC::ConfigurationSetListener::~ConfigurationSetListener.</summary>
-	internal static void kyt(RTC.ConfigurationSetListener* self)
+	internal static void Destroy(RTC.ConfigurationSetListener* self)
 	{
 	}
 
 	/// <summary>SDOPackage::_impl_SDOService::~_impl_SDOService.</summary>
-	internal static void kyx(SDOPackage._impl_SDOService* self)
+	internal static void Destroy(SDOPackage._impl_SDOService* self)
 	{
 	}
 
 	/// <summary>POA_SDOPackage::SDOService::~SDOService.</summary>
-	internal static void kyy(POA_SDOPackage.SDOService* self)
+	internal static void Destroy(POA_SDOPackage.SDOService* self)
 	{
 	}
 
@@ -118,13 +118,13 @@ internal unsafe partial class Module1
 	/// StateMachine::worker, the stand-in: the pending state (+20) becomes the current one (+16).
 	/// The listener that StateMachineSetListener stores at +8 is not called: its callbacks are not here.
 	/// </summary>
-	internal static void dqf(RTC_Utils.rt* sm)
+	internal static void StateMachineWorker(RTC_Utils.rt* sm)
 	{
 		*(int*)((byte*)sm + 16) = *(int*)((byte*)sm + 20);
 	}
 
 	/// <summary>StateMachine::getState: the current state (+16).</summary>
-	internal static RTC.LifeCycleState dqd(RTC_Utils.rt* sm)
+	internal static RTC.LifeCycleState StateMachineGetState(RTC_Utils.rt* sm)
 	{
 		return (RTC.LifeCycleState)(*(int*)((byte*)sm + 16));
 	}
@@ -133,7 +133,7 @@ internal unsafe partial class Module1
 	/// coil::Properties::hasKey: the direct child whose name is key, or null. A stand-in node keeps
 	/// its name (char*) at +0 and its children as a range of node pointers from +4 to +8.
 	/// </summary>
-	internal static coil.Properties* kyu(int properties, sbyte* key)
+	internal static coil.Properties* PropertiesHasKey(int properties, sbyte* key)
 	{
 		for (int* leaf = (int*)*(int*)(properties + 4); leaf < (int*)*(int*)(properties + 8); leaf++)
 		{

@@ -60,5 +60,5 @@ internal static unsafe class Native
 		*(int*)((byte*)p + offset) = value;
 	}
 
-	internal static int EmptyString => *(int*)Module1.eds;
+	internal static int EmptyString => *(int*)Module1.empty_string;
 }

@@ -92,11 +92,11 @@ public unsafe class ReferenceRuntimeTests
 			(a => Module1.ffu((dw*)a), (a, p) => Module1.ffw((dw*)a, (dw*)p), a => Module1.ffv((dw*)a)),
 			(a => Module1.ggb((ni*)a), (a, p) => Module1.ggd((ni*)a, (ni*)p), a => Module1.ggc((ni*)a)),
 			(a => Module1.dqd((nu*)a), (a, p) => Module1.dqf((nu*)a, (nu*)p), a => Module1.dqe((nu*)a)),
-			(a => { }, (a, p) => Module1.AssignObjectReference((mg*)a, (mg*)p), a => Module1.kli(*(int*)a)),
-			(a => { }, (a, p) => Module1.AssignObjectReference((mh*)a, (mh*)p), a => Module1.kkq(*(int*)a)),
+			(a => { }, (a, p) => Module1.AssignObjectReference((mg*)a, (mg*)p), a => Module1.release(*(int*)a)),
+			(a => { }, (a, p) => Module1.AssignObjectReference((mh*)a, (mh*)p), a => Module1.release(*(int*)a)),
 			(a => { }, (a, p) => Module1.AssignObjectReference((gw*)a, (gw*)p), a => Module1.fer((gw*)a)),
 			(a => { }, (a, p) => Module1.AssignObjectReference((gx*)a, (gx*)p), a => Module1.fet((gx*)a)),
-			(a => { }, (a, p) => Module1.AssignObjectReference((mi*)a, (mi*)p), a => Module1.kkk(*(int*)a)),
+			(a => { }, (a, p) => Module1.AssignObjectReference((mi*)a, (mi*)p), a => Module1.release(*(int*)a)),
 		};
 		int live = Live();
 		foreach ((Un ctor, Op assign, Un destroy) in kinds)
@@ -120,7 +120,7 @@ public unsafe class ReferenceRuntimeTests
 
 			// A second holder of the same reference: the counts stay as they are.
 			byte* same = Native.Block(4);
-			Native.SetField(same, 0, Module1.ObjDuplicate(r2));
+			Native.SetField(same, 0, Module1._duplicate(r2));
 			assign(target, same);
 			Assert.Equal((r2, 2), (Native.Field(target, 0), Native.Count(r2)));
 
@@ -155,7 +155,7 @@ public unsafe class ReferenceRuntimeTests
 		Assert.Equal((r1, 2), ((int)Module1.CorbaConsumerGetObject(self), Native.Count(r1)));
 
 		// Setting the held object again keeps one count for the consumer.
-		Module1.ekj(r1);
+		Module1.release(r1);
 		Assert.True(Module1.CorbaConsumerSetObject(self, (CORBA.Object*)r1));
 		Assert.Equal((r1, 1), ((int)Module1.CorbaConsumerGetObject(self), Native.Count(r1)));
 
@@ -167,7 +167,7 @@ public unsafe class ReferenceRuntimeTests
 		Assert.True(Module1.CorbaConsumerGetObject(self) == null);
 		Assert.Equal(1, Native.Count(r2));
 		Module1.CorbaConsumerReleaseObject(self);
-		Module1.ekj(r2);
+		Module1.release(r2);
 		Module1.delete(consumer);
 		Assert.Equal(live, Module1.LiveBlocks);
 	}

@@ -145,7 +145,7 @@ public unsafe class SequenceTests
 		Module1.FreePortServiceBuffer((RTC._objref_PortService**)b);
 		Assert.Equal(live + 1, Module1.LiveBlocks);
 		Assert.Equal(1, Native.Count(kept));
-		Module1.ekj(kept);
+		Module1.release(kept);
 
 		// A struct allocbuf builds every element: the profiles' six strings are the shared empty string.
 		byte* p = (byte*)Module1.dnx(2);
@@ -200,7 +200,7 @@ public unsafe class SequenceTests
 		Assert.Equal((2, 1), (Native.Count(first), Native.Count(second)));
 		Module1.FreePortServiceBuffer((RTC._objref_PortService**)Native.Field(owned, 12));
 		Module1.FreePortServiceBuffer((RTC._objref_PortService**)refs);
-		Module1.knb(slots - 2);
+		Module1.delete_array(slots - 2);
 		Free(source, borrowed, owned);
 		Assert.Equal(live, Module1.LiveBlocks);
 	}
@@ -280,7 +280,7 @@ public unsafe class SequenceTests
 		Assert.Equal(n + 1, Module1.LiveBlocks);
 		Assert.Equal(new byte[] { 5, 6 }, new[] { own[0], own[1] });
 		Assert.Equal(1, b[8]);
-		Module1.knb(lent);
+		Module1.delete_array(lent);
 
 		// A profile list grown from one to three keeps the profile: its own name copy and the parent.
 		byte* list = Profiles("camera", out int parent);
@@ -441,7 +441,7 @@ public unsafe class SequenceTests
 		Assert.Equal(live + 3, Module1.LiveBlocks);
 		Assert.Equal(1, Native.Count(r));
 		Assert.Equal(0, Native.Field(s, 12));
-		Module1.ekj(r);
+		Module1.release(r);
 		Free(block, s);
 		Assert.Equal(live, Module1.LiveBlocks);
 	}
