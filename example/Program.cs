@@ -18,7 +18,7 @@ internal static unsafe class Program
 		return p;
 	}
 
-	private static string Read(std.bw* s)
+	private static string Read(std.basic_string* s)
 	{
 		sbyte* data = *(uint*)((byte*)s + 20) >= 16 ? (sbyte*)*(int*)s : (sbyte*)s;
 		return new string(data);
@@ -30,7 +30,7 @@ internal static unsafe class Program
 		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler((sender, e) => Console.WriteLine("at exit: the handler added last"));
 
 		// std::string and std::vector<std::string>.
-		std.bw* name = (std.bw*)Module1.@new(24);
+		std.basic_string* name = (std.basic_string*)Module1.@new(24);
 		Module1.ffh(name, Text("spreadsheet"));
 		Module1.ffl(name, Text(" port of the OCR component"));
 		Console.WriteLine($"string: \"{Read(name)}\" ({*(uint*)((byte*)name + 16)} chars)");

@@ -36,7 +36,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The largest count of 24-byte std.bw elements: 178956970 * 24 = 4294967280, the largest
+    /// The largest count of 24-byte std.basic_string elements: 178956970 * 24 = 4294967280, the largest
     /// multiple of 24 that still fits in a uint.
     /// </summary>
     internal static unsafe uint gfu(std.lp *allocator)
@@ -113,12 +113,12 @@ internal partial class Module1
     /// <summary>
     /// True when ffn compares _Left and _Right as equal, that is, when it returns zero.
     /// </summary>
-    internal static unsafe bool ggi(std.bw *_Left, sbyte *_Right)
+    internal static unsafe bool ggi(std.basic_string *_Left, sbyte *_Right)
     {
         return ffn(_Left, _Right) == 0;
     }
 
-    internal static unsafe std.bw* ggl(std.bw *_Arg)
+    internal static unsafe std.basic_string* ggl(std.basic_string *_Arg)
     {
         return _Arg;
     }
@@ -128,18 +128,18 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe std.bw* ggn(std.bw *_Val)
+    internal static unsafe std.basic_string* ggn(std.basic_string *_Val)
     {
         return _Val;
     }
 
     /// <summary>
-    /// Builds a std.bw copy of value in the storage at _Ptr; a null _Ptr is a no-op. If a step
+    /// Builds a std.basic_string copy of value in the storage at _Ptr; a null _Ptr is a no-op. If a step
     /// throws, flag stays false and the finally block frees the storage.
     /// </summary>
-    internal static unsafe void ggp(std.lr *allocator, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void ggp(std.lr *allocator, std.basic_string *_Ptr, std.basic_string *value)
     {
-        std.bw *result = _Ptr;
+        std.basic_string *result = _Ptr;
         bool flag = false;
         try
         {
@@ -173,37 +173,37 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies each 24-byte std.bw in [_First, _Last) into consecutive slots from _Dest and returns
+    /// Copies each 24-byte std.basic_string in [_First, _Last) into consecutive slots from _Dest and returns
     /// the end of the written range; an empty range writes nothing and returns _Dest.
     /// </summary>
-    internal static unsafe std.bw* ggr(std.bw *_First, std.bw *_Last, std.bw *_Dest)
+    internal static unsafe std.basic_string* ggr(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest)
     {
-        std.bw *ptr = _Dest;
-        std.bw *ptr2 = _First;
+        std.basic_string *ptr = _Dest;
+        std.basic_string *ptr2 = _First;
         if (_First != _Last)
         {
             do
             {
                 ffj(ptr, ptr2);
-                ptr = (std.bw*)((byte*)ptr + 24);
-                ptr2 = (std.bw*)((byte*)ptr2 + 24);
+                ptr = (std.basic_string*)((byte*)ptr + 24);
+                ptr2 = (std.basic_string*)((byte*)ptr2 + 24);
             }
             while (ptr2 != _Last);
         }
         return ptr;
     }
 
-    internal static unsafe std.bw* ggt(std.bw *_Val)
+    internal static unsafe std.basic_string* ggt(std.basic_string *_Val)
     {
         return _Val;
     }
 
-    internal static unsafe void ggu(std.lr *allocator, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void ggu(std.lr *allocator, std.basic_string *_Ptr, std.basic_string *value)
     {
         gjd((std.lp*)allocator, _Ptr, value);
     }
 
-    internal static unsafe void ggv(std.lr *allocator, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void ggv(std.lr *allocator, std.basic_string *_Ptr, std.basic_string *value)
     {
         giu((std.lp*)allocator, _Ptr, value);
     }
@@ -298,15 +298,15 @@ internal partial class Module1
     /// Runs fnj(ptr, true, 0) on each 24-byte element in [_First, _Last) to release what it owns;
     /// the storage itself is not freed here.
     /// </summary>
-    internal static unsafe void ghf(std.bw *_First, std.bw *_Last, std.lr *_Al)
+    internal static unsafe void ghf(std.basic_string *_First, std.basic_string *_Last, std.lr *_Al)
     {
-        std.bw *ptr = _First;
+        std.basic_string *ptr = _First;
         if (_First != _Last)
         {
             do
             {
                 fnj(ptr, true, 0U);
-                ptr = (std.bw*)((byte*)ptr + 24);
+                ptr = (std.basic_string*)((byte*)ptr + 24);
             }
             while (ptr != _Last);
         }
@@ -331,7 +331,7 @@ internal partial class Module1
     /// Allocates _Count * 24 bytes. The limit check comes first so the multiplication cannot wrap:
     /// 178956971 * 24 would overflow a uint and produce a buffer far too small.
     /// </summary>
-    internal static unsafe std.bw* ghl(uint _Count, std.bw *hint)
+    internal static unsafe std.basic_string* ghl(uint _Count, std.basic_string *hint)
     {
         void *result = null;
         if (_Count != 0U)
@@ -348,7 +348,7 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.bw*)result;
+        return (std.basic_string*)result;
     }
 
     /// <summary>
@@ -430,9 +430,9 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe void ghy(std.lp *_Al, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void ghy(std.lp *_Al, std.basic_string *_Ptr, std.basic_string *value)
     {
-        std.bw *result = _Ptr;
+        std.basic_string *result = _Ptr;
         bool flag = false;
         try
         {
@@ -463,50 +463,50 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag gia(std.bw *first, std.bw *second)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag gia(std.basic_string *first, std.basic_string *second)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe std.bw* ggr(std.bw *_First, std.bw *_Last, std.bw *_Dest, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.basic_string* ggr(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
             do
             {
                 ffj(_Dest, _First);
-                _Dest = (std.bw*)((byte*)_Dest + 24);
-                _First = (std.bw*)((byte*)_First + 24);
+                _Dest = (std.basic_string*)((byte*)_Dest + 24);
+                _First = (std.basic_string*)((byte*)_First + 24);
             }
             while (_First != _Last);
         }
         return _Dest;
     }
 
-    internal static unsafe std.bw* gib(std.bw *_First, std.bw *_Last, std.bw *_Dest, std.lr *_Al)
+    internal static unsafe std.basic_string* gib(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest, std.lr *_Al)
     {
         std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
         _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
         return gjt(_First, _Last, _Dest, _Al, _Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe std.bw* gic(std.bw *_Arg)
+    internal static unsafe std.basic_string* gic(std.basic_string *_Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void gid(std.lp *_Al, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void gid(std.lp *_Al, std.basic_string *_Ptr, std.basic_string *value)
     {
         gjd(_Al, _Ptr, value);
     }
 
-    internal static unsafe std.bw* gie(std.bw *_Arg)
+    internal static unsafe std.basic_string* gie(std.basic_string *_Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void gif(std.lp *_Al, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void gif(std.lp *_Al, std.basic_string *_Ptr, std.basic_string *value)
     {
         giu(_Al, _Ptr, value);
     }
@@ -593,14 +593,14 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ghf(std.bw *_First, std.bw *_Last, std.lr *_Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void ghf(std.basic_string *_First, std.basic_string *_Last, std.lr *_Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
             do
             {
                 fnj(_First, true, 0U);
-                _First = (std.bw*)((byte*)_First + 24);
+                _First = (std.basic_string*)((byte*)_First + 24);
             }
             while (_First != _Last);
         }
@@ -612,7 +612,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.bw* giq(std.bw *_First, std.bw *_Last, std.bw *_Dest, std.lr *_Al)
+    internal static unsafe std.basic_string* giq(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest, std.lr *_Al)
     {
         std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
         _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
@@ -646,9 +646,9 @@ internal partial class Module1
     /// Same as the copy constructor above, except that fng copies from position 0 with a length of
     /// 4294967295, which takes the whole of _Val.
     /// </summary>
-    internal static unsafe void giu(std.lp *allocator, std.bw *_Ptr, std.bw *_Val)
+    internal static unsafe void giu(std.lp *allocator, std.basic_string *_Ptr, std.basic_string *_Val)
     {
-        std.bw *result = _Ptr;
+        std.basic_string *result = _Ptr;
         bool flag = false;
         try
         {
@@ -682,12 +682,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.bw* gix(std.bw *_Src)
+    internal static unsafe std.basic_string* gix(std.basic_string *_Src)
     {
         return _Src;
     }
 
-    internal static unsafe std.bw* giy(std.bw *_First, std.bw *_Last, std.bw *_Dest, std.lr *_Al)
+    internal static unsafe std.basic_string* giy(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest, std.lr *_Al)
     {
         std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
         _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
@@ -698,15 +698,15 @@ internal partial class Module1
     /// Only the low 32 bits of _Src are stored, so pointers in this code are assumed to fit in 4
     /// bytes.
     /// </summary>
-    internal static unsafe std.bw** giz(std.bw **_Dest, std.bw *_Src)
+    internal static unsafe std.basic_string** giz(std.basic_string **_Dest, std.basic_string *_Src)
     {
         *(int*)_Dest = (int)((long)_Src);
         return _Dest;
     }
 
-    internal static unsafe void gja(std.lp *allocator, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void gja(std.lp *allocator, std.basic_string *_Ptr, std.basic_string *value)
     {
-        std.bw *result = _Ptr;
+        std.basic_string *result = _Ptr;
         bool flag = false;
         try
         {
@@ -737,16 +737,16 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe std.bw* gjc(std.bw *_First, std.bw *_Last, std.bw *_Dest, std.lr *_Al)
+    internal static unsafe std.basic_string* gjc(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest, std.lr *_Al)
     {
         std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
         _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
         return gjt(_First, _Last, _Dest, _Al, _Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void gjd(std.lp *allocator, std.bw *_Ptr, std.bw *value)
+    internal static unsafe void gjd(std.lp *allocator, std.basic_string *_Ptr, std.basic_string *value)
     {
-        std.bw *result = _Ptr;
+        std.basic_string *result = _Ptr;
         bool flag = false;
         try
         {
@@ -826,12 +826,12 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void gji(std.lr *allocator, std.bw *_Ptr)
+    internal static unsafe void gji(std.lr *allocator, std.basic_string *_Ptr)
     {
         fnj(_Ptr, true, 0U);
     }
 
-    internal static unsafe std.bw* gjk(std.bw *_First, std.bw *_Last, std.bw *_Dest, std.lr *_Al)
+    internal static unsafe std.basic_string* gjk(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest, std.lr *_Al)
     {
         std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
         _Nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
@@ -874,25 +874,25 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads the first int of self and returns it as a std.bw pointer.
+    /// Reads the first int of self and returns it as a std.basic_string pointer.
     /// </summary>
-    internal static unsafe std.bw* gjr(std.cb *self)
+    internal static unsafe std.basic_string* gjr(std.cb *self)
     {
-        return (std.bw*)(*(int*)self);
+        return (std.basic_string*)(*(int*)self);
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag lcf(std.bw *first, std.bw *second)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag lcf(std.basic_string *first, std.basic_string *second)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe void gju(std.lp *_Al, std.bw *_Ptr)
+    internal static unsafe void gju(std.lp *_Al, std.basic_string *_Ptr)
     {
         fnj(_Ptr, true, 0U);
     }
 
-    internal static unsafe std.bw* gjw(std.bw *hint)
+    internal static unsafe std.basic_string* gjw(std.basic_string *hint)
     {
         return null;
     }
@@ -913,7 +913,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void gkc(std.lp *allocator, std.bw *_Ptr)
+    internal static unsafe void gkc(std.lp *allocator, std.basic_string *_Ptr)
     {
         fnj(_Ptr, true, 0U);
     }
@@ -923,7 +923,7 @@ internal partial class Module1
     /// when bit 0 of flags is set; the returned pointer must not be dereferenced after a freeing
     /// call.
     /// </summary>
-    internal static unsafe void* gke(std.bw *self, uint flags)
+    internal static unsafe void* gke(std.basic_string *self, uint flags)
     {
         fnj(self, true, 0U);
         if ((flags & 1U) != 0U)

@@ -625,30 +625,30 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static std.cg* StringConstruct(std.cg* self)
+    internal static std.basic_string* StringConstruct(std.basic_string* self)
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        fnj((std.bw*)self, false, 0u);
+        fnj((std.basic_string*)self, false, 0u);
         return self;
     }
 
-    internal static std.cg* StringConstruct(std.cg* self, std.cg* right)
+    internal static std.basic_string* StringConstruct(std.basic_string* self, std.basic_string* right)
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        fnj((std.bw*)self, false, 0u);
-        fnf((std.bw*)self, (std.bw*)right);
+        fnj((std.basic_string*)self, false, 0u);
+        fnf((std.basic_string*)self, (std.basic_string*)right);
         return self;
     }
 
-    internal static std.cg* StringAssign(std.cg* self, std.cg* right)
+    internal static std.basic_string* StringAssign(std.basic_string* self, std.basic_string* right)
     {
         // Position 0 with a count of uint.MaxValue assigns the whole of the right-hand string.
-        return (std.cg*)fng((std.bw*)self, (std.bw*)right, 0u, uint.MaxValue);
+        return fng(self, right, 0u, uint.MaxValue);
     }
 
-    internal static std.cg* StringAssign(std.cg* self, sbyte* text)
+    internal static std.basic_string* StringAssign(std.basic_string* self, sbyte* text)
     {
         uint length;
         // This counts characters up to the terminating zero, which is not included; for "abc" the
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
             } while (*end != 0);
             length = (uint)(end - text);
         }
-        return (std.cg*)fng((std.bw*)self, text, length);
+        return fng(self, text, length);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

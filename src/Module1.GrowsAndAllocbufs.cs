@@ -262,7 +262,7 @@ internal partial class Module1
         *(int*)b = (int)newmax;
     }
 
-    internal unsafe static uint dlq(std.db* b)
+    internal unsafe static uint dlq(std.basic_string* b)
         { return 4294967294u; }
     internal unsafe static std.kn* dls(std.kn* b, std.kn* e)
         { return e; }
@@ -276,18 +276,18 @@ internal partial class Module1
         { return e; }
     internal unsafe static std.le* dan(std.le* b, std.le* A_0)
         { return b; }
-    internal unsafe static void dlw(std.le* b, std.db* _Ptr, uint __unnamed001)
+    internal unsafe static void dlw(std.le* b, std.basic_string* _Ptr, uint __unnamed001)
         { delete(_Ptr); }
     /// <summary>
     /// Allocates _Count 24-byte elements. 178956970 is the largest count for which _Count*24 fits
     /// in 32 bits, since 178956970*24 = 4294967280. Above that no allocation is tried and _Xbad_alloc is
     /// called, as it is on allocation failure. A count of zero returns null without calling _Xbad_alloc.
     /// </summary>
-    internal unsafe static std.db* dlx(std.le* b, uint _Count)
+    internal unsafe static std.basic_string* dlx(std.le* b, uint _Count)
     { void* _Ptr;
         _Ptr = null; if (_Count != 0) { if (_Count <= 178956970) {_Ptr = @new(_Count*24);}
             if (_Ptr == null) { _Xbad_alloc(); return null;} }
-        return (std.db*)_Ptr;
+        return (std.basic_string*)_Ptr;
     }
     /// <summary>
     /// Reports the same 24-byte element limit that dlx enforces.
@@ -765,10 +765,10 @@ internal partial class Module1
         {release(m);*(int*)b = _duplicate(*(int*)p);}
         return b;
     }
-    internal unsafe static bool dqk(std.db* _Left, sbyte* _Right)
-        { return ffn((std.bw*)_Left, _Right) == 0; }
-    internal unsafe static void dqm(std.lg* b, std.db* _Ptr, std.db* e)
-        { giu((std.lp*)b, (std.bw*)_Ptr, (std.bw*)e); }
+    internal unsafe static bool dqk(std.basic_string* _Left, sbyte* _Right)
+        { return ffn((std.basic_string*)_Left, _Right) == 0; }
+    internal unsafe static void dqm(std.lg* b, std.basic_string* _Ptr, std.basic_string* e)
+        { giu((std.lp*)b, (std.basic_string*)_Ptr, (std.basic_string*)e); }
     internal unsafe static void dqn(std.kp* b, sbyte** _Ptr, sbyte** e)
     { sbyte** _Ptr_2;
     // done is set only after the store, so the finally block frees the pointer only when that
@@ -787,21 +787,21 @@ internal partial class Module1
 
     internal unsafe static sbyte* dqp(sbyte* _Val)
         { return _Val; }
-    internal unsafe static void dqq(std.db* _First, std.db* _Last, std.lg* _Al)
-    { std.db* _Ptr;
+    internal unsafe static void dqq(std.basic_string* _First, std.basic_string* _Last, std.lg* _Al)
+    { std.basic_string* _Ptr;
         // Steps through [_First, _Last) in 24-byte strides, so _Last must be reachable from _First
         // by whole 24-byte steps.
         _Ptr = _First; if (_First != _Last)
-        {do {fnj((std.bw*)_Ptr, true, 0);_Ptr = (std.db*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
+        {do {fnj((std.basic_string*)_Ptr, true, 0);_Ptr = (std.basic_string*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
     }
 
 
-    internal unsafe static std.db* dqr(uint _Count, std.db* __unnamed001)
+    internal unsafe static std.basic_string* dqr(uint _Count, std.basic_string* __unnamed001)
     { void* _Ptr;
         // Uses the same 24-byte limit as dlx. The second argument is ignored.
         _Ptr = null; if (_Count != 0) { if (_Count <= 178956970) {_Ptr = @new(_Count*24);}
             if (_Ptr == null) { _Xbad_alloc(); return null;} }
-        return (std.db*)_Ptr;
+        return (std.basic_string*)_Ptr;
     }
     internal unsafe static sbyte* dqs(uint _Count, sbyte* __unnamed001)
     { void* _Ptr;
@@ -809,10 +809,10 @@ internal partial class Module1
             if (_Ptr == null) { _Xbad_alloc(); return null;} }
         return (sbyte*)_Ptr;
     }
-    internal unsafe static std.db* dra(std.db* _Arg)
+    internal unsafe static std.basic_string* dra(std.basic_string* _Arg)
         { return _Arg; }
-    internal unsafe static void drb(std.le* _Al, std.db* _Ptr, std.db* b)
-        { giu((std.lp*)_Al, (std.bw*)_Ptr, (std.bw*)b); }
+    internal unsafe static void drb(std.le* _Al, std.basic_string* _Ptr, std.basic_string* b)
+        { giu((std.lp*)_Al, (std.basic_string*)_Ptr, (std.basic_string*)b); }
     internal unsafe static sbyte** drc(sbyte** _Arg)
         { return _Arg; }
 }

@@ -466,20 +466,20 @@
         /// before fng copies all of _Right, with uint.MaxValue as the count.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal unsafe static std.bw* ffh(std.bw* a, std.bw* _Right)
+        internal unsafe static std.basic_string* ffh(std.basic_string* a, std.basic_string* _Right)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.bw*)a, false, 0);
-            fng((std.bw*)a, _Right, 0, uint.MaxValue);
+            fnj((std.basic_string*)a, false, 0);
+            fng((std.basic_string*)a, _Right, 0, uint.MaxValue);
             return a;
         }
 
-        internal unsafe static std.bw* ffh(std.bw* a)
+        internal unsafe static std.basic_string* ffh(std.basic_string* a)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.bw*)a, false, 0);
+            fnj((std.basic_string*)a, false, 0);
             return a;
         }
 
@@ -487,11 +487,11 @@
         /// Builds from a NUL-terminated string; its length is counted by scanning to the
         /// terminator, so an empty string gives 0 and the terminator is not counted.
         /// </summary>
-        internal unsafe static std.bw* ffh(std.bw* a, sbyte* _Ptr)
+        internal unsafe static std.basic_string* ffh(std.basic_string* a, sbyte* _Ptr)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.bw*)a, false, 0);
+            fnj((std.basic_string*)a, false, 0);
             uint num;
             if (*_Ptr == 0)
             {
@@ -508,45 +508,45 @@
                 // Distance to the terminator, so "abc" gives 3.
                 num = (uint)(ptr - _Ptr);
             }
-            fng((std.bw*)a, _Ptr, num);
+            fng((std.basic_string*)a, _Ptr, num);
             return a;
         }
 
-        internal unsafe static std.bw* lca(std.bw* a, std.bw* _Right)
+        internal unsafe static std.basic_string* lca(std.basic_string* a, std.basic_string* _Right)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.bw*)a, false, 0);
-            fnf((std.bw*)a, _Right);
+            fnj((std.basic_string*)a, false, 0);
+            fnf((std.basic_string*)a, _Right);
             return a;
         }
 
         /// <summary>
         /// Passes true to fnj, unlike the constructors, which pass false.
         /// </summary>
-        internal unsafe static void ffi(std.bw* a)
+        internal unsafe static void ffi(std.basic_string* a)
         {
-            fnj((std.bw*)a, true, 0);
+            fnj((std.basic_string*)a, true, 0);
         }
 
         /// <summary>
         /// Self-assignment is skipped because fng would read from the string it is overwriting.
         /// </summary>
-        internal unsafe static std.bw* ffj(std.bw* a, std.bw* _Right)
+        internal unsafe static std.basic_string* ffj(std.basic_string* a, std.basic_string* _Right)
         {
             if (a != _Right)
             {
-                fng((std.bw*)a, _Right, 0, uint.MaxValue);
+                fng((std.basic_string*)a, _Right, 0, uint.MaxValue);
             }
             return a;
         }
 
-        internal unsafe static std.bw* ffk(std.bw* a, std.bw* _Right)
+        internal unsafe static std.basic_string* ffk(std.basic_string* a, std.basic_string* _Right)
         {
-            return ffl((std.bw*)a, _Right, 0, uint.MaxValue);
+            return ffl((std.basic_string*)a, _Right, 0, uint.MaxValue);
         }
 
-        internal unsafe static std.bw* ffk(std.bw* a, sbyte* _Ptr)
+        internal unsafe static std.basic_string* ffk(std.basic_string* a, sbyte* _Ptr)
         {
             uint num;
             if (*_Ptr == 0)
@@ -563,15 +563,15 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffl((std.bw*)a, _Ptr, num);
+            return ffl((std.basic_string*)a, _Ptr, num);
         }
 
-        internal unsafe static std.bw* ffl(std.bw* a, std.bw* _Right)
+        internal unsafe static std.basic_string* ffl(std.basic_string* a, std.basic_string* _Right)
         {
-            return ffl((std.bw*)a, _Right, 0, uint.MaxValue);
+            return ffl((std.basic_string*)a, _Right, 0, uint.MaxValue);
         }
 
-        internal unsafe static std.bw* ffl(std.bw* a, sbyte* _Ptr)
+        internal unsafe static std.basic_string* ffl(std.basic_string* a, sbyte* _Ptr)
         {
             uint num;
             if (*_Ptr == 0)
@@ -588,14 +588,14 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffl((std.bw*)a, _Ptr, num);
+            return ffl((std.basic_string*)a, _Ptr, num);
         }
 
         /// <summary>
         /// Counts _Ptr's length, then passes 0 and the size at +16 to ffn together with _Ptr and
         /// that length.
         /// </summary>
-        internal unsafe static int ffn(std.bw* a, sbyte* _Ptr)
+        internal unsafe static int ffn(std.basic_string* a, sbyte* _Ptr)
         {
             uint num;
             if (*_Ptr == 0)
@@ -612,7 +612,7 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffn((std.bw*)a, 0, *(uint*)((nint)a + 16), _Ptr, num);
+            return ffn((std.basic_string*)a, 0, *(uint*)((nint)a + 16), _Ptr, num);
         }
 
         internal unsafe static std.bx* ffo(std.bx* a)
@@ -627,7 +627,7 @@
         /// Appends a copy of _Val to the vector at a (begin +0, end +4, capacity +8, 24-byte
         /// elements); growing may move the storage, so the source's position is checked first.
         /// </summary>
-        internal unsafe static void ffp(std.bx* a, std.bw* _Val)
+        internal unsafe static void ffp(std.bx* a, std.basic_string* _Val)
         {
             // True when _Val lies outside [begin, end), meaning it does not point into this vector
             // and stays valid if fny reallocates.
@@ -637,8 +637,8 @@
                 {
                     fny((std.bx*)a, 1);
                 }
-                std.bw* ptr = (std.bw*)*(int*)((nint)a + 4);
-                std.bw* tmpThis = ptr;
+                std.basic_string* ptr = (std.basic_string*)*(int*)((nint)a + 4);
+                std.basic_string* tmpThis = ptr;
                 bool flag = false;
                 try
                 {
@@ -646,8 +646,8 @@
                     {
                         *(int*)((nint)ptr + 16) = 0;
                         *(int*)((nint)ptr + 20) = 0;
-                        fnj((std.bw*)ptr, false, 0);
-                        fnf((std.bw*)ptr, _Val);
+                        fnj((std.basic_string*)ptr, false, 0);
+                        fnf((std.basic_string*)ptr, _Val);
                     }
                     flag = true;
                 }
@@ -671,9 +671,9 @@
                     fny((std.bx*)a, 1);
                 }
                 // Rebuilt from the saved index, because the old address may be stale after growth.
-                std.bw* ptr2 = (std.bw*)(num * 24 + *(int*)a);
-                std.bw* ptr3 = (std.bw*)*(int*)((nint)a + 4);
-                std.bw* tmpThis = ptr3;
+                std.basic_string* ptr2 = (std.basic_string*)(num * 24 + *(int*)a);
+                std.basic_string* ptr3 = (std.basic_string*)*(int*)((nint)a + 4);
+                std.basic_string* tmpThis = ptr3;
                 bool flag = false;
                 try
                 {
@@ -681,8 +681,8 @@
                     {
                         *(int*)((nint)ptr3 + 16) = 0;
                         *(int*)((nint)ptr3 + 20) = 0;
-                        fnj((std.bw*)ptr3, false, 0);
-                        fnf((std.bw*)ptr3, (std.bw*)ptr2);
+                        fnj((std.basic_string*)ptr3, false, 0);
+                        fnf((std.basic_string*)ptr3, (std.basic_string*)ptr2);
                     }
                     flag = true;
                 }
@@ -712,9 +712,9 @@
         /// <summary>
         /// No bounds check; _Pos must be below the count from ffs.
         /// </summary>
-        internal unsafe static std.bw* fft(std.bx* a, uint _Pos)
+        internal unsafe static std.basic_string* fft(std.bx* a, uint _Pos)
         {
-            return (std.bw*)(_Pos * 24 + *(int*)a);
+            return (std.basic_string*)(_Pos * 24 + *(int*)a);
         }
 
         internal unsafe static dw* ffu(dw* a)

@@ -1121,7 +1121,7 @@ internal partial class Module1
 	/// and 0x1005 gives false. Null gives false.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringContainsPointer(std.bw* @_ptr, sbyte* _Ptr)
+	internal static unsafe bool StringContainsPointer(std.basic_string* @_ptr, sbyte* _Ptr)
 	{
 		if (_Ptr != null) {
 			// A capacity at offset 20 of 16 or more means the characters live in a separate
@@ -1213,7 +1213,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DeallocateElements(std.lp* @_ptr, std.bw* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateElements(std.lp* @_ptr, std.basic_string* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -1228,7 +1228,7 @@ internal partial class Module1
 		return @_ptr;
 	}
 
-	internal static unsafe std.bw* AllocateElements(std.lr* @_ptr, uint _Count)
+	internal static unsafe std.basic_string* AllocateElements(std.lr* @_ptr, uint _Count)
 	{
 		void* _Ptr = null;
 		// A count of zero returns null without allocating.
@@ -1246,7 +1246,7 @@ internal partial class Module1
 				return null;
 			}
 		}
-		return (std.bw*) _Ptr;
+		return (std.basic_string*) _Ptr;
 	}
 
 	internal static unsafe std.lp* CopyElementAllocator(std.lp* @_ptr, std.lp* _Al)

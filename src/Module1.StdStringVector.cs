@@ -10,13 +10,13 @@ internal unsafe partial class Module1
 	internal const uint StdStringMaxSize = 4294967294u;
 
 	/// <summary>The string's characters: the heap block at +0 from capacity 16 on, else inline.</summary>
-	internal static unsafe byte* StdStringData(std.bw* a)
+	internal static unsafe byte* StdStringData(std.basic_string* a)
 	{
 		return *(uint*)((byte*)a + 20) >= 16u ? (byte*)*(int*)a : (byte*)a;
 	}
 
 	/// <summary>Sets the size and writes the terminator after it.</summary>
-	internal static unsafe void StdStringEos(std.bw* a, uint n)
+	internal static unsafe void StdStringEos(std.basic_string* a, uint n)
 	{
 		*(uint*)((byte*)a + 16) = n;
 		StdStringData(a)[n] = 0;
@@ -26,7 +26,7 @@ internal unsafe partial class Module1
 	/// Makes room for n characters without trimming: a capacity below n moves the text to a larger
 	/// heap block, and n = 0 empties the string. True when there are characters to write.
 	/// </summary>
-	internal static unsafe bool StdStringGrow(std.bw* a, uint n)
+	internal static unsafe bool StdStringGrow(std.basic_string* a, uint n)
 	{
 		if (n > StdStringMaxSize)
 		{
@@ -47,7 +47,7 @@ internal unsafe partial class Module1
 	/// Moves the first oldlen characters to a new heap block of at least newsize characters: newsize
 	/// with its low 4 bits set, or half as much again as the old capacity when that is more.
 	/// </summary>
-	internal static unsafe void StdStringCopy(std.bw* a, uint newsize, uint oldlen)
+	internal static unsafe void StdStringCopy(std.basic_string* a, uint newsize, uint oldlen)
 	{
 		uint cap = *(uint*)((byte*)a + 20);
 		uint newres = newsize | 15u;
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 	/// always leaves capacity 15 and size _Newsize. (false, 0) makes an empty string, (true, 0) is
 	/// the destructor.
 	/// </summary>
-	internal static unsafe void fnj(std.bw* a, bool _Built, uint _Newsize)
+	internal static unsafe void fnj(std.basic_string* a, bool _Built, uint _Newsize)
 	{
 		if (_Built && *(uint*)((byte*)a + 20) >= 16u)
 		{
@@ -113,7 +113,7 @@ internal unsafe partial class Module1
 	/// _Assign_rv: takes _Right's text (copying an inline one, taking a heap block) and leaves
 	/// _Right empty.
 	/// </summary>
-	internal static unsafe void fnf(std.bw* a, std.bw* _Right)
+	internal static unsafe void fnf(std.basic_string* a, std.basic_string* _Right)
 	{
 		if (*(uint*)((byte*)_Right + 20) < 16u)
 		{
@@ -133,7 +133,7 @@ internal unsafe partial class Module1
 	/// assign(_Right, _Roff, _Count): the characters from _Roff, at most _Count of them; assigning
 	/// part of the string itself keeps only that part.
 	/// </summary>
-	internal static unsafe std.bw* fng(std.bw* a, std.bw* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.basic_string* fng(std.basic_string* a, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		uint size = *(uint*)((byte*)_Right + 16);
 		if (size < _Roff)
@@ -156,7 +156,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>assign(_Ptr, _Count); text from inside the string goes through the overload above.</summary>
-	internal static unsafe std.bw* fng(std.bw* a, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* fng(std.basic_string* a, sbyte* _Ptr, uint _Count)
 	{
 		if (StringContainsPointer(a, _Ptr))
 		{
@@ -174,7 +174,7 @@ internal unsafe partial class Module1
 	/// append(_Right, _Roff, _Count); _Right's text is read after the grow, so a string can append
 	/// itself.
 	/// </summary>
-	internal static unsafe std.bw* ffl(std.bw* a, std.bw* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.basic_string* ffl(std.basic_string* a, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		uint size = *(uint*)((byte*)_Right + 16);
 		if (size < _Roff)
@@ -196,7 +196,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>append(_Ptr, _Count); text from inside the string goes through the overload above.</summary>
-	internal static unsafe std.bw* ffl(std.bw* a, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* ffl(std.basic_string* a, sbyte* _Ptr, uint _Count)
 	{
 		if (StringContainsPointer(a, _Ptr))
 		{
@@ -219,7 +219,7 @@ internal unsafe partial class Module1
 	/// compare(_Off, _N0, _Ptr, _Count): the unsigned bytes of the common length decide, then the
 	/// shorter text is the smaller.
 	/// </summary>
-	internal static unsafe int ffn(std.bw* a, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	internal static unsafe int ffn(std.basic_string* a, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
 		uint size = *(uint*)((byte*)a + 16);
 		if (size < _Off)
@@ -257,12 +257,12 @@ internal unsafe partial class Module1
 			byte* first = (byte*)*(int*)a;
 			for (uint i = 0; i < size; i++)
 			{
-				gja(null, (std.bw*)(nb + i * 24), (std.bw*)(first + i * 24));
+				gja(null, (std.basic_string*)(nb + i * 24), (std.basic_string*)(first + i * 24));
 			}
 			if (first != null)
 			{
-				ghf((std.bw*)first, (std.bw*)*(int*)((byte*)a + 4), null);
-				DeallocateElements(null, (std.bw*)first, 0);
+				ghf((std.basic_string*)first, (std.basic_string*)*(int*)((byte*)a + 4), null);
+				DeallocateElements(null, (std.basic_string*)first, 0);
 			}
 			*(int*)((byte*)a + 8) = (int)(nb + n * 24);
 			*(int*)((byte*)a + 4) = (int)(nb + size * 24);
@@ -275,8 +275,8 @@ internal unsafe partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ghf((std.bw*)*(int*)a, (std.bw*)*(int*)((byte*)a + 4), null);
-			DeallocateElements(null, (std.bw*)*(int*)a, 0);
+			ghf((std.basic_string*)*(int*)a, (std.basic_string*)*(int*)((byte*)a + 4), null);
+			DeallocateElements(null, (std.basic_string*)*(int*)a, 0);
 			*(int*)a = 0;
 			*(int*)((byte*)a + 4) = 0;
 			*(int*)((byte*)a + 8) = 0;

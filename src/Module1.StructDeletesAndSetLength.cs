@@ -88,7 +88,7 @@ internal unsafe partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool dgl(std.db* b, sbyte* _Ptr)
+    internal static unsafe bool dgl(std.basic_string* b, sbyte* _Ptr)
     {
         if (_Ptr != null)
         {
@@ -170,12 +170,12 @@ internal unsafe partial class Module1
         return 178956970;
     }
 
-    internal static unsafe void dgt(std.ij* b, std.db* _First, std.db* _Last)
+    internal static unsafe void dgt(std.ij* b, std.basic_string* _First, std.basic_string* _Last)
     {
         // Walks the range in 24-byte steps and calls dac on each element; _Last is exclusive, and
         // an empty range does nothing.
-        for (var _Next = _First; (nint)_Next != (nint)_Last; _Next = (std.db*)((sbyte*)_Next + 24))
-            fnj((std.bw*)_Next, true, 0);
+        for (var _Next = _First; (nint)_Next != (nint)_Last; _Next = (std.basic_string*)((sbyte*)_Next + 24))
+            fnj((std.basic_string*)_Next, true, 0);
     }
 
     internal static unsafe std.lg* dgv(std.lg* b)
@@ -191,7 +191,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns null for a zero count without allocating anything.
     /// </summary>
-    internal static unsafe std.db* dgw(std.lg* b, uint _Count)
+    internal static unsafe std.basic_string* dgw(std.lg* b, uint _Count)
     {
         void* _Ptr = null;
 
@@ -210,10 +210,10 @@ internal unsafe partial class Module1
             }
         }
 
-        return (std.db*)_Ptr;
+        return (std.basic_string*)_Ptr;
     }
 
-    internal static unsafe void dgx(std.lg* b, std.db* _Ptr, uint _Count)
+    internal static unsafe void dgx(std.lg* b, std.basic_string* _Ptr, uint _Count)
     {
         // Only the pointer is released; the count is not used.
         delete(_Ptr);
@@ -735,7 +735,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Stores the element pointer in the first word; the container argument is not recorded.
     /// </summary>
-    internal static unsafe std.br* die(std.br* b, std.db* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.br* die(std.br* b, std.basic_string* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)b = (int)_Parg;
         return b;

@@ -7,19 +7,19 @@ internal unsafe partial class Module1
 	/// one throws, the strings already built are destroyed before the exception goes on. Returns the
 	/// end of the built range (_Dest for an empty range).
 	/// </summary>
-	internal static unsafe std.bw* StringsConstruct(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.lr* _Al, delegate*<std.lr*, std.bw*, std.bw*, void> construct)
+	internal static unsafe std.basic_string* StringsConstruct(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.lr* _Al, delegate*<std.lr*, std.basic_string*, std.basic_string*, void> construct)
 	{
-		std.bw* next = _Dest;
+		std.basic_string* next = _Dest;
 		try
 		{
-			for (; _First != _Last; _First = (std.bw*)((byte*)_First + 24), _Dest = (std.bw*)((byte*)_Dest + 24))
+			for (; _First != _Last; _First = (std.basic_string*)((byte*)_First + 24), _Dest = (std.basic_string*)((byte*)_Dest + 24))
 			{
 				construct(_Al, _Dest, _First);
 			}
 		}
 		catch
 		{
-			for (; next != _Dest; next = (std.bw*)((byte*)next + 24))
+			for (; next != _Dest; next = (std.basic_string*)((byte*)next + 24))
 			{
 				gji(_Al, next);
 			}
@@ -29,13 +29,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>std::_Uninit_copy for strings: each one is copy-constructed.</summary>
-	internal static unsafe std.bw* gjt(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.lr* _Al, std._Nonscalar_ptr_iterator_tag tag)
+	internal static unsafe std.basic_string* gjt(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.lr* _Al, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return StringsConstruct(_First, _Last, _Dest, _Al, &ggu);
 	}
 
 	/// <summary>std::_Uninit_move for strings: each one is move-constructed, leaving the source empty.</summary>
-	internal static unsafe std.bw* gjx(std.bw* _First, std.bw* _Last, std.bw* _Dest, std.lr* _Al, int _Valty_unused, std._Nonscalar_ptr_iterator_tag tag)
+	internal static unsafe std.basic_string* gjx(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.lr* _Al, int _Valty_unused, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		return StringsConstruct(_First, _Last, _Dest, _Al, &ggp);
 	}

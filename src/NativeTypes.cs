@@ -2120,7 +2120,7 @@ namespace std
 
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct bw
+	internal struct basic_string
 	{
 	}
 
@@ -2133,18 +2133,6 @@ namespace std
 	[NativeCppClass]
 	[StructLayout(LayoutKind.Sequential)]
 	internal struct cb
-	{
-	}
-
-	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct cg
-	{
-	}
-
-	[NativeCppClass]
-	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct db
 	{
 	}
 

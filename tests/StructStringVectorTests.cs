@@ -33,9 +33,9 @@ public unsafe class StructStringVectorTests
 	}
 
 	/// <summary>A std::string on the heap built by ffh from a C string.</summary>
-	private static std.bw* Std(string s)
+	private static std.basic_string* Std(string s)
 	{
-		std.bw* a = (std.bw*)Block(24);
+		std.basic_string* a = (std.basic_string*)Block(24);
 		sbyte* t = Text(s);
 		ffh(a, t);
 		delete(t);
@@ -195,12 +195,12 @@ public unsafe class StructStringVectorTests
 	public void StdStringConstructAssignAppendCompareDestroy()
 	{
 		int before = LiveBlocks;
-		std.bw* a = Std("hello");
-		std.bw* b = (std.bw*)Block(24);
+		std.basic_string* a = Std("hello");
+		std.basic_string* b = (std.basic_string*)Block(24);
 		ffh(b, a);
 		Assert.Equal("hello", StdString(a));
 		Assert.Equal("hello", StdString(b));
-		std.bw* c = Std("world");
+		std.basic_string* c = Std("world");
 		ffj(b, c);
 		ffl(b, a);
 		With("!", t => (IntPtr)ffk(b, (sbyte*)t));
@@ -219,11 +219,11 @@ public unsafe class StructStringVectorTests
 	public void StdStringInlineUpTo15CharactersHeapFrom16()
 	{
 		int before = LiveBlocks;
-		std.bw* a = Std(new string('a', 15));
+		std.basic_string* a = Std(new string('a', 15));
 		Assert.Equal(15u, Cap(a));
 		Assert.Equal(before + 1, LiveBlocks);
 		Assert.Equal(new string('a', 15), StdString(a));
-		std.bw* b = Std(new string('b', 16));
+		std.basic_string* b = Std(new string('b', 16));
 		Assert.True(Cap(b) >= 16);
 		Assert.Equal(before + 3, LiveBlocks);
 		Assert.Equal(new string('b', 16), StdString(b));
@@ -242,8 +242,8 @@ public unsafe class StructStringVectorTests
 	[Fact]
 	public void StdStringSubstringAssignAppendCompareGiveCppResults()
 	{
-		std.bw* s = Std("abcdefgh");
-		std.bw* a = Std("xy");
+		std.basic_string* s = Std("abcdefgh");
+		std.basic_string* a = Std("xy");
 		Assert.Equal("cde", StdString(fng(a, s, 2, 3)));
 		Assert.Equal("fgh", StdString(fng(a, s, 5, 100)));
 		Assert.Equal("", StdString(fng(a, s, 8, 1)));
@@ -261,7 +261,7 @@ public unsafe class StructStringVectorTests
 		Assert.Throws<ArgumentOutOfRangeException>(() => Cmp(9, 1, "a"));
 		Assert.Equal(-1, With("abcdefghi", p => Math.Sign(ffn(s, (sbyte*)p))));
 		Assert.Equal(1, With("abc", p => Math.Sign(ffn(s, (sbyte*)p))));
-		std.bw* e = Std("\u00e9");
+		std.basic_string* e = Std("\u00e9");
 		Assert.Equal(1, With("z", p => Math.Sign(ffn(e, (sbyte*)p))));
 		gke(s, 1);
 		gke(a, 1);
@@ -271,19 +271,19 @@ public unsafe class StructStringVectorTests
 	[Fact]
 	public void StdStringSelfAssignmentAndTextFromItself()
 	{
-		std.bw* a = Std("0123456789");
+		std.basic_string* a = Std("0123456789");
 		int before = LiveBlocks;
 		ffj(a, a);
-		StringAssign((std.cg*)a, (std.cg*)a);
+		StringAssign((std.basic_string*)a, (std.basic_string*)a);
 		Assert.Equal("0123456789", StdString(a));
 		Assert.Equal(before, LiveBlocks);
 		ffk(a, a);
 		Assert.Equal("01234567890123456789", StdString(a));
-		std.bw* b = Std("0123456789");
+		std.basic_string* b = Std("0123456789");
 		ffl(b, (sbyte*)b + 2);
 		Assert.Equal("012345678923456789", StdString(b));
-		std.bw* c = Std(Long);
-		StringAssign((std.cg*)c, Data(c) + 5);
+		std.basic_string* c = Std(Long);
+		StringAssign((std.basic_string*)c, Data(c) + 5);
 		Assert.Equal(Long.Substring(5), StdString(c));
 		fng(c, Data(c) + 2, 3);
 		Assert.Equal("hij", StdString(c));
@@ -297,12 +297,12 @@ public unsafe class StructStringVectorTests
 	{
 		foreach (string text in new[] { "abc", Long })
 		{
-			std.bw* a = Std(text);
+			std.basic_string* a = Std(text);
 			sbyte* d = Data(a);
 			bool Inside(sbyte* p)
 			{
 				bool r = StringContainsPointer(a, p);
-				Assert.Equal(r, dgl((std.db*)a, p));
+				Assert.Equal(r, dgl((std.basic_string*)a, p));
 				return r;
 			}
 			Assert.True(Inside(d));
@@ -317,27 +317,27 @@ public unsafe class StructStringVectorTests
 	[Fact]
 	public void StdStringMoveTakesTheTextAndDestroyFreesByFlag()
 	{
-		std.bw* h = Std(Long);
+		std.basic_string* h = Std(Long);
 		int text = *(int*)h;
 		int before = LiveBlocks;
-		std.bw* m = (std.bw*)Block(24);
+		std.basic_string* m = (std.basic_string*)Block(24);
 		lca(m, h);
 		Assert.Equal(text, *(int*)m);
 		Assert.Equal(Long, StdString(m));
 		Assert.Equal(0u, Size(h));
 		Assert.Equal(15u, Cap(h));
-		std.cg* n = (std.cg*)Block(24);
-		StringConstruct(n, (std.cg*)m);
+		std.basic_string* n = (std.basic_string*)Block(24);
+		StringConstruct(n, (std.basic_string*)m);
 		Assert.Equal(text, *(int*)n);
 		Assert.Equal(before + 2, LiveBlocks);
-		std.cg* e = (std.cg*)Block(24);
+		std.basic_string* e = (std.basic_string*)Block(24);
 		StringConstruct(e);
 		Assert.Equal("", StdString(e));
 		Assert.Equal(15u, Cap(e));
-		gke((std.bw*)n, 0);
+		gke((std.basic_string*)n, 0);
 		Assert.Equal(before + 2, LiveBlocks);
 		delete(n);
-		gke((std.bw*)e, 1);
+		gke((std.basic_string*)e, 1);
 		gke(m, 1);
 		Assert.Throws<InvalidOperationException>(() => delete(m));
 		gke(h, 1);
@@ -348,7 +348,7 @@ public unsafe class StructStringVectorTests
 	public void VectorPushBackReadBackAndDestroy()
 	{
 		string[] texts = { "one", Long, "three" };
-		std.bw*[] values = new std.bw*[3];
+		std.basic_string*[] values = new std.basic_string*[3];
 		for (int i = 0; i < 3; i++)
 		{
 			values[i] = Std(texts[i]);
@@ -356,7 +356,7 @@ public unsafe class StructStringVectorTests
 		int before = LiveBlocks;
 		std.bx* v = (std.bx*)Block(12);
 		ffo(v);
-		foreach (std.bw* value in values)
+		foreach (std.basic_string* value in values)
 		{
 			ffp(v, value);
 		}
@@ -368,7 +368,7 @@ public unsafe class StructStringVectorTests
 		ffq(v);
 		Assert.Equal(new byte[12], new ReadOnlySpan<byte>(v, 12).ToArray());
 		delete(v);
-		foreach (std.bw* value in values)
+		foreach (std.basic_string* value in values)
 		{
 			gke(value, 1);
 		}
@@ -384,7 +384,7 @@ public unsafe class StructStringVectorTests
 		ffo(v);
 		foreach (string t in new[] { Long, "short" })
 		{
-			std.bw* s = Std(t);
+			std.basic_string* s = Std(t);
 			ffp(v, s);
 			gke(s, 1);
 		}
@@ -411,7 +411,7 @@ public unsafe class StructStringVectorTests
 		Assert.True(AllocateElements(null, 0) == null);
 		Assert.Equal(before, LiveBlocks);
 		Assert.Throws<OutOfMemoryException>(() => { AllocateElements(null, 178956971); });
-		std.bw* p = AllocateElements(null, 2);
+		std.basic_string* p = AllocateElements(null, 2);
 		Assert.Equal(before + 1, LiveBlocks);
 		DeallocateElements(null, p, 2);
 		Assert.Equal(before, LiveBlocks);
