@@ -930,7 +930,7 @@ internal partial class Module1
         {
             delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe bool glm(int *_Left, int *_Right)

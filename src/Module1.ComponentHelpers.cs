@@ -629,7 +629,7 @@ internal unsafe partial class Module1
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        fnj((std.basic_string*)self, false, 0u);
+        fnj(self, false, 0u);
         return self;
     }
 
@@ -637,8 +637,8 @@ internal unsafe partial class Module1
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        fnj((std.basic_string*)self, false, 0u);
-        fnf((std.basic_string*)self, (std.basic_string*)right);
+        fnj(self, false, 0u);
+        fnf(self, right);
         return self;
     }
 

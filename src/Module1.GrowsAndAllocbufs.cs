@@ -766,9 +766,9 @@ internal partial class Module1
         return b;
     }
     internal unsafe static bool dqk(std.basic_string* _Left, sbyte* _Right)
-        { return ffn((std.basic_string*)_Left, _Right) == 0; }
+        { return ffn(_Left, _Right) == 0; }
     internal unsafe static void dqm(std.lg* b, std.basic_string* _Ptr, std.basic_string* e)
-        { giu((std.lp*)b, (std.basic_string*)_Ptr, (std.basic_string*)e); }
+        { giu((std.lp*)b, _Ptr, e); }
     internal unsafe static void dqn(std.kp* b, sbyte** _Ptr, sbyte** e)
     { sbyte** _Ptr_2;
     // done is set only after the store, so the finally block frees the pointer only when that
@@ -792,7 +792,7 @@ internal partial class Module1
         // Steps through [_First, _Last) in 24-byte strides, so _Last must be reachable from _First
         // by whole 24-byte steps.
         _Ptr = _First; if (_First != _Last)
-        {do {fnj((std.basic_string*)_Ptr, true, 0);_Ptr = (std.basic_string*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
+        {do {fnj(_Ptr, true, 0);_Ptr = (std.basic_string*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
     }
 
 
@@ -812,7 +812,7 @@ internal partial class Module1
     internal unsafe static std.basic_string* dra(std.basic_string* _Arg)
         { return _Arg; }
     internal unsafe static void drb(std.le* _Al, std.basic_string* _Ptr, std.basic_string* b)
-        { giu((std.lp*)_Al, (std.basic_string*)_Ptr, (std.basic_string*)b); }
+        { giu((std.lp*)_Al, _Ptr, b); }
     internal unsafe static sbyte** drc(sbyte** _Arg)
         { return _Arg; }
 }

@@ -470,8 +470,8 @@
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.basic_string*)a, false, 0);
-            fng((std.basic_string*)a, _Right, 0, uint.MaxValue);
+            fnj(a, false, 0);
+            fng(a, _Right, 0, uint.MaxValue);
             return a;
         }
 
@@ -479,7 +479,7 @@
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.basic_string*)a, false, 0);
+            fnj(a, false, 0);
             return a;
         }
 
@@ -491,7 +491,7 @@
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.basic_string*)a, false, 0);
+            fnj(a, false, 0);
             uint num;
             if (*_Ptr == 0)
             {
@@ -508,7 +508,7 @@
                 // Distance to the terminator, so "abc" gives 3.
                 num = (uint)(ptr - _Ptr);
             }
-            fng((std.basic_string*)a, _Ptr, num);
+            fng(a, _Ptr, num);
             return a;
         }
 
@@ -516,8 +516,8 @@
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj((std.basic_string*)a, false, 0);
-            fnf((std.basic_string*)a, _Right);
+            fnj(a, false, 0);
+            fnf(a, _Right);
             return a;
         }
 
@@ -526,7 +526,7 @@
         /// </summary>
         internal unsafe static void ffi(std.basic_string* a)
         {
-            fnj((std.basic_string*)a, true, 0);
+            fnj(a, true, 0);
         }
 
         /// <summary>
@@ -536,14 +536,14 @@
         {
             if (a != _Right)
             {
-                fng((std.basic_string*)a, _Right, 0, uint.MaxValue);
+                fng(a, _Right, 0, uint.MaxValue);
             }
             return a;
         }
 
         internal unsafe static std.basic_string* ffk(std.basic_string* a, std.basic_string* _Right)
         {
-            return ffl((std.basic_string*)a, _Right, 0, uint.MaxValue);
+            return ffl(a, _Right, 0, uint.MaxValue);
         }
 
         internal unsafe static std.basic_string* ffk(std.basic_string* a, sbyte* _Ptr)
@@ -563,12 +563,12 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffl((std.basic_string*)a, _Ptr, num);
+            return ffl(a, _Ptr, num);
         }
 
         internal unsafe static std.basic_string* ffl(std.basic_string* a, std.basic_string* _Right)
         {
-            return ffl((std.basic_string*)a, _Right, 0, uint.MaxValue);
+            return ffl(a, _Right, 0, uint.MaxValue);
         }
 
         internal unsafe static std.basic_string* ffl(std.basic_string* a, sbyte* _Ptr)
@@ -588,7 +588,7 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffl((std.basic_string*)a, _Ptr, num);
+            return ffl(a, _Ptr, num);
         }
 
         /// <summary>
@@ -612,7 +612,7 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffn((std.basic_string*)a, 0, *(uint*)((nint)a + 16), _Ptr, num);
+            return ffn(a, 0, *(uint*)((nint)a + 16), _Ptr, num);
         }
 
         internal unsafe static std.bx* ffo(std.bx* a)
@@ -635,7 +635,7 @@
             {
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fny((std.bx*)a, 1);
+                    fny(a, 1);
                 }
                 std.basic_string* ptr = (std.basic_string*)*(int*)((nint)a + 4);
                 std.basic_string* tmpThis = ptr;
@@ -646,8 +646,8 @@
                     {
                         *(int*)((nint)ptr + 16) = 0;
                         *(int*)((nint)ptr + 20) = 0;
-                        fnj((std.basic_string*)ptr, false, 0);
-                        fnf((std.basic_string*)ptr, _Val);
+                        fnj(ptr, false, 0);
+                        fnf(ptr, _Val);
                     }
                     flag = true;
                 }
@@ -656,7 +656,7 @@
                     // When copying into the new slot throws, delete is called on that slot before
                     // the exception propagates.
                     if (!flag)
-                        delete((void*)tmpThis, (void*)ptr);
+                        delete(tmpThis, ptr);
                 }
                 *(int*)((nint)a + 4) += 24;
             }
@@ -668,7 +668,7 @@
                 nint num = ((nint)_Val - *(int*)a) / 24;
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fny((std.bx*)a, 1);
+                    fny(a, 1);
                 }
                 // Rebuilt from the saved index, because the old address may be stale after growth.
                 std.basic_string* ptr2 = (std.basic_string*)(num * 24 + *(int*)a);
@@ -681,15 +681,15 @@
                     {
                         *(int*)((nint)ptr3 + 16) = 0;
                         *(int*)((nint)ptr3 + 20) = 0;
-                        fnj((std.basic_string*)ptr3, false, 0);
-                        fnf((std.basic_string*)ptr3, (std.basic_string*)ptr2);
+                        fnj(ptr3, false, 0);
+                        fnf(ptr3, ptr2);
                     }
                     flag = true;
                 }
                 finally
                 {
                     if (!flag)
-                        delete((void*)tmpThis, (void*)ptr3);
+                        delete(tmpThis, ptr3);
                 }
                 *(int*)((nint)a + 4) += 24;
             }
@@ -697,7 +697,7 @@
 
         internal unsafe static void ffq(std.bx* a)
         {
-            fnz((std.bx*)a);
+            fnz(a);
         }
 
         /// <summary>
@@ -998,7 +998,7 @@
 
         internal unsafe static void fif(std.kh* a)
         {
-            fpx((std.kh*)a);
+            fpx(a);
         }
 
         /// <summary>
@@ -1011,7 +1011,7 @@
             {
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fpw((std.kh*)a, 1);
+                    fpw(a, 1);
                 }
                 TreeObject** ptr = (TreeObject**)*(int*)((nint)a + 4);
                 if (ptr != null)
@@ -1026,7 +1026,7 @@
                 nint num = ((nint)_Val - *(int*)a) >> 2;
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fpw((std.kh*)a, 1);
+                    fpw(a, 1);
                 }
                 TreeObject** ptr2 = (TreeObject**)(num * 4 + *(int*)a);
                 TreeObject** ptr3 = (TreeObject**)*(int*)((nint)a + 4);
@@ -1043,7 +1043,7 @@
                 finally
                 {
                     if (!flag)
-                        delete((void*)tmpThis, (void*)ptr3);
+                        delete(tmpThis, ptr3);
                 }
                 *(int*)((nint)a + 4) += 4;
             }
@@ -1187,7 +1187,7 @@
         {
             if (b != null)
             {
-                delete_array((void*)b);
+                delete_array(b);
             }
         }
 
@@ -1195,7 +1195,7 @@
         {
             if (b != null)
             {
-                delete_array((void*)b);
+                delete_array(b);
             }
         }
 
@@ -1203,7 +1203,7 @@
         {
             if (b != null)
             {
-                delete_array((void*)b);
+                delete_array(b);
             }
         }
 
@@ -1239,7 +1239,7 @@
         /// </summary>
         internal unsafe static ec* fjq(ec* a, ec* s)
         {
-            SetSequenceLength((ec*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength(a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;
@@ -1286,7 +1286,7 @@
         /// </summary>
         internal unsafe static ed* fjt(ed* a, ed* s)
         {
-            SetSequenceLength((ed*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength(a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;
@@ -1333,7 +1333,7 @@
         /// </summary>
         internal unsafe static ee* fjw(ee* a, ee* s)
         {
-            SetSequenceLength((ee*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength(a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;
@@ -1403,7 +1403,7 @@
             byte* ptr = (byte*)((nint)a + 9);
             *ptr = *((byte*)((nint)s + 9));
             *(int*)((nint)a + 12) = 0;
-            SetSequenceLength((ej*)a, *(uint*)((nint)s + 4));
+            SetSequenceLength(a, *(uint*)((nint)s + 4));
             if (0U < *(uint*)((nint)a + 4))
             {
                 uint num = 0;

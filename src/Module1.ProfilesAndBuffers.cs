@@ -18,8 +18,8 @@ internal partial class Module1
 			sbyte* oldValue = (sbyte*) *(int*) @_ptr;
 			// The old pointer is deleted only when it is neither null nor equal to the value held
 			// at empty_string. That shared value must therefore never be freed.
-			if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
-				delete((void*) oldValue);
+			if (oldValue != null && (IntPtr) oldValue != *(int*)empty_string) {
+				delete(oldValue);
 			}
 			uint newValue = (uint) (*(int*) source);
 			// A zero or shared value is stored as is. Any other value is copied through string_dup, so
@@ -36,8 +36,8 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 4);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
-					delete((void*) oldValue);
+				if (oldValue != null && (IntPtr) oldValue != *(int*)empty_string) {
+					delete(oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
 				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
@@ -53,8 +53,8 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 8);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
-					delete((void*) oldValue);
+				if (oldValue != null && (IntPtr) oldValue != *(int*)empty_string) {
+					delete(oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
 				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
@@ -70,8 +70,8 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 12);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
-					delete((void*) oldValue);
+				if (oldValue != null && (IntPtr) oldValue != *(int*)empty_string) {
+					delete(oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
 				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
@@ -87,8 +87,8 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 16);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
-					delete((void*) oldValue);
+				if (oldValue != null && (IntPtr) oldValue != *(int*)empty_string) {
+					delete(oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
 				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
@@ -104,8 +104,8 @@ internal partial class Module1
 			int* targetField = (int*) ((byte*) @_ptr + 20);
 			if ((IntPtr) sourceField != (IntPtr) targetField) {
 				sbyte* oldValue = (sbyte*) *targetField;
-				if (oldValue != null && (IntPtr) oldValue != (IntPtr) (*(int*) empty_string)) {
-					delete((void*) oldValue);
+				if (oldValue != null && (IntPtr) oldValue != *(int*)empty_string) {
+					delete(oldValue);
 				}
 				uint newValue = (uint) (*sourceField);
 				if (newValue != 0u && (int) newValue != *(int*) empty_string) {
@@ -150,10 +150,10 @@ internal partial class Module1
 
 			// Above Int32.MaxValue, doubling would wrap; 0x80000000 doubled would give 0. The size
 			// saturates at UInt32.MaxValue so the request is never a small wrapped-around size.
-			if (nelems <= ((uint) Int32.MaxValue))
+			if (nelems <= int.MaxValue)
 				t = nelems << 1;
 			else
-				t = ((uint) UInt32.MaxValue);
+				t = uint.MaxValue;
 
 			buf = (char*) new_array(t);
 		}
@@ -264,7 +264,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseSequenceBuffer(eg* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -397,7 +397,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSequenceBuffer(er* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -407,7 +407,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSequenceBuffer(et* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -417,7 +417,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSequenceBuffer(ev* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -427,7 +427,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSequenceBuffer(ey* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -437,7 +437,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSequenceBuffer(fa* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -447,7 +447,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSequenceBuffer(fc* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -471,7 +471,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseSequenceBuffer(fe* @_ptr)
 	{
-		if (*(byte*)((byte*)@_ptr + 8) != 0) {
+		if (*((byte*)@_ptr + 8) != 0) {
 			uint buffer = (uint) (*(int*)((byte*)@_ptr + 12));
 			if (buffer != 0u)
 				delete_array((void*) buffer);
@@ -508,7 +508,7 @@ internal partial class Module1
 		*header = 0;
 		// The marker is cleared before the block is released. The released address is the header,
 		// not the pointer the caller holds.
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	internal static unsafe void SetSequenceLength(fk* @_ptr, uint len)
@@ -584,7 +584,7 @@ internal partial class Module1
 		}
 
 		*header = 0;
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	internal static unsafe void SetSequenceLength(fs* @_ptr, uint len)
@@ -660,7 +660,7 @@ internal partial class Module1
 		}
 
 		*header = 0;
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	internal static unsafe void FreeOrganizationBuffer(SDOPackage._objref_Organization** buffer)
@@ -682,7 +682,7 @@ internal partial class Module1
 		}
 
 		*header = 0;
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	internal static unsafe void SetSequenceLength(gd* @_ptr, uint len)
@@ -822,7 +822,7 @@ internal partial class Module1
 		}
 
 		*header = 0;
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	internal static unsafe void SetSequenceLength(go* @_ptr, uint len)
@@ -867,12 +867,12 @@ internal partial class Module1
 		if (nWords <= 1073741823)
 			tmp = nWords << 2;
 		else
-			tmp = (uint)UInt32.MaxValue;
+			tmp = uint.MaxValue;
 		int* buf = (int*) new_array(tmp);
 
 		// Only the element slots are filled, starting after the two header words.
 		for (uint i=2; i<nWords; i++) {
-			buf[i] = (int) _nil();
+			buf[i] = _nil();
 		}
 
 		// This marker and the count at word 1 are exactly what the Free functions check and read.
@@ -903,7 +903,7 @@ internal partial class Module1
 		}
 
 		*header = 0;
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	internal static unsafe void FreeRTObjectBuffer(RTC._objref_RTObject** buffer)
@@ -925,7 +925,7 @@ internal partial class Module1
 		}
 
 		*header = 0;
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	internal static unsafe void SetSequenceLength(gv* @_ptr, uint len)
@@ -1112,7 +1112,7 @@ internal partial class Module1
 		}
 
 		*header = 0;
-		delete_array((void*) header);
+		delete_array(header);
 	}
 
 	/// <summary>
@@ -1160,7 +1160,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DeallocateChars(std.la* @_ptr, sbyte* _Ptr, uint _Count)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe std.ky* CopyAllocator(std.ky* @_ptr, std.ky* _Al)
@@ -1215,7 +1215,7 @@ internal partial class Module1
 
 	internal static unsafe void DeallocateElements(std.lp* @_ptr, std.basic_string* _Ptr, uint __unnamed001)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 
 	internal static unsafe std.lr* ConstructElementAllocator(std.lr* @_ptr)

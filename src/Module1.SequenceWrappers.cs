@@ -33,7 +33,7 @@ internal partial class Module1
 				{
 					// Only the raw block is released here. No destructor runs on it, because it
 					// was never fully built.
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -84,7 +84,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -131,7 +131,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -178,7 +178,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -225,7 +225,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -272,7 +272,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -319,7 +319,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -366,7 +366,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -417,7 +417,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -464,7 +464,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -514,7 +514,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -561,7 +561,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -633,7 +633,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -697,7 +697,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -760,7 +760,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;
@@ -812,7 +812,7 @@ internal partial class Module1
 			{
 				if (!done)
 				{
-					Module1.delete((void*)copy);
+					Module1.delete(copy);
 				}
 			}
 			*(int*)target = (int)result;

@@ -187,7 +187,7 @@ internal class WordObject
 					if (bCountOnly == 0)
 					{
 						char c = (char)(((b << 6) & 0x7C0) | 0);
-						*(ushort*)(pUcs2 + num) = (ushort)c;
+						*(ushort*)(pUcs2 + num) = c;
 						*(ushort*)(pUcs2 + num) = (ushort)((0x3F & pUtf8[num2 + 1]) | c);
 					}
 					num2 += 2;
@@ -197,9 +197,9 @@ internal class WordObject
 					if (bCountOnly == 0)
 					{
 						char c2 = (char)(((b << 12) & 0xF000) | 0);
-						*(ushort*)(pUcs2 + num) = (ushort)c2;
+						*(ushort*)(pUcs2 + num) = c2;
 						char c3 = (char)(((pUtf8[num2 + 1] << 6) & 0xFC0) | c2);
-						*(ushort*)(pUcs2 + num) = (ushort)c3;
+						*(ushort*)(pUcs2 + num) = c3;
 						*(ushort*)(pUcs2 + num) = (ushort)((0x3F & pUtf8[num2 + 2]) | c3);
 					}
 					num2 += 3;
