@@ -32,15 +32,15 @@ internal static unsafe class Program
 		// std::string and std::vector<std::string>.
 		std.basic_string* name = (std.basic_string*)Module1.@new(24);
 		Module1.ffh(name, Text("spreadsheet"));
-		Module1.ffl(name, Text(" port of the OCR component"));
+		Module1.StdStringAppend(name, Text(" port of the OCR component"));
 		Console.WriteLine($"string: \"{Read(name)}\" ({*(uint*)((byte*)name + 16)} chars)");
 		std.bx* names = (std.bx*)Module1.@new(16);
-		Module1.ffo(names);
-		Module1.ffp(names, name);
-		Module1.ffp(names, Module1.fft(names, 0));
-		Console.WriteLine($"vector: {Module1.ffs(names)} strings, [1] = \"{Read(Module1.fft(names, 1))}\"");
-		Module1.ffq(names);
-		Module1.ffi(name);
+		Module1.VectorConstruct(names);
+		Module1.VectorPushBack(names, name);
+		Module1.VectorPushBack(names, Module1.VectorAt(names, 0));
+		Console.WriteLine($"vector: {Module1.VectorElementCount(names)} strings, [1] = \"{Read(Module1.VectorAt(names, 1))}\"");
+		Module1.VectorDestroy(names);
+		Module1.StdStringDestroy(name);
 
 		// An IDL float sequence: set a length, copy it, destroy both.
 		FloatSeq* a = (FloatSeq*)Module1.@new(16);

@@ -111,11 +111,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// True when ffn compares _Left and _Right as equal, that is, when it returns zero.
+    /// True when StdStringCompare compares _Left and _Right as equal, that is, when it returns zero.
     /// </summary>
     internal static unsafe bool ggi(std.basic_string *_Left, sbyte *_Right)
     {
-        return ffn(_Left, _Right) == 0;
+        return StdStringCompare(_Left, _Right) == 0;
     }
 
     internal static unsafe std.basic_string* ggl(std.basic_string *_Arg)
@@ -151,10 +151,10 @@ internal partial class Module1
             {
                 *(int*)((byte*)_Ptr + 16L) = 0;
                 *(int*)((byte*)_Ptr + 20L) = 0;
-                // The two ints at offsets 16 and 20 are zeroed before fnj runs, so fnj starts from
+                // The two ints at offsets 16 and 20 are zeroed before StdStringTidy runs, so StdStringTidy starts from
                 // an empty state and does not read stale memory.
-                fnj(_Ptr, false, 0U);
-                fnf(_Ptr, value);
+                StdStringTidy(_Ptr, false, 0U);
+                StdStringAssignRvalue(_Ptr, value);
                 flag = true;
             }
         }
@@ -295,7 +295,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs fnj(ptr, true, 0) on each 24-byte element in [_First, _Last) to release what it owns;
+    /// Runs StdStringTidy(ptr, true, 0) on each 24-byte element in [_First, _Last) to release what it owns;
     /// the storage itself is not freed here.
     /// </summary>
     internal static unsafe void ghf(std.basic_string *_First, std.basic_string *_Last, std.lr *_Al)
@@ -305,7 +305,7 @@ internal partial class Module1
         {
             do
             {
-                fnj(ptr, true, 0U);
+                StdStringTidy(ptr, true, 0U);
                 ptr = (std.basic_string*)((byte*)ptr + 24);
             }
             while (ptr != _Last);
@@ -444,8 +444,8 @@ internal partial class Module1
             {
                 *(int*)((byte*)_Ptr + 16L) = 0;
                 *(int*)((byte*)_Ptr + 20L) = 0;
-                fnj(_Ptr, false, 0U);
-                fnf(_Ptr, value);
+                StdStringTidy(_Ptr, false, 0U);
+                StdStringAssignRvalue(_Ptr, value);
                 flag = true;
             }
         }
@@ -599,7 +599,7 @@ internal partial class Module1
         {
             do
             {
-                fnj(_First, true, 0U);
+                StdStringTidy(_First, true, 0U);
                 _First = (std.basic_string*)((byte*)_First + 24);
             }
             while (_First != _Last);
@@ -643,7 +643,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as the copy constructor above, except that fng copies from position 0 with a length of
+    /// Same as the copy constructor above, except that StdStringAssign copies from position 0 with a length of
     /// 4294967295, which takes the whole of _Val.
     /// </summary>
     internal static unsafe void giu(std.lp *allocator, std.basic_string *_Ptr, std.basic_string *_Val)
@@ -660,8 +660,8 @@ internal partial class Module1
             {
                 *(int*)((byte*)_Ptr + 16L) = 0;
                 *(int*)((byte*)_Ptr + 20L) = 0;
-                fnj(_Ptr, false, 0U);
-                fng(_Ptr, _Val, 0U, 4294967295U);
+                StdStringTidy(_Ptr, false, 0U);
+                StdStringAssign(_Ptr, _Val, 0U, 4294967295U);
                 flag = true;
             }
         }
@@ -718,8 +718,8 @@ internal partial class Module1
             {
                 *(int*)((byte*)_Ptr + 16L) = 0;
                 *(int*)((byte*)_Ptr + 20L) = 0;
-                fnj(_Ptr, false, 0U);
-                fnf(_Ptr, value);
+                StdStringTidy(_Ptr, false, 0U);
+                StdStringAssignRvalue(_Ptr, value);
                 flag = true;
             }
         }
@@ -758,8 +758,8 @@ internal partial class Module1
             {
                 *(int*)((byte*)_Ptr + 16L) = 0;
                 *(int*)((byte*)_Ptr + 20L) = 0;
-                fnj(_Ptr, false, 0U);
-                fng(_Ptr, value, 0U, 4294967295U);
+                StdStringTidy(_Ptr, false, 0U);
+                StdStringAssign(_Ptr, value, 0U, 4294967295U);
                 flag = true;
             }
         }
@@ -828,7 +828,7 @@ internal partial class Module1
 
     internal static unsafe void gji(std.lr *allocator, std.basic_string *_Ptr)
     {
-        fnj(_Ptr, true, 0U);
+        StdStringTidy(_Ptr, true, 0U);
     }
 
     internal static unsafe std.basic_string* gjk(std.basic_string *_First, std.basic_string *_Last, std.basic_string *_Dest, std.lr *_Al)
@@ -889,7 +889,7 @@ internal partial class Module1
 
     internal static unsafe void gju(std.lp *_Al, std.basic_string *_Ptr)
     {
-        fnj(_Ptr, true, 0U);
+        StdStringTidy(_Ptr, true, 0U);
     }
 
     internal static unsafe std.basic_string* gjw(std.basic_string *hint)
@@ -915,17 +915,17 @@ internal partial class Module1
 
     internal static unsafe void gkc(std.lp *allocator, std.basic_string *_Ptr)
     {
-        fnj(_Ptr, true, 0U);
+        StdStringTidy(_Ptr, true, 0U);
     }
 
     /// <summary>
-    /// Destructor helper: fnj always releases the contents, but the memory for self is freed only
+    /// Destructor helper: StdStringTidy always releases the contents, but the memory for self is freed only
     /// when bit 0 of flags is set; the returned pointer must not be dereferenced after a freeing
     /// call.
     /// </summary>
-    internal static unsafe void* gke(std.basic_string *self, uint flags)
+    internal static unsafe void* StdStringDeletingDestructor(std.basic_string *self, uint flags)
     {
-        fnj(self, true, 0U);
+        StdStringTidy(self, true, 0U);
         if ((flags & 1U) != 0U)
         {
             delete(self);

@@ -629,7 +629,7 @@ internal unsafe partial class Module1
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        fnj(self, false, 0u);
+        StdStringTidy(self, false, 0u);
         return self;
     }
 
@@ -637,15 +637,15 @@ internal unsafe partial class Module1
     {
         *(int*)((byte*)self + 16) = 0;
         *(int*)((byte*)self + 20) = 0;
-        fnj(self, false, 0u);
-        fnf(self, right);
+        StdStringTidy(self, false, 0u);
+        StdStringAssignRvalue(self, right);
         return self;
     }
 
     internal static std.basic_string* StringAssign(std.basic_string* self, std.basic_string* right)
     {
         // Position 0 with a count of uint.MaxValue assigns the whole of the right-hand string.
-        return fng(self, right, 0u, uint.MaxValue);
+        return StdStringAssign(self, right, 0u, uint.MaxValue);
     }
 
     internal static std.basic_string* StringAssign(std.basic_string* self, sbyte* text)
@@ -666,7 +666,7 @@ internal unsafe partial class Module1
             } while (*end != 0);
             length = (uint)(end - text);
         }
-        return fng(self, text, length);
+        return StdStringAssign(self, text, length);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

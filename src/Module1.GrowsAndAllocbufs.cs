@@ -263,7 +263,7 @@ internal partial class Module1
     }
 
     internal unsafe static uint dlq(std.basic_string* b)
-        { return 4294967294u; }
+        { return StdStringMaxSize; }
     internal unsafe static std.kn* dls(std.kn* b, std.kn* e)
         { return e; }
     internal unsafe static std.kn* dad(std.kn* b, std.kn* A_0)
@@ -766,7 +766,7 @@ internal partial class Module1
         return b;
     }
     internal unsafe static bool dqk(std.basic_string* _Left, sbyte* _Right)
-        { return ffn(_Left, _Right) == 0; }
+        { return StdStringCompare(_Left, _Right) == 0; }
     internal unsafe static void dqm(std.lg* b, std.basic_string* _Ptr, std.basic_string* e)
         { giu((std.lp*)b, _Ptr, e); }
     internal unsafe static void dqn(std.kp* b, sbyte** _Ptr, sbyte** e)
@@ -792,7 +792,7 @@ internal partial class Module1
         // Steps through [_First, _Last) in 24-byte strides, so _Last must be reachable from _First
         // by whole 24-byte steps.
         _Ptr = _First; if (_First != _Last)
-        {do {fnj(_Ptr, true, 0);_Ptr = (std.basic_string*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
+        {do {StdStringTidy(_Ptr, true, 0);_Ptr = (std.basic_string*)((byte*)_Ptr + 24);} while (_Ptr != _Last);}
     }
 
 

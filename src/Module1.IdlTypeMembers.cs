@@ -462,16 +462,16 @@
         }
 
         /// <summary>
-        /// Copy-constructs a string: the size at +16 and the field at +20 are zeroed and fnj runs
-        /// before fng copies all of _Right, with uint.MaxValue as the count.
+        /// Copy-constructs a string: the size at +16 and the field at +20 are zeroed and StdStringTidy runs
+        /// before StdStringAssign copies all of _Right, with uint.MaxValue as the count.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
         internal unsafe static std.basic_string* ffh(std.basic_string* a, std.basic_string* _Right)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj(a, false, 0);
-            fng(a, _Right, 0, uint.MaxValue);
+            StdStringTidy(a, false, 0);
+            StdStringAssign(a, _Right, 0, uint.MaxValue);
             return a;
         }
 
@@ -479,7 +479,7 @@
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj(a, false, 0);
+            StdStringTidy(a, false, 0);
             return a;
         }
 
@@ -491,7 +491,7 @@
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj(a, false, 0);
+            StdStringTidy(a, false, 0);
             uint num;
             if (*_Ptr == 0)
             {
@@ -508,7 +508,7 @@
                 // Distance to the terminator, so "abc" gives 3.
                 num = (uint)(ptr - _Ptr);
             }
-            fng(a, _Ptr, num);
+            StdStringAssign(a, _Ptr, num);
             return a;
         }
 
@@ -516,34 +516,34 @@
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
-            fnj(a, false, 0);
-            fnf(a, _Right);
+            StdStringTidy(a, false, 0);
+            StdStringAssignRvalue(a, _Right);
             return a;
         }
 
         /// <summary>
-        /// Passes true to fnj, unlike the constructors, which pass false.
+        /// Passes true to StdStringTidy, unlike the constructors, which pass false.
         /// </summary>
-        internal unsafe static void ffi(std.basic_string* a)
+        internal unsafe static void StdStringDestroy(std.basic_string* a)
         {
-            fnj(a, true, 0);
+            StdStringTidy(a, true, 0);
         }
 
         /// <summary>
-        /// Self-assignment is skipped because fng would read from the string it is overwriting.
+        /// Self-assignment is skipped because StdStringAssign would read from the string it is overwriting.
         /// </summary>
         internal unsafe static std.basic_string* ffj(std.basic_string* a, std.basic_string* _Right)
         {
             if (a != _Right)
             {
-                fng(a, _Right, 0, uint.MaxValue);
+                StdStringAssign(a, _Right, 0, uint.MaxValue);
             }
             return a;
         }
 
         internal unsafe static std.basic_string* ffk(std.basic_string* a, std.basic_string* _Right)
         {
-            return ffl(a, _Right, 0, uint.MaxValue);
+            return StdStringAppend(a, _Right, 0, uint.MaxValue);
         }
 
         internal unsafe static std.basic_string* ffk(std.basic_string* a, sbyte* _Ptr)
@@ -563,15 +563,15 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffl(a, _Ptr, num);
+            return StdStringAppend(a, _Ptr, num);
         }
 
-        internal unsafe static std.basic_string* ffl(std.basic_string* a, std.basic_string* _Right)
+        internal unsafe static std.basic_string* StdStringAppend(std.basic_string* a, std.basic_string* _Right)
         {
-            return ffl(a, _Right, 0, uint.MaxValue);
+            return StdStringAppend(a, _Right, 0, uint.MaxValue);
         }
 
-        internal unsafe static std.basic_string* ffl(std.basic_string* a, sbyte* _Ptr)
+        internal unsafe static std.basic_string* StdStringAppend(std.basic_string* a, sbyte* _Ptr)
         {
             uint num;
             if (*_Ptr == 0)
@@ -588,14 +588,14 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffl(a, _Ptr, num);
+            return StdStringAppend(a, _Ptr, num);
         }
 
         /// <summary>
-        /// Counts _Ptr's length, then passes 0 and the size at +16 to ffn together with _Ptr and
+        /// Counts _Ptr's length, then passes 0 and the size at +16 to StdStringCompare together with _Ptr and
         /// that length.
         /// </summary>
-        internal unsafe static int ffn(std.basic_string* a, sbyte* _Ptr)
+        internal unsafe static int StdStringCompare(std.basic_string* a, sbyte* _Ptr)
         {
             uint num;
             if (*_Ptr == 0)
@@ -612,10 +612,10 @@
                 while (*ptr != 0);
                 num = (uint)(ptr - _Ptr);
             }
-            return ffn(a, 0, *(uint*)((nint)a + 16), _Ptr, num);
+            return StdStringCompare(a, 0, *(uint*)((nint)a + 16), _Ptr, num);
         }
 
-        internal unsafe static std.bx* ffo(std.bx* a)
+        internal unsafe static std.bx* VectorConstruct(std.bx* a)
         {
             *(int*)a = 0;
             *(int*)((nint)a + 4) = 0;
@@ -627,15 +627,15 @@
         /// Appends a copy of _Val to the vector at a (begin +0, end +4, capacity +8, 24-byte
         /// elements); growing may move the storage, so the source's position is checked first.
         /// </summary>
-        internal unsafe static void ffp(std.bx* a, std.basic_string* _Val)
+        internal unsafe static void VectorPushBack(std.bx* a, std.basic_string* _Val)
         {
             // True when _Val lies outside [begin, end), meaning it does not point into this vector
-            // and stays valid if fny reallocates.
+            // and stays valid if VectorReserve reallocates.
             if ((uint)_Val >= *(uint*)((nint)a + 4) || *(uint*)a > (uint)_Val)
             {
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fny(a, 1);
+                    VectorReserve(a, 1);
                 }
                 std.basic_string* ptr = (std.basic_string*)*(int*)((nint)a + 4);
                 std.basic_string* tmpThis = ptr;
@@ -646,8 +646,8 @@
                     {
                         *(int*)((nint)ptr + 16) = 0;
                         *(int*)((nint)ptr + 20) = 0;
-                        fnj(ptr, false, 0);
-                        fnf(ptr, _Val);
+                        StdStringTidy(ptr, false, 0);
+                        StdStringAssignRvalue(ptr, _Val);
                     }
                     flag = true;
                 }
@@ -662,13 +662,13 @@
             }
             else
             {
-                // _Val points into this vector, so its index is saved before fny may move the
+                // _Val points into this vector, so its index is saved before VectorReserve may move the
                 // storage and the address is rebuilt from the new begin. Example: begin 1000 and
                 // _Val 1048 give index 2.
                 nint num = ((nint)_Val - *(int*)a) / 24;
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fny(a, 1);
+                    VectorReserve(a, 1);
                 }
                 // Rebuilt from the saved index, because the old address may be stale after growth.
                 std.basic_string* ptr2 = (std.basic_string*)(num * 24 + *(int*)a);
@@ -681,8 +681,8 @@
                     {
                         *(int*)((nint)ptr3 + 16) = 0;
                         *(int*)((nint)ptr3 + 20) = 0;
-                        fnj(ptr3, false, 0);
-                        fnf(ptr3, ptr2);
+                        StdStringTidy(ptr3, false, 0);
+                        StdStringAssignRvalue(ptr3, ptr2);
                     }
                     flag = true;
                 }
@@ -695,24 +695,24 @@
             }
         }
 
-        internal unsafe static void ffq(std.bx* a)
+        internal unsafe static void VectorDestroy(std.bx* a)
         {
-            fnz(a);
+            VectorTidy(a);
         }
 
         /// <summary>
         /// Element count from the end and begin pointers: a 72-byte span of 24-byte elements gives
         /// 3.
         /// </summary>
-        internal unsafe static uint ffs(std.bx* a)
+        internal unsafe static uint VectorElementCount(std.bx* a)
         {
             return (uint)((*(int*)((nint)a + 4) - *(int*)a) / 24);
         }
 
         /// <summary>
-        /// No bounds check; _Pos must be below the count from ffs.
+        /// No bounds check; _Pos must be below the count from VectorElementCount.
         /// </summary>
-        internal unsafe static std.basic_string* fft(std.bx* a, uint _Pos)
+        internal unsafe static std.basic_string* VectorAt(std.bx* a, uint _Pos)
         {
             return (std.basic_string*)(_Pos * 24 + *(int*)a);
         }

@@ -1181,9 +1181,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// The free element slots past the last element (capacity end at offset 8 less end at 4), which
-	/// fny (_Reserve) compares with the count it needs; ffs gives the element count.
+	/// VectorReserve (_Reserve) compares with the count it needs; VectorElementCount gives the element count.
 	/// </summary>
-	internal static unsafe uint VectorSize(std.bx* @_ptr)
+	internal static unsafe uint VectorUnusedCapacity(std.bx* @_ptr)
 	{
 		// Each element is 24 bytes, so a span of 72 bytes between offsets 4 and 8 gives 3.
 		return (uint) ((*(int*)((byte*)@_ptr + 8)
@@ -1201,14 +1201,14 @@ internal partial class Module1
 	{
 		uint _Capacity;
 		{
-		uint _Size = (uint)((*(int*)((byte*)@_ptr + 8) - *(int*)@_ptr) / 24);
-		// The capacity grows by half the current size: a size of 10 gives 15, and a request for 20
-		// then returns 20.
-		uint _Grow = _Size >> 1;
+		uint _Oldcapacity = (uint)((*(int*)((byte*)@_ptr + 8) - *(int*)@_ptr) / 24);
+		// The capacity grows by half the old capacity: a capacity of 10 gives 15, and a request for
+		// 20 then returns 20.
+		uint _Grow = _Oldcapacity >> 1;
 		// When growing by half would pass the maximum, the computed capacity is 0, so the
 		// requested count is returned instead.
-		_Capacity = (178956970u - _Grow < _Size
-			? 0 : _Size + _Grow);
+		_Capacity = (178956970u - _Grow < _Oldcapacity
+			? 0 : _Oldcapacity + _Grow);
 		return (_Capacity < _Count? _Count : _Capacity);
 		}
 	}

@@ -74,7 +74,7 @@ internal unsafe partial class Module1
 			}
 			catch (OutOfMemoryException)
 			{
-				fnj(a, true, 0);
+				StdStringTidy(a, true, 0);
 				throw;
 			}
 		}
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
 		{
 			memmove(p, StdStringData(a), oldlen);
 		}
-		fnj(a, true, 0);
+		StdStringTidy(a, true, 0);
 		*(int*)a = (int)p;
 		*(uint*)((byte*)a + 20) = newres;
 		StdStringEos(a, oldlen);
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 	/// always leaves capacity 15 and size _Newsize. (false, 0) makes an empty string, (true, 0) is
 	/// the destructor.
 	/// </summary>
-	internal static unsafe void fnj(std.basic_string* a, bool _Built, uint _Newsize)
+	internal static unsafe void StdStringTidy(std.basic_string* a, bool _Built, uint _Newsize)
 	{
 		if (_Built && *(uint*)((byte*)a + 20) >= 16u)
 		{
@@ -113,7 +113,7 @@ internal unsafe partial class Module1
 	/// _Assign_rv: takes _Right's text (copying an inline one, taking a heap block) and leaves
 	/// _Right empty.
 	/// </summary>
-	internal static unsafe void fnf(std.basic_string* a, std.basic_string* _Right)
+	internal static unsafe void StdStringAssignRvalue(std.basic_string* a, std.basic_string* _Right)
 	{
 		if (*(uint*)((byte*)_Right + 20) < 16u)
 		{
@@ -126,14 +126,14 @@ internal unsafe partial class Module1
 		}
 		*(int*)((byte*)a + 16) = *(int*)((byte*)_Right + 16);
 		*(int*)((byte*)a + 20) = *(int*)((byte*)_Right + 20);
-		fnj(_Right, false, 0);
+		StdStringTidy(_Right, false, 0);
 	}
 
 	/// <summary>
 	/// assign(_Right, _Roff, _Count): the characters from _Roff, at most _Count of them; assigning
 	/// part of the string itself keeps only that part.
 	/// </summary>
-	internal static unsafe std.basic_string* fng(std.basic_string* a, std.basic_string* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.basic_string* StdStringAssign(std.basic_string* a, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		uint size = *(uint*)((byte*)_Right + 16);
 		if (size < _Roff)
@@ -156,11 +156,11 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>assign(_Ptr, _Count); text from inside the string goes through the overload above.</summary>
-	internal static unsafe std.basic_string* fng(std.basic_string* a, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* StdStringAssign(std.basic_string* a, sbyte* _Ptr, uint _Count)
 	{
 		if (StringContainsPointer(a, _Ptr))
 		{
-			return fng(a, a, (uint)((byte*)_Ptr - StdStringData(a)), _Count);
+			return StdStringAssign(a, a, (uint)((byte*)_Ptr - StdStringData(a)), _Count);
 		}
 		if (StdStringGrow(a, _Count))
 		{
@@ -174,7 +174,7 @@ internal unsafe partial class Module1
 	/// append(_Right, _Roff, _Count); _Right's text is read after the grow, so a string can append
 	/// itself.
 	/// </summary>
-	internal static unsafe std.basic_string* ffl(std.basic_string* a, std.basic_string* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.basic_string* StdStringAppend(std.basic_string* a, std.basic_string* _Right, uint _Roff, uint _Count)
 	{
 		uint size = *(uint*)((byte*)_Right + 16);
 		if (size < _Roff)
@@ -196,11 +196,11 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>append(_Ptr, _Count); text from inside the string goes through the overload above.</summary>
-	internal static unsafe std.basic_string* ffl(std.basic_string* a, sbyte* _Ptr, uint _Count)
+	internal static unsafe std.basic_string* StdStringAppend(std.basic_string* a, sbyte* _Ptr, uint _Count)
 	{
 		if (StringContainsPointer(a, _Ptr))
 		{
-			return ffl(a, a, (uint)((byte*)_Ptr - StdStringData(a)), _Count);
+			return StdStringAppend(a, a, (uint)((byte*)_Ptr - StdStringData(a)), _Count);
 		}
 		uint old = *(uint*)((byte*)a + 16);
 		if (uint.MaxValue - old <= _Count)
@@ -219,7 +219,7 @@ internal unsafe partial class Module1
 	/// compare(_Off, _N0, _Ptr, _Count): the unsigned bytes of the common length decide, then the
 	/// shorter text is the smaller.
 	/// </summary>
-	internal static unsafe int ffn(std.basic_string* a, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	internal static unsafe int StdStringCompare(std.basic_string* a, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
 		uint size = *(uint*)((byte*)a + 16);
 		if (size < _Off)
@@ -243,11 +243,11 @@ internal unsafe partial class Module1
 	/// vector&lt;std::string&gt;::_Reserve: with fewer than _Count free slots the strings move to new
 	/// storage grown by half.
 	/// </summary>
-	internal static unsafe void fny(std.bx* a, uint _Count)
+	internal static unsafe void VectorReserve(std.bx* a, uint _Count)
 	{
-		if (VectorSize(a) < _Count)
+		if (VectorUnusedCapacity(a) < _Count)
 		{
-			uint size = ffs(a);
+			uint size = VectorElementCount(a);
 			if (VectorMaxSize(a) - size < _Count)
 			{
 				throw new ArgumentException("vector<T> too long");
@@ -271,7 +271,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>~vector&lt;std::string&gt;: destroys every string and frees the storage.</summary>
-	internal static unsafe void fnz(std.bx* a)
+	internal static unsafe void VectorTidy(std.bx* a)
 	{
 		if (*(int*)a != 0)
 		{

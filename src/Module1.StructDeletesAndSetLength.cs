@@ -175,7 +175,7 @@ internal unsafe partial class Module1
         // Walks the range in 24-byte steps and calls dac on each element; _Last is exclusive, and
         // an empty range does nothing.
         for (var _Next = _First; (nint)_Next != (nint)_Last; _Next = (std.basic_string*)((sbyte*)_Next + 24))
-            fnj(_Next, true, 0);
+            StdStringTidy(_Next, true, 0);
     }
 
     internal static unsafe std.lg* dgv(std.lg* b)

@@ -202,16 +202,16 @@ public unsafe class StructStringVectorTests
 		Assert.Equal("hello", StdString(b));
 		std.basic_string* c = Std("world");
 		ffj(b, c);
-		ffl(b, a);
+		StdStringAppend(b, a);
 		With("!", t => (IntPtr)ffk(b, (sbyte*)t));
 		Assert.Equal("worldhello!", StdString(b));
-		Assert.Equal(0, With("worldhello!", t => ffn(b, (sbyte*)t)));
+		Assert.Equal(0, With("worldhello!", t => StdStringCompare(b, (sbyte*)t)));
 		Assert.Equal("world", StdString(c));
-		ffi(a);
+		StdStringDestroy(a);
 		Assert.Equal(0u, Size(a));
-		gke(a, 1);
-		gke(b, 1);
-		gke(c, 1);
+		StdStringDeletingDestructor(a, 1);
+		StdStringDeletingDestructor(b, 1);
+		StdStringDeletingDestructor(c, 1);
 		Assert.Equal(before, LiveBlocks);
 	}
 
@@ -231,8 +231,8 @@ public unsafe class StructStringVectorTests
 		Assert.True(Cap(a) >= 16);
 		Assert.Equal(new string('a', 16), StdString(a));
 		Assert.Equal(before + 4, LiveBlocks);
-		ffi(a);
-		ffi(b);
+		StdStringDestroy(a);
+		StdStringDestroy(b);
 		Assert.Equal(15u, Cap(a));
 		Assert.Equal(before + 2, LiveBlocks);
 		delete(a);
@@ -244,28 +244,28 @@ public unsafe class StructStringVectorTests
 	{
 		std.basic_string* s = Std("abcdefgh");
 		std.basic_string* a = Std("xy");
-		Assert.Equal("cde", StdString(fng(a, s, 2, 3)));
-		Assert.Equal("fgh", StdString(fng(a, s, 5, 100)));
-		Assert.Equal("", StdString(fng(a, s, 8, 1)));
-		Assert.Throws<ArgumentOutOfRangeException>(() => { fng(a, s, 9, 1); });
-		Assert.Equal("bc", StdString(ffl(a, s, 1, 2)));
-		Assert.Equal("bch", StdString(ffl(a, s, 7, 9)));
-		Assert.Throws<ArgumentOutOfRangeException>(() => { ffl(a, s, 9, 1); });
+		Assert.Equal("cde", StdString(StdStringAssign(a, s, 2, 3)));
+		Assert.Equal("fgh", StdString(StdStringAssign(a, s, 5, 100)));
+		Assert.Equal("", StdString(StdStringAssign(a, s, 8, 1)));
+		Assert.Throws<ArgumentOutOfRangeException>(() => { StdStringAssign(a, s, 9, 1); });
+		Assert.Equal("bc", StdString(StdStringAppend(a, s, 1, 2)));
+		Assert.Equal("bch", StdString(StdStringAppend(a, s, 7, 9)));
+		Assert.Throws<ArgumentOutOfRangeException>(() => { StdStringAppend(a, s, 9, 1); });
 		Assert.Equal("bch", StdString(a));
-		int Cmp(uint off, uint n0, string t) => With(t, p => Math.Sign(ffn(s, off, n0, (sbyte*)p, (uint)t.Length)));
+		int Cmp(uint off, uint n0, string t) => With(t, p => Math.Sign(StdStringCompare(s, off, n0, (sbyte*)p, (uint)t.Length)));
 		Assert.Equal(0, Cmp(2, 3, "cde"));
 		Assert.Equal(-1, Cmp(2, 3, "cdf"));
 		Assert.Equal(1, Cmp(2, 3, "cd"));
 		Assert.Equal(0, Cmp(6, 10, "gh"));
 		Assert.Equal(1, Cmp(0, 8, "abcdeFgh"));
 		Assert.Throws<ArgumentOutOfRangeException>(() => Cmp(9, 1, "a"));
-		Assert.Equal(-1, With("abcdefghi", p => Math.Sign(ffn(s, (sbyte*)p))));
-		Assert.Equal(1, With("abc", p => Math.Sign(ffn(s, (sbyte*)p))));
+		Assert.Equal(-1, With("abcdefghi", p => Math.Sign(StdStringCompare(s, (sbyte*)p))));
+		Assert.Equal(1, With("abc", p => Math.Sign(StdStringCompare(s, (sbyte*)p))));
 		std.basic_string* e = Std("\u00e9");
-		Assert.Equal(1, With("z", p => Math.Sign(ffn(e, (sbyte*)p))));
-		gke(s, 1);
-		gke(a, 1);
-		gke(e, 1);
+		Assert.Equal(1, With("z", p => Math.Sign(StdStringCompare(e, (sbyte*)p))));
+		StdStringDeletingDestructor(s, 1);
+		StdStringDeletingDestructor(a, 1);
+		StdStringDeletingDestructor(e, 1);
 	}
 
 	[Fact]
@@ -280,16 +280,16 @@ public unsafe class StructStringVectorTests
 		ffk(a, a);
 		Assert.Equal("01234567890123456789", StdString(a));
 		std.basic_string* b = Std("0123456789");
-		ffl(b, (sbyte*)b + 2);
+		StdStringAppend(b, (sbyte*)b + 2);
 		Assert.Equal("012345678923456789", StdString(b));
 		std.basic_string* c = Std(Long);
 		StringAssign((std.basic_string*)c, Data(c) + 5);
 		Assert.Equal(Long.Substring(5), StdString(c));
-		fng(c, Data(c) + 2, 3);
+		StdStringAssign(c, Data(c) + 2, 3);
 		Assert.Equal("hij", StdString(c));
-		gke(a, 1);
-		gke(b, 1);
-		gke(c, 1);
+		StdStringDeletingDestructor(a, 1);
+		StdStringDeletingDestructor(b, 1);
+		StdStringDeletingDestructor(c, 1);
 	}
 
 	[Fact]
@@ -310,7 +310,7 @@ public unsafe class StructStringVectorTests
 			Assert.False(Inside(d + text.Length));
 			Assert.False(Inside(d - 1));
 			Assert.False(Inside(null));
-			gke(a, 1);
+			StdStringDeletingDestructor(a, 1);
 		}
 	}
 
@@ -334,13 +334,13 @@ public unsafe class StructStringVectorTests
 		StringConstruct(e);
 		Assert.Equal("", StdString(e));
 		Assert.Equal(15u, Cap(e));
-		gke((std.basic_string*)n, 0);
+		StdStringDeletingDestructor((std.basic_string*)n, 0);
 		Assert.Equal(before + 2, LiveBlocks);
 		delete(n);
-		gke((std.basic_string*)e, 1);
-		gke(m, 1);
+		StdStringDeletingDestructor((std.basic_string*)e, 1);
+		StdStringDeletingDestructor(m, 1);
 		Assert.Throws<InvalidOperationException>(() => delete(m));
-		gke(h, 1);
+		StdStringDeletingDestructor(h, 1);
 		Assert.Equal(before - 2, LiveBlocks);
 	}
 
@@ -355,22 +355,22 @@ public unsafe class StructStringVectorTests
 		}
 		int before = LiveBlocks;
 		std.bx* v = (std.bx*)Block(12);
-		ffo(v);
+		VectorConstruct(v);
 		foreach (std.basic_string* value in values)
 		{
-			ffp(v, value);
+			VectorPushBack(v, value);
 		}
-		Assert.Equal(3u, ffs(v));
+		Assert.Equal(3u, VectorElementCount(v));
 		for (uint i = 0; i < 3; i++)
 		{
-			Assert.Equal(texts[i], StdString(fft(v, i)));
+			Assert.Equal(texts[i], StdString(VectorAt(v, i)));
 		}
-		ffq(v);
+		VectorDestroy(v);
 		Assert.Equal(new byte[12], new ReadOnlySpan<byte>(v, 12).ToArray());
 		delete(v);
 		foreach (std.basic_string* value in values)
 		{
-			gke(value, 1);
+			StdStringDeletingDestructor(value, 1);
 		}
 		// The three strings and the one heap text are gone, and nothing else.
 		Assert.Equal(before - 4, LiveBlocks);
@@ -381,25 +381,25 @@ public unsafe class StructStringVectorTests
 	{
 		int before = LiveBlocks;
 		std.bx* v = (std.bx*)Block(12);
-		ffo(v);
+		VectorConstruct(v);
 		foreach (string t in new[] { Long, "short" })
 		{
 			std.basic_string* s = Std(t);
-			ffp(v, s);
-			gke(s, 1);
+			VectorPushBack(v, s);
+			StdStringDeletingDestructor(s, 1);
 		}
 		var caps = new System.Collections.Generic.List<uint>();
 		for (uint i = 0; i < 4; i++)
 		{
-			ffp(v, fft(v, i));
+			VectorPushBack(v, VectorAt(v, i));
 			caps.Add(Capacity((byte*)v, 24));
-			Assert.Equal(i % 2 == 0 ? Long : "short", StdString(fft(v, ffs(v) - 1)));
+			Assert.Equal(i % 2 == 0 ? Long : "short", StdString(VectorAt(v, VectorElementCount(v) - 1)));
 		}
 		// Growth by half: 2 -> 3 -> 4 -> 6, then the last push fits without growing.
 		Assert.Equal(new uint[] { 3, 4, 6, 6 }, caps);
-		Assert.Equal(6u, ffs(v));
-		Assert.Equal(0u, VectorSize(v));
-		ffq(v);
+		Assert.Equal(6u, VectorElementCount(v));
+		Assert.Equal(0u, VectorUnusedCapacity(v));
+		VectorDestroy(v);
 		delete(v);
 		Assert.Equal(before, LiveBlocks);
 	}
