@@ -31,7 +31,7 @@ internal static unsafe class Program
 
 		// std::string and std::vector<std::string>.
 		std.basic_string* name = (std.basic_string*)Module1.@new(24);
-		Module1.ffh(name, Text("spreadsheet"));
+		Module1.StdStringConstruct(name, Text("spreadsheet"));
 		Module1.StdStringAppend(name, Text(" port of the OCR component"));
 		Console.WriteLine($"string: \"{Read(name)}\" ({*(uint*)((byte*)name + 16)} chars)");
 		std.bx* names = (std.bx*)Module1.@new(16);

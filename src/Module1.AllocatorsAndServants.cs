@@ -113,7 +113,7 @@ internal partial class Module1
     /// <summary>
     /// True when StdStringCompare compares _Left and _Right as equal, that is, when it returns zero.
     /// </summary>
-    internal static unsafe bool ggi(std.basic_string *_Left, sbyte *_Right)
+    internal static unsafe bool StdStringEquals(std.basic_string *_Left, sbyte *_Right)
     {
         return StdStringCompare(_Left, _Right) == 0;
     }
@@ -298,7 +298,7 @@ internal partial class Module1
     /// Runs StdStringTidy(ptr, true, 0) on each 24-byte element in [_First, _Last) to release what it owns;
     /// the storage itself is not freed here.
     /// </summary>
-    internal static unsafe void ghf(std.basic_string *_First, std.basic_string *_Last, std.lr *_Al)
+    internal static unsafe void StdStringDestroyRange(std.basic_string *_First, std.basic_string *_Last, std.lr *_Al)
     {
         std.basic_string *ptr = _First;
         if (_First != _Last)
@@ -593,7 +593,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ghf(std.basic_string *_First, std.basic_string *_Last, std.lr *_Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe void StdStringDestroyRange(std.basic_string *_First, std.basic_string *_Last, std.lr *_Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {

@@ -787,7 +787,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* dqp(sbyte* _Val)
         { return _Val; }
-    internal unsafe static void dqq(std.basic_string* _First, std.basic_string* _Last, std.lg* _Al)
+    internal unsafe static void StdStringDestroyRange(std.basic_string* _First, std.basic_string* _Last, std.lg* _Al)
     { std.basic_string* _Ptr;
         // Steps through [_First, _Last) in 24-byte strides, so _Last must be reachable from _First
         // by whole 24-byte steps.

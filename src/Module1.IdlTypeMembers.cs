@@ -466,7 +466,7 @@
         /// before StdStringAssign copies all of _Right, with uint.MaxValue as the count.
         /// </summary>
         [System.Runtime.CompilerServices.SpecialName]
-        internal unsafe static std.basic_string* ffh(std.basic_string* a, std.basic_string* _Right)
+        internal unsafe static std.basic_string* StdStringConstruct(std.basic_string* a, std.basic_string* _Right)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
@@ -475,7 +475,7 @@
             return a;
         }
 
-        internal unsafe static std.basic_string* ffh(std.basic_string* a)
+        internal unsafe static std.basic_string* StdStringConstruct(std.basic_string* a)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
@@ -487,7 +487,7 @@
         /// Builds from a NUL-terminated string; its length is counted by scanning to the
         /// terminator, so an empty string gives 0 and the terminator is not counted.
         /// </summary>
-        internal unsafe static std.basic_string* ffh(std.basic_string* a, sbyte* _Ptr)
+        internal unsafe static std.basic_string* StdStringConstruct(std.basic_string* a, sbyte* _Ptr)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
@@ -512,7 +512,7 @@
             return a;
         }
 
-        internal unsafe static std.basic_string* lca(std.basic_string* a, std.basic_string* _Right)
+        internal unsafe static std.basic_string* StdStringMoveConstruct(std.basic_string* a, std.basic_string* _Right)
         {
             *(int*)((nint)a + 16) = 0;
             *(int*)((nint)a + 20) = 0;
@@ -541,12 +541,12 @@
             return a;
         }
 
-        internal unsafe static std.basic_string* ffk(std.basic_string* a, std.basic_string* _Right)
+        internal unsafe static std.basic_string* StdStringAddAssign(std.basic_string* a, std.basic_string* _Right)
         {
             return StdStringAppend(a, _Right, 0, uint.MaxValue);
         }
 
-        internal unsafe static std.basic_string* ffk(std.basic_string* a, sbyte* _Ptr)
+        internal unsafe static std.basic_string* StdStringAddAssign(std.basic_string* a, sbyte* _Ptr)
         {
             uint num;
             if (*_Ptr == 0)
@@ -998,12 +998,12 @@
 
         internal unsafe static void fif(std.kh* a)
         {
-            fpx(a);
+            TreeVectorTidy(a);
         }
 
         /// <summary>
         /// Appends a 4-byte pointer to the vector at a, using the same begin, end and capacity
-        /// layout; an element inside the vector is copied by index because fpw may reallocate.
+        /// layout; an element inside the vector is copied by index because TreeVectorReserve may reallocate.
         /// </summary>
         internal unsafe static void fig(std.kh* a, TreeObject** _Val)
         {
@@ -1011,7 +1011,7 @@
             {
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fpw(a, 1);
+                    TreeVectorReserve(a, 1);
                 }
                 TreeObject** ptr = (TreeObject**)*(int*)((nint)a + 4);
                 if (ptr != null)
@@ -1026,7 +1026,7 @@
                 nint num = ((nint)_Val - *(int*)a) >> 2;
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    fpw(a, 1);
+                    TreeVectorReserve(a, 1);
                 }
                 TreeObject** ptr2 = (TreeObject**)(num * 4 + *(int*)a);
                 TreeObject** ptr3 = (TreeObject**)*(int*)((nint)a + 4);

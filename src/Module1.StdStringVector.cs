@@ -261,7 +261,7 @@ internal unsafe partial class Module1
 			}
 			if (first != null)
 			{
-				ghf((std.basic_string*)first, (std.basic_string*)*(int*)((byte*)a + 4), null);
+				StdStringDestroyRange((std.basic_string*)first, (std.basic_string*)*(int*)((byte*)a + 4), (std.lr*)null);
 				DeallocateElements(null, (std.basic_string*)first, 0);
 			}
 			*(int*)((byte*)a + 8) = (int)(nb + n * 24);
@@ -275,7 +275,7 @@ internal unsafe partial class Module1
 	{
 		if (*(int*)a != 0)
 		{
-			ghf((std.basic_string*)*(int*)a, (std.basic_string*)*(int*)((byte*)a + 4), null);
+			StdStringDestroyRange((std.basic_string*)*(int*)a, (std.basic_string*)*(int*)((byte*)a + 4), (std.lr*)null);
 			DeallocateElements(null, (std.basic_string*)*(int*)a, 0);
 			*(int*)a = 0;
 			*(int*)((byte*)a + 4) = 0;
@@ -287,7 +287,7 @@ internal unsafe partial class Module1
 	/// vector&lt;TreeObject*&gt;::_Reserve: with fewer than _Count free slots the pointers move to
 	/// new storage grown by half.
 	/// </summary>
-	internal static unsafe void fpw(std.kh* a, uint _Count)
+	internal static unsafe void TreeVectorReserve(std.kh* a, uint _Count)
 	{
 		uint first = *(uint*)a;
 		uint last = *(uint*)((byte*)a + 4);
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>~vector&lt;TreeObject*&gt;: frees the storage; the pointers are not owned.</summary>
-	internal static unsafe void fpx(std.kh* a)
+	internal static unsafe void TreeVectorTidy(std.kh* a)
 	{
 		if (*(int*)a != 0)
 		{

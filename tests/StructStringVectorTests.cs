@@ -32,12 +32,12 @@ public unsafe class StructStringVectorTests
 		return p;
 	}
 
-	/// <summary>A std::string on the heap built by ffh from a C string.</summary>
+	/// <summary>A std::string on the heap built by StdStringConstruct from a C string.</summary>
 	private static std.basic_string* Std(string s)
 	{
 		std.basic_string* a = (std.basic_string*)Block(24);
 		sbyte* t = Text(s);
-		ffh(a, t);
+		StdStringConstruct(a, t);
 		delete(t);
 		return a;
 	}
@@ -197,13 +197,13 @@ public unsafe class StructStringVectorTests
 		int before = LiveBlocks;
 		std.basic_string* a = Std("hello");
 		std.basic_string* b = (std.basic_string*)Block(24);
-		ffh(b, a);
+		StdStringConstruct(b, a);
 		Assert.Equal("hello", StdString(a));
 		Assert.Equal("hello", StdString(b));
 		std.basic_string* c = Std("world");
 		ffj(b, c);
 		StdStringAppend(b, a);
-		With("!", t => (IntPtr)ffk(b, (sbyte*)t));
+		With("!", t => (IntPtr)StdStringAddAssign(b, (sbyte*)t));
 		Assert.Equal("worldhello!", StdString(b));
 		Assert.Equal(0, With("worldhello!", t => StdStringCompare(b, (sbyte*)t)));
 		Assert.Equal("world", StdString(c));
@@ -227,7 +227,7 @@ public unsafe class StructStringVectorTests
 		Assert.True(Cap(b) >= 16);
 		Assert.Equal(before + 3, LiveBlocks);
 		Assert.Equal(new string('b', 16), StdString(b));
-		With("a", t => (IntPtr)ffk(a, (sbyte*)t));
+		With("a", t => (IntPtr)StdStringAddAssign(a, (sbyte*)t));
 		Assert.True(Cap(a) >= 16);
 		Assert.Equal(new string('a', 16), StdString(a));
 		Assert.Equal(before + 4, LiveBlocks);
@@ -277,7 +277,7 @@ public unsafe class StructStringVectorTests
 		StringAssign((std.basic_string*)a, (std.basic_string*)a);
 		Assert.Equal("0123456789", StdString(a));
 		Assert.Equal(before, LiveBlocks);
-		ffk(a, a);
+		StdStringAddAssign(a, a);
 		Assert.Equal("01234567890123456789", StdString(a));
 		std.basic_string* b = Std("0123456789");
 		StdStringAppend(b, (sbyte*)b + 2);
@@ -321,7 +321,7 @@ public unsafe class StructStringVectorTests
 		int text = *(int*)h;
 		int before = LiveBlocks;
 		std.basic_string* m = (std.basic_string*)Block(24);
-		lca(m, h);
+		StdStringMoveConstruct(m, h);
 		Assert.Equal(text, *(int*)m);
 		Assert.Equal(Long, StdString(m));
 		Assert.Equal(0u, Size(h));
