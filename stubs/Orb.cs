@@ -83,7 +83,7 @@ internal unsafe partial class Module1
 	{
 	}
 
-	// Every interface's references share the one counted block above, so release, _duplicate,
+	// A reference of every interface is the one counted block above, so one release, _duplicate,
 	// is_nil and _nil serve them all.
 
 	/// <summary>CORBA::is_nil of a reference held in 4 bytes.</summary>
