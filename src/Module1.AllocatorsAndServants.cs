@@ -184,7 +184,7 @@ internal partial class Module1
         {
             do
             {
-                ffj(ptr, ptr2);
+                StdStringAssign(ptr, ptr2);
                 ptr = (std.basic_string*)((byte*)ptr + 24);
                 ptr2 = (std.basic_string*)((byte*)ptr2 + 24);
             }
@@ -475,7 +475,7 @@ internal partial class Module1
         {
             do
             {
-                ffj(_Dest, _First);
+                StdStringAssign(_Dest, _First);
                 _Dest = (std.basic_string*)((byte*)_Dest + 24);
                 _First = (std.basic_string*)((byte*)_First + 24);
             }

@@ -712,7 +712,7 @@ internal unsafe partial class Module1
 
     internal static void TimeMeasureDestroy(coil.TimeMeasure* self)
     {
-        TreeVectorTidy((std.kh*)self);
+        TreeObjectVectorTidy((std.kh*)self);
     }
 
     internal static void FreePsBuffer(ps* self)

@@ -532,7 +532,7 @@
         /// <summary>
         /// Self-assignment is skipped because StdStringAssign would read from the string it is overwriting.
         /// </summary>
-        internal unsafe static std.basic_string* ffj(std.basic_string* a, std.basic_string* _Right)
+        internal unsafe static std.basic_string* StdStringAssign(std.basic_string* a, std.basic_string* _Right)
         {
             if (a != _Right)
             {
@@ -988,7 +988,7 @@
             ReleaseSequenceBuffer((eg*)a);
         }
 
-        internal unsafe static std.kh* fie(std.kh* a)
+        internal unsafe static std.kh* TreeObjectVectorConstruct(std.kh* a)
         {
             *(int*)a = 0;
             *(int*)((nint)a + 4) = 0;
@@ -996,22 +996,22 @@
             return a;
         }
 
-        internal unsafe static void fif(std.kh* a)
+        internal unsafe static void TreeObjectVectorDestroy(std.kh* a)
         {
-            TreeVectorTidy(a);
+            TreeObjectVectorTidy(a);
         }
 
         /// <summary>
         /// Appends a 4-byte pointer to the vector at a, using the same begin, end and capacity
-        /// layout; an element inside the vector is copied by index because TreeVectorReserve may reallocate.
+        /// layout; an element inside the vector is copied by index because TreeObjectVectorReserve may reallocate.
         /// </summary>
-        internal unsafe static void fig(std.kh* a, TreeObject** _Val)
+        internal unsafe static void TreeObjectVectorPushBack(std.kh* a, TreeObject** _Val)
         {
             if ((uint)_Val >= *(uint*)((nint)a + 4) || *(uint*)a > (uint)_Val)
             {
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    TreeVectorReserve(a, 1);
+                    TreeObjectVectorReserve(a, 1);
                 }
                 TreeObject** ptr = (TreeObject**)*(int*)((nint)a + 4);
                 if (ptr != null)
@@ -1026,7 +1026,7 @@
                 nint num = ((nint)_Val - *(int*)a) >> 2;
                 if (*(int*)((nint)a + 4) == *(int*)((nint)a + 8))
                 {
-                    TreeVectorReserve(a, 1);
+                    TreeObjectVectorReserve(a, 1);
                 }
                 TreeObject** ptr2 = (TreeObject**)(num * 4 + *(int*)a);
                 TreeObject** ptr3 = (TreeObject**)*(int*)((nint)a + 4);
@@ -1076,15 +1076,15 @@
         /// <summary>
         /// A 60-byte span of 20-byte elements gives 3.
         /// </summary>
-        internal unsafe static uint fim(std.dx* a)
+        internal unsafe static uint OtherPortVectorElementCount(std.dx* a)
         {
             return (uint)((*(int*)((nint)a + 4) - *(int*)a) / 20);
         }
 
         /// <summary>
-        /// No bounds check; _Pos must be below the count from fim.
+        /// No bounds check; _Pos must be below the count from OtherPortVectorElementCount.
         /// </summary>
-        internal unsafe static OtherPort* fin(std.dx* a, uint _Pos)
+        internal unsafe static OtherPort* OtherPortVectorAt(std.dx* a, uint _Pos)
         {
             return (OtherPort*)(_Pos * 20 + *(int*)a);
         }

@@ -287,7 +287,7 @@ internal unsafe partial class Module1
 	/// vector&lt;TreeObject*&gt;::_Reserve: with fewer than _Count free slots the pointers move to
 	/// new storage grown by half.
 	/// </summary>
-	internal static unsafe void TreeVectorReserve(std.kh* a, uint _Count)
+	internal static unsafe void TreeObjectVectorReserve(std.kh* a, uint _Count)
 	{
 		uint first = *(uint*)a;
 		uint last = *(uint*)((byte*)a + 4);
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>~vector&lt;TreeObject*&gt;: frees the storage; the pointers are not owned.</summary>
-	internal static unsafe void TreeVectorTidy(std.kh* a)
+	internal static unsafe void TreeObjectVectorTidy(std.kh* a)
 	{
 		if (*(int*)a != 0)
 		{

@@ -201,7 +201,7 @@ public unsafe class StructStringVectorTests
 		Assert.Equal("hello", StdString(a));
 		Assert.Equal("hello", StdString(b));
 		std.basic_string* c = Std("world");
-		ffj(b, c);
+		StdStringAssign(b, c);
 		StdStringAppend(b, a);
 		With("!", t => (IntPtr)StdStringAddAssign(b, (sbyte*)t));
 		Assert.Equal("worldhello!", StdString(b));
@@ -273,7 +273,7 @@ public unsafe class StructStringVectorTests
 	{
 		std.basic_string* a = Std("0123456789");
 		int before = LiveBlocks;
-		ffj(a, a);
+		StdStringAssign(a, a);
 		StringAssign((std.basic_string*)a, (std.basic_string*)a);
 		Assert.Equal("0123456789", StdString(a));
 		Assert.Equal(before, LiveBlocks);
@@ -426,17 +426,17 @@ public unsafe class StructStringVectorTests
 		values[2] = 33;
 		int before = LiveBlocks;
 		std.kh* v = (std.kh*)Block(12);
-		fie(v);
+		TreeObjectVectorConstruct(v);
 		for (int i = 0; i < 3; i++)
 		{
-			fig(v, (TreeObject**)(values + i));
+			TreeObjectVectorPushBack(v, (TreeObject**)(values + i));
 		}
 		Assert.Equal(3u, Capacity((byte*)v, 4));
-		fig(v, (TreeObject**)Field(v, 0));
-		fig(v, (TreeObject**)(Field(v, 0) + 4));
+		TreeObjectVectorPushBack(v, (TreeObject**)Field(v, 0));
+		TreeObjectVectorPushBack(v, (TreeObject**)(Field(v, 0) + 4));
 		Assert.Equal(6u, Capacity((byte*)v, 4));
 		Assert.Equal(new[] { 11, 22, 33, 11, 22 }, new ReadOnlySpan<int>((int*)Field(v, 0), (Field(v, 4) - Field(v, 0)) / 4).ToArray());
-		fif(v);
+		TreeObjectVectorDestroy(v);
 		Assert.Equal(before + 1, LiveBlocks);
 		Assert.Equal(new[] { 11, 22, 33 }, new ReadOnlySpan<int>(values, 3).ToArray());
 		delete(v);
