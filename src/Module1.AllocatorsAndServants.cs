@@ -329,7 +329,7 @@ internal partial class Module1
 
     /// <summary>
     /// Allocates _Count * 24 bytes. The limit check comes first so the multiplication cannot wrap:
-    /// 178956971 * 24 would overflow a uint and produce a buffer far too small.
+    /// 178956971 * 24 would overflow a uint and produce a buffer OctetSeqCopy too small.
     /// </summary>
     internal static unsafe std.basic_string* ghl(uint _Count, std.basic_string *hint)
     {

@@ -212,7 +212,7 @@ internal unsafe partial class Module1
             uint buffer = (uint)*(int*)(data + 12);
             if (buffer != 0u)
             {
-                efk(buffer);
+                StringSeqFreebuf(buffer);
             }
         }
         *(int*)(data + 12) = 0;

@@ -13,7 +13,7 @@ internal unsafe partial class Module1
 	/// string, clears the marker and frees the block; a buffer without the marker is reported and
 	/// nothing is freed.
 	/// </summary>
-	internal static void efk(uint buf)
+	internal static void StringSeqFreebuf(uint buf)
 	{
 		if (buf == 0)
 		{
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 
 	private static void StringSeqFreebuf(int* buf)
 	{
-		efk((uint)buf);
+		StringSeqFreebuf((uint)buf);
 	}
 
 	/// <summary>Grows a string sequence: an owned old buffer hands its strings on, a borrowed one has each copied.</summary>
@@ -61,17 +61,17 @@ internal unsafe partial class Module1
 		SlotSeqGrow(b, newmax, &StringSeqAllocbuf, &StringSeqFreebuf, *(int*)empty_string, &StringDup);
 	}
 
-	internal static _CORBA_Sequence_String* efm(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
+	internal static _CORBA_Sequence_String* StringSeqCopy(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
 	{
 		SeqHeader((byte*)a, (byte*)s);
-		return efn(a, s);
+		return StringSeqAssign(a, s);
 	}
 
 	/// <summary>
 	/// operator=: the length of s (dropped strings freed when owned), then each string: a different
 	/// value frees the old one when the sequence owns its buffer and stores a copy.
 	/// </summary>
-	internal static _CORBA_Sequence_String* efn(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
+	internal static _CORBA_Sequence_String* StringSeqAssign(_CORBA_Sequence_String* a, _CORBA_Sequence_String* s)
 	{
 		SlotSeqLength((byte*)a, *(uint*)((byte*)s + 4), *(int*)empty_string, &StringFree, &StringSeqGrow);
 		int* dst = (int*)*(int*)((byte*)a + 12);
@@ -96,26 +96,26 @@ internal unsafe partial class Module1
 		return n != 0 ? (byte*)new_array(n) : null;
 	}
 
-	internal static dz* far(dz* a, dz* s)
+	internal static dz* OctetSeqCopy(dz* a, dz* s)
 	{
 		SeqHeader((byte*)a, (byte*)s);
 		OctetSeqAssign((byte*)a, (byte*)s);
 		return a;
 	}
 
-	internal static void fjj(dz* b, uint newmax)
+	internal static void OctetSeqGrow(dz* b, uint newmax)
 	{
-		SeqGrow((byte*)b, newmax, 1, &OctetAllocbuf, null, &fji);
+		SeqGrow((byte*)b, newmax, 1, &OctetAllocbuf, null, &OctetSeqFreebuf);
 	}
 
-	internal static void fjl(ea* b, uint newmax)
+	internal static void BooleanSeqGrow(ea* b, uint newmax)
 	{
-		SeqGrow((byte*)b, newmax, 1, &OctetAllocbuf, null, (delegate*<byte*, void>)(delegate*<bool*, void>)&fjk);
+		SeqGrow((byte*)b, newmax, 1, &OctetAllocbuf, null, (delegate*<byte*, void>)(delegate*<bool*, void>)&BooleanSeqFreebuf);
 	}
 
-	internal static void fjn(eb* b, uint newmax)
+	internal static void WCharSeqGrow(eb* b, uint newmax)
 	{
-		SeqGrow((byte*)b, newmax, 2, (delegate*<uint, byte*>)(delegate*<uint, char*>)&AllocateWideString, null, (delegate*<byte*, void>)(delegate*<char*, void>)&fjm);
+		SeqGrow((byte*)b, newmax, 2, (delegate*<uint, byte*>)(delegate*<uint, char*>)&AllocateWideString, null, (delegate*<byte*, void>)(delegate*<char*, void>)&WCharSeqFreebuf);
 	}
 
 	private static void UnionMemberAssign(byte* d, byte* s)

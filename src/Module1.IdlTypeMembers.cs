@@ -1052,7 +1052,7 @@
         [System.Runtime.CompilerServices.SpecialName]
         internal unsafe static ki* fih(ki* a, ki* s)
         {
-            efm((_CORBA_Sequence_String*)a, (_CORBA_Sequence_String*)s);
+            StringSeqCopy((_CORBA_Sequence_String*)a, (_CORBA_Sequence_String*)s);
             return a;
         }
 
@@ -1183,7 +1183,7 @@
         /// <summary>
         /// A null pointer is skipped, so freeing nothing is allowed.
         /// </summary>
-        internal unsafe static void fji(byte* b)
+        internal unsafe static void OctetSeqFreebuf(byte* b)
         {
             if (b != null)
             {
@@ -1191,7 +1191,7 @@
             }
         }
 
-        internal unsafe static void fjk(bool* b)
+        internal unsafe static void BooleanSeqFreebuf(bool* b)
         {
             if (b != null)
             {
@@ -1199,7 +1199,7 @@
             }
         }
 
-        internal unsafe static void fjm(char* b)
+        internal unsafe static void WCharSeqFreebuf(char* b)
         {
             if (b != null)
             {

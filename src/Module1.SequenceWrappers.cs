@@ -536,7 +536,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe RTC.RFIDTagData* CopyConstruct(RTC.RFIDTagData* target, RTC.RFIDTagData* source)
 	{
-		Module1.far((dz*)target, (dz*)source);
+		Module1.OctetSeqCopy((dz*)target, (dz*)source);
 		return target;
 	}
 
@@ -552,7 +552,7 @@ internal partial class Module1
 			{
 				if (copy != null)
 				{
-					Module1.far((dz*)copy, (dz*)(*(int*)source));
+					Module1.OctetSeqCopy((dz*)copy, (dz*)(*(int*)source));
 					result = copy;
 				}
 				done = true;
@@ -598,7 +598,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe StringSeq* CopyConstruct(StringSeq* target, StringSeq* source)
 	{
-		Module1.efm((_CORBA_Sequence_String*)target, (_CORBA_Sequence_String*)source);
+		Module1.StringSeqCopy((_CORBA_Sequence_String*)target, (_CORBA_Sequence_String*)source);
 		return target;
 	}
 
@@ -608,7 +608,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe StringSeq* Assign(StringSeq* target, StringSeq* source)
 	{
-		Module1.efn((_CORBA_Sequence_String*)target, (_CORBA_Sequence_String*)source);
+		Module1.StringSeqAssign((_CORBA_Sequence_String*)target, (_CORBA_Sequence_String*)source);
 		return target;
 	}
 
@@ -624,7 +624,7 @@ internal partial class Module1
 			{
 				if (copy != null)
 				{
-					Module1.efm((_CORBA_Sequence_String*)copy, (_CORBA_Sequence_String*)(*(int*)source));
+					Module1.StringSeqCopy((_CORBA_Sequence_String*)copy, (_CORBA_Sequence_String*)(*(int*)source));
 					result = copy;
 				}
 				done = true;
@@ -656,7 +656,7 @@ internal partial class Module1
 			uint buffer = *(uint*)((byte*)sequence + 12);
 			if (buffer != 0U)
 			{
-				Module1.efk(buffer);
+				Module1.StringSeqFreebuf(buffer);
 			}
 		}
 		*(int*)((byte*)sequence + 12) = 0;
@@ -672,7 +672,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe StringList* CopyConstruct(StringList* target, StringList* source)
 	{
-		Module1.efm((_CORBA_Sequence_String*)target, (_CORBA_Sequence_String*)source);
+		Module1.StringSeqCopy((_CORBA_Sequence_String*)target, (_CORBA_Sequence_String*)source);
 		return target;
 	}
 
@@ -688,7 +688,7 @@ internal partial class Module1
 			{
 				if (copy != null)
 				{
-					Module1.efm((_CORBA_Sequence_String*)copy, (_CORBA_Sequence_String*)(*(int*)source));
+					Module1.StringSeqCopy((_CORBA_Sequence_String*)copy, (_CORBA_Sequence_String*)(*(int*)source));
 					result = copy;
 				}
 				done = true;
@@ -851,7 +851,7 @@ internal partial class Module1
 				// The requested size never drops below the current maximum. With maximum 4 and len
 				// 6 the request is 6; with no buffer, maximum 5 and len 3 it is 5.
 				uint newLength = len <= maximum ? maximum : len;
-				Module1.fjj(sequence, newLength);
+				Module1.OctetSeqGrow(sequence, newLength);
 			}
 		}
 		*(int*)((byte*)sequence + 4) = (int)len;
@@ -902,7 +902,7 @@ internal partial class Module1
 				uint newLength = len <= maximum ? maximum : len;
 				// The request is the larger of len and the old maximum. With maximum 10 and len 12
 				// it is 12.
-				Module1.fjl(sequence, newLength);
+				Module1.BooleanSeqGrow(sequence, newLength);
 			}
 		}
 		*(int*)((byte*)sequence + 4) = (int)len;
@@ -936,7 +936,7 @@ internal partial class Module1
 				uint newLength = len <= maximum ? maximum : len;
 				// The request is the larger of len and the old maximum, so a sequence never gets a
 				// smaller buffer here.
-				Module1.fjn(sequence, newLength);
+				Module1.WCharSeqGrow(sequence, newLength);
 			}
 		}
 		*(int*)((byte*)sequence + 4) = (int)len;

@@ -374,7 +374,7 @@ public unsafe class SequenceTests
 		Assert.Equal(n, Module1.LiveBlocks);
 		Assert.Equal(StringMagic, buf[-2]);
 		Assert.Equal("kept", Native.Str(buf[0]));
-		Module1.efk((uint)buf);
+		Module1.StringSeqFreebuf((uint)buf);
 
 		int r = Native.NewRef();
 		int* refs = (int*)Module1.dny(1);
